@@ -1,0 +1,14 @@
+namespace ZennoRen
+{
+    /// <summary>
+    /// Units for area values.
+    /// </summary>
+    public enum AreaUnits
+    {
+        SquareInches,
+        SquareFeet,
+        SquareMillimeters,
+        SquareCentimeters,
+        SquareMeters
+    }
+}
