@@ -205,7 +205,7 @@ namespace ZennoRen
         /// <summary>
         /// Method for invoking ruby methods on ruby objects
         /// </summary>
-        public Object ExecuteOnRubyObject(Object rubyObject, string method, Object[] args)
+        public Object ExecuteOnRubyObject(Object rubyObject, string method, params Object[] args)
         {
             try
             {

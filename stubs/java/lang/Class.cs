@@ -1,0 +1,98 @@
+// Stand-in for java.lang.Class (Java class library, as IKVM maps it): a Java class stands for a .NET type, and the
+// Java class name is the type's full name (IKVM keeps Java package names as namespaces).
+using global::System.Collections.Generic;
+using global::System.IO;
+using global::System.Linq;
+using global::System.Reflection;
+using global::System.Runtime.CompilerServices;
+
+namespace java.lang
+{
+    public sealed class Class : Object
+    {
+        private static readonly Dictionary<global::System.Type, Class> classes = new Dictionary<global::System.Type, Class>();
+
+        internal readonly global::System.Type type;
+
+        private Class(global::System.Type type)
+        {
+            this.type = type;
+        }
+
+        /// <summary>The one Class object of a .NET type.</summary>
+        internal static Class fromType(global::System.Type type)
+        {
+            lock (classes)
+            {
+                Class result;
+                if (!classes.TryGetValue(type, out result))
+                {
+                    result = new Class(type);
+                    classes.Add(type, result);
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Loads the class of the given full name and initialises it, as Java does: its static constructor runs (a JDBC
+        /// driver registers itself with java.sql.DriverManager there). The type is looked for in the loaded assemblies,
+        /// then in the assemblies beside this stand-in's own assembly file that are not loaded yet (the plug-in's build
+        /// puts the driver's assembly there). A nested class may be named with '$' as in Java.
+        /// </summary>
+        /// <exception cref="ClassNotFoundException">no such type; the message is the name.</exception>
+        public static Class forName(string className)
+        {
+            global::System.Type type = findType(className) ?? findType(className.Replace('$', '+'));
+            if (type == null)
+            {
+                throw new ClassNotFoundException(className);
+            }
+            RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+            return fromType(type);
+        }
+
+        private static global::System.Type findType(string name)
+        {
+            Assembly[] loaded = global::System.AppDomain.CurrentDomain.GetAssemblies();
+            foreach (Assembly assembly in loaded)
+            {
+                global::System.Type type = assembly.GetType(name, false);
+                if (type != null)
+                {
+                    return type;
+                }
+            }
+
+            string location = typeof(Class).Assembly.Location;
+            if (string.IsNullOrEmpty(location))
+            {
+                return null;
+            }
+            HashSet<string> loadedNames = new HashSet<string>(loaded.Select(x => x.FullName));
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(location), "*.dll"))
+            {
+                try
+                {
+                    // Files that are not .NET assemblies, and assemblies already searched above, are skipped.
+                    if (loadedNames.Contains(AssemblyName.GetAssemblyName(file).FullName))
+                    {
+                        continue;
+                    }
+                    global::System.Type type = Assembly.LoadFrom(file).GetType(name, false);
+                    if (type != null)
+                    {
+                        return type;
+                    }
+                }
+                catch (global::System.BadImageFormatException)
+                {
+                }
+                catch (global::System.IO.FileLoadException)
+                {
+                }
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for java.lang.ReflectiveOperationException (Java class library, as IKVM maps it).
+namespace java.lang
+{
+    public class ReflectiveOperationException : Exception
+    {
+        public ReflectiveOperationException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for java.sql.Connection (Java class library, as IKVM maps it): a session with a database.
+namespace java.sql
+{
+    public interface Connection : java.lang.AutoCloseable
+    {
+        /// <summary>A statement for SQL with ? parameters.</summary>
+        PreparedStatement prepareStatement(string sql);
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for java.sql.Driver (Java class library, as IKVM maps it): a JDBC driver, which registers itself with
+// DriverManager when its class is loaded (java.lang.Class.forName).
+namespace java.sql
+{
+    public interface Driver
+    {
+        /// <summary>Whether the driver opens connections for this JDBC URL.</summary>
+        bool acceptsURL(string url);
+
+        /// <summary>Opens a connection; info holds "user" and "password". Null when the URL is not the driver's.</summary>
+        Connection connect(string url, java.util.Properties info);
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for java.util.Iterator (Java class library, as IKVM maps it: a plain interface, not a .NET enumerator).
+namespace java.util
+{
+    public interface Iterator
+    {
+        bool hasNext();
+
+        object next();
+    }
+}
