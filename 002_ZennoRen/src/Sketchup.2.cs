@@ -102,9 +102,7 @@ namespace ZennoRen
             set
             {
                 _sketchup.ExecuteOnRubyObject(RubyEntity, "EvleRia_original_component_definition=", new object[] { value });
-                // The change notification uses the name "OriginalComponentName", not the name of
-                // this property.
-                OnPropertyChanged("OriginalComponentName");
+                OnPropertyChanged("OriginalComponentDefinitionName");
             }
         }
         public string RubyClassName
@@ -1103,8 +1101,7 @@ namespace ZennoRen
             {
                 if (value != UsesCamera)
                 {
-                    // Whatever value is assigned, the Ruby call always receives true.
-                    _sketchup.ExecuteOnRubyObject(_rubyScene, "use_camera", new object[] { true });
+                    _sketchup.ExecuteOnRubyObject(_rubyScene, "use_camera", new object[] { value });
                     OnPropertyChanged("UsesCamera");
                 }
             }
