@@ -2,7 +2,7 @@
 // Java resource can stand in a C# using statement. The implementing class holds Dispose (usually calling close()).
 namespace java.lang
 {
-    public interface AutoCloseable : global::System.IDisposable
+    public partial interface AutoCloseable : global::System.IDisposable
     {
         void close();
     }

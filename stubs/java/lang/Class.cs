@@ -8,7 +8,7 @@ using global::System.Runtime.CompilerServices;
 
 namespace java.lang
 {
-    public sealed class Class : Object
+    public sealed partial class Class : Object
     {
         private static readonly Dictionary<global::System.Type, Class> classes = new Dictionary<global::System.Type, Class>();
 
@@ -43,13 +43,44 @@ namespace java.lang
         /// <exception cref="ClassNotFoundException">no such type; the message is the name.</exception>
         public static Class forName(string className)
         {
-            global::System.Type type = findType(className) ?? findType(className.Replace('$', '+'));
+            global::System.Type type = findClass(className);
             if (type == null)
             {
                 throw new ClassNotFoundException(className);
             }
             RuntimeHelpers.RunClassConstructor(type.TypeHandle);
             return fromType(type);
+        }
+
+        /// <summary>Java's name of the class: the type's full name, with '$' before a nested class as in Java.</summary>
+        public string getName()
+        {
+            return javaName(type);
+        }
+
+        public override string toString()
+        {
+            return (type.IsInterface ? "interface " : "class ") + getName();
+        }
+
+        /// <summary>The Java name of a .NET type; System.String and System.Object are Java's String and Object.</summary>
+        internal static string javaName(global::System.Type type)
+        {
+            if (type == typeof(string))
+            {
+                return "java.lang.String";
+            }
+            if (type == typeof(object))
+            {
+                return "java.lang.Object";
+            }
+            return type.FullName.Replace('+', '$');
+        }
+
+        /// <summary>The type of the given Java class name (a nested class named with '$' or '+'), or null.</summary>
+        internal static global::System.Type findClass(string className)
+        {
+            return findType(className) ?? findType(className.Replace('$', '+'));
         }
 
         private static global::System.Type findType(string name)

@@ -2,7 +2,7 @@
 // the class name as message.
 namespace java.lang
 {
-    public class ClassNotFoundException : ReflectiveOperationException
+    public partial class ClassNotFoundException : ReflectiveOperationException
     {
         public ClassNotFoundException(string message) : base(message)
         {

@@ -2,8 +2,12 @@
 // value are equal and hash alike, so they work as map keys.
 namespace java.lang
 {
-    public sealed class Integer : Number
+    public sealed partial class Integer : Number
     {
+        public const int MIN_VALUE = int.MinValue;
+
+        public const int MAX_VALUE = int.MaxValue;
+
         private readonly int value;
 
         public Integer(int value)
@@ -16,7 +20,54 @@ namespace java.lang
             return new Integer(i);
         }
 
+        /// <summary>
+        /// Java's parseInt: an optional '+' or '-' and decimal digits, nothing else (no spaces); a value outside the
+        /// int range, or any other text, throws NumberFormatException.
+        /// </summary>
+        public static int parseInt(string s)
+        {
+            if (s == null)
+            {
+                throw new NumberFormatException("null");
+            }
+            long value;
+            try
+            {
+                value = Long.parseLong(s);
+            }
+            catch (NumberFormatException)
+            {
+                throw Long.forInputString(s);
+            }
+            if (value < MIN_VALUE || value > MAX_VALUE)
+            {
+                throw Long.forInputString(s);
+            }
+            return (int)value;
+        }
+
+        /// <summary>The value as unsigned hexadecimal digits in lower case, without leading zeros (0 gives "0").</summary>
+        public static string toHexString(int i)
+        {
+            return ((uint)i).ToString("x", global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public override int intValue()
+        {
+            return value;
+        }
+
+        public override long longValue()
+        {
+            return value;
+        }
+
+        public override float floatValue()
+        {
+            return value;
+        }
+
+        public override double doubleValue()
         {
             return value;
         }

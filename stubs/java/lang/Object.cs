@@ -2,7 +2,7 @@
 // Java's toString/equals/hashCode are the virtual methods; .NET's ToString/Equals/GetHashCode forward to them.
 namespace java.lang
 {
-    public class Object
+    public partial class Object
     {
         public virtual string toString()
         {
@@ -17,6 +17,16 @@ namespace java.lang
         public virtual int hashCode()
         {
             return global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
+        }
+
+        /// <summary>IKVM's form of getClass() for any object: the Class of its .NET type.</summary>
+        public static Class instancehelper_getClass(object _this)
+        {
+            if (_this == null)
+            {
+                throw new NullPointerException();
+            }
+            return Class.fromType(_this.GetType());
         }
 
         public override string ToString()

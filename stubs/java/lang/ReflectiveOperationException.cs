@@ -1,7 +1,7 @@
 // Stand-in for java.lang.ReflectiveOperationException (Java class library, as IKVM maps it).
 namespace java.lang
 {
-    public class ReflectiveOperationException : Exception
+    public partial class ReflectiveOperationException : Exception
     {
         public ReflectiveOperationException(string message) : base(message)
         {

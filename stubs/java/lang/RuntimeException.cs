@@ -1,7 +1,7 @@
 // Stand-in for java.lang.RuntimeException (Java class library, as IKVM maps it).
 namespace java.lang
 {
-    public class RuntimeException : Exception
+    public partial class RuntimeException : Exception
     {
         public RuntimeException()
         {
@@ -12,6 +12,10 @@ namespace java.lang
         }
 
         public RuntimeException(string message, global::System.Exception cause) : base(message, cause)
+        {
+        }
+
+        public RuntimeException(global::System.Exception cause) : base(cause)
         {
         }
     }

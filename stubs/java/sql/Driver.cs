@@ -2,7 +2,7 @@
 // DriverManager when its class is loaded (java.lang.Class.forName).
 namespace java.sql
 {
-    public interface Driver
+    public partial interface Driver
     {
         /// <summary>Whether the driver opens connections for this JDBC URL.</summary>
         bool acceptsURL(string url);

@@ -5,7 +5,7 @@ using global::System.Runtime.ExceptionServices;
 
 namespace java.sql
 {
-    public class DriverManager
+    public partial class DriverManager
     {
         private static readonly List<Driver> drivers = new List<Driver>();
 

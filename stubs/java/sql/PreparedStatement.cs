@@ -2,7 +2,7 @@
 // from 1.
 namespace java.sql
 {
-    public interface PreparedStatement : Statement
+    public partial interface PreparedStatement : Statement
     {
         void setInt(int parameterIndex, int x);
 

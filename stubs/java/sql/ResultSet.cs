@@ -2,7 +2,7 @@
 // next(); columns are read by label. SQL NULL reads as 0 from getInt and as null from getString/getTimestamp.
 namespace java.sql
 {
-    public interface ResultSet : java.lang.AutoCloseable
+    public partial interface ResultSet : Wrapper, java.lang.AutoCloseable
     {
         bool next();
 

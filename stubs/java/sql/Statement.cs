@@ -1,7 +1,7 @@
 // Stand-in for java.sql.Statement (Java class library, as IKVM maps it): a statement of a Connection.
 namespace java.sql
 {
-    public interface Statement : java.lang.AutoCloseable
+    public partial interface Statement : Wrapper, java.lang.AutoCloseable
     {
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for java.util.ArrayList (Java class library, as IKVM maps it): a list over a .NET List<object>.
 namespace java.util
 {
-    public class ArrayList : java.lang.Object, List
+    public partial class ArrayList : java.lang.Object, List
     {
         private readonly global::System.Collections.Generic.List<object> elements = new global::System.Collections.Generic.List<object>();
 

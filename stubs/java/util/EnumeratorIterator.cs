@@ -2,7 +2,7 @@
 // out. It reads one element ahead, since Java's hasNext() must answer before next() moves.
 namespace java.util
 {
-    internal sealed class EnumeratorIterator : Iterator
+    internal sealed partial class EnumeratorIterator : Iterator
     {
         private readonly global::System.Collections.IEnumerator enumerator;
         private bool ahead;

@@ -2,7 +2,7 @@
 // with Java's equals/hashCode (java.lang.Object forwards Equals/GetHashCode to them).
 namespace java.util
 {
-    public class HashMap : java.lang.Object, Map
+    public partial class HashMap : java.lang.Object, Map
     {
         private readonly global::System.Collections.Generic.Dictionary<object, object> entries = new global::System.Collections.Generic.Dictionary<object, object>();
 

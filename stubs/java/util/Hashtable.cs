@@ -2,7 +2,7 @@
 // as in Java, keys and values may not be null.
 namespace java.util
 {
-    public class Hashtable : java.lang.Object, Map
+    public partial class Hashtable : java.lang.Object, Map
     {
         private readonly global::System.Collections.Generic.Dictionary<object, object> entries = new global::System.Collections.Generic.Dictionary<object, object>();
 

@@ -1,7 +1,7 @@
 // Stand-in for java.util.Iterator (Java class library, as IKVM maps it: a plain interface, not a .NET enumerator).
 namespace java.util
 {
-    public interface Iterator
+    public partial interface Iterator
     {
         bool hasNext();
 

@@ -2,7 +2,7 @@
 // keys of the .NET dictionary that holds the map (a live view, as in Java).
 namespace java.util
 {
-    internal sealed class KeySet : Set
+    internal sealed partial class KeySet : Set
     {
         private readonly global::System.Collections.Generic.ICollection<object> keys;
 

@@ -1,7 +1,7 @@
 // Stand-in for java.util.List (Java class library, as IKVM maps it; generics are erased, elements are objects).
 namespace java.util
 {
-    public interface List : Collection
+    public partial interface List : Collection
     {
         object get(int index);
     }

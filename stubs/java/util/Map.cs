@@ -1,7 +1,7 @@
 // Stand-in for java.util.Map (Java class library, as IKVM maps it; generics are erased, keys and values are objects).
 namespace java.util
 {
-    public interface Map
+    public partial interface Map
     {
         /// <summary>The value of the key, or null when the key is absent.</summary>
         object get(object key);

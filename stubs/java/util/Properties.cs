@@ -2,7 +2,7 @@
 // as java.sql.DriverManager hands the connection properties ("user", "password") to a JDBC driver.
 namespace java.util
 {
-    public class Properties : Hashtable
+    public partial class Properties : Hashtable
     {
         public virtual object setProperty(string key, string value)
         {

@@ -1,0 +1,95 @@
+namespace oracle.jdbc.driver
+{
+	/// <summary>
+	/// Builds the java.sql.SQLException for a driver error number. The number becomes the
+	/// exception's error code; its message text and SQLState come from the table below.
+	/// </summary>
+	public static partial class DatabaseError
+	{
+		/// <summary>
+		/// The number raised for an IOException (createSqlException with an IOException).
+		/// </summary>
+		internal const int IO_ERROR = 2;
+
+		/// <summary>
+		/// The number raised by createUnsupportedFeatureSqlException.
+		/// </summary>
+		internal const int UNSUPPORTED_FEATURE = 23;
+
+		// Each error number with its SQLState and its message text. SQLStates follow the SQL
+		// standard's classes: 22 data exception, 0A feature not supported, 08 connection exception,
+		// 07 dynamic SQL error, 42 access rule violation.
+		private static readonly global::System.Collections.Generic.Dictionary<int, string[]> errors = new global::System.Collections.Generic.Dictionary<int, string[]>
+		{
+			{ 1, new string[] { "22023", "Invalid argument in call" } },
+			{ IO_ERROR, new string[] { "08000", "I/O error" } },
+			{ 4, new string[] { "07006", "Conversion not supported for this type" } },
+			{ 12, new string[] { "22018", "Invalid conversion" } },
+			{ UNSUPPORTED_FEATURE, new string[] { "0A000", "Unsupported feature" } },
+			{ 26, new string[] { "22003", "Numeric overflow" } },
+			{ 55, new string[] { "22021", "Bytes not valid in the character set" } },
+			{ 59, new string[] { "22018", "Value cannot be converted to the requested type" } },
+			{ 60, new string[] { "42000", "Database type not found" } },
+			{ 193, new string[] { "22000", "The payload is not of the requested type" } },
+			{ 252, new string[] { "22023", "The payload type id (toid) is missing or not 16 bytes long" } },
+			{ 268, new string[] { "22008", "Year out of range (-4712 to 9999)" } },
+		};
+
+		/// <summary>
+		/// The exception for error number errorCode. The connection is the caller's context (null
+		/// where the caller holds none); the exception does not depend on it.
+		/// </summary>
+		public static global::java.sql.SQLException createSqlException(global::oracle.jdbc.@internal.OracleConnection conn, int errorCode)
+		{
+			return newSqlException(errorCode, null, null);
+		}
+
+		/// <summary>
+		/// As createSqlException(conn, errorCode), with info appended to the message after ": ".
+		/// </summary>
+		public static global::java.sql.SQLException createSqlException(global::oracle.jdbc.@internal.OracleConnection conn, int errorCode, object info)
+		{
+			return newSqlException(errorCode, info == null ? "null" : info.ToString(), null);
+		}
+
+		/// <summary>
+		/// The I/O error (number 2) for an IOException, which becomes its cause; the
+		/// IOException's message is appended to the message.
+		/// </summary>
+		public static global::java.sql.SQLException createSqlException(global::oracle.jdbc.@internal.OracleConnection conn, global::java.io.IOException ex)
+		{
+			return newSqlException(IO_ERROR, ex.getMessage(), ex);
+		}
+
+		/// <summary>
+		/// The unsupported-feature error (number 23, SQLState 0A000).
+		/// </summary>
+		public static global::java.sql.SQLException createUnsupportedFeatureSqlException()
+		{
+			return newSqlException(UNSUPPORTED_FEATURE, null, null);
+		}
+
+		private static global::java.sql.SQLException newSqlException(int errorCode, string info, global::System.Exception cause)
+		{
+			string sqlState;
+			string message;
+			string[] entry;
+			if (errors.TryGetValue(errorCode, out entry))
+			{
+				sqlState = entry[0];
+				message = entry[1];
+			}
+			else
+			{
+				// A number without an entry still gives an exception that names it.
+				sqlState = "HY000";
+				message = "Driver error " + errorCode;
+			}
+			if (info != null)
+			{
+				message = message + ": " + info;
+			}
+			return new global::java.sql.SQLException(message, sqlState, errorCode, cause);
+		}
+	}
+}

@@ -1,0 +1,124 @@
+using System.Collections.Generic;
+
+namespace Backend.Tests.Oracle
+{
+    /// <summary>
+    /// A test double of the driver's connection: the session and database time zones, the zone table, and queries
+    /// answered with the rows set up for a table the SQL reads and a value among the query's parameters.
+    /// </summary>
+    internal sealed class OracleTestConnection : oracle.jdbc.@internal.OracleConnection
+    {
+        private readonly List<KeyValuePair<string, Dictionary<string, object>>> answers = new List<KeyValuePair<string, Dictionary<string, object>>>();
+
+        private readonly oracle.sql.TIMEZONETAB zoneTable = new oracle.sql.TIMEZONETAB();
+
+        public string SessionTimeZone;
+
+        public string DatabaseTimeZone = "+00:00";
+
+        public bool Use1900AsYearForTime;
+
+        /// <summary>
+        /// A row (column values given in pairs) for queries of the table (SQL with " FROM table ") that have the key
+        /// among their parameters.
+        /// </summary>
+        public OracleTestConnection Answer(string table, string key, params object[] columnsAndValues)
+        {
+            Dictionary<string, object> row = new Dictionary<string, object> { { "", key } };
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                row[(string)columnsAndValues[i]] = columnsAndValues[i + 1];
+            }
+            answers.Add(new KeyValuePair<string, Dictionary<string, object>>(" FROM " + table + " ", row));
+            return this;
+        }
+
+        public java.sql.PreparedStatement prepareStatement(string sql) => new Statement(this, sql);
+
+        public string getSessionTimeZone() => SessionTimeZone;
+
+        public oracle.jdbc.@internal.OracleConnection physicalConnectionWithin() => this;
+
+        public string getDatabaseTimeZone() => DatabaseTimeZone;
+
+        public oracle.sql.TIMEZONETAB getTIMEZONETAB() => zoneTable;
+
+        public bool getUse1900AsYearForTime() => Use1900AsYearForTime;
+
+        public void close()
+        {
+        }
+
+        public void Dispose()
+        {
+        }
+
+        private sealed class Statement : java.sql.PreparedStatement
+        {
+            private readonly OracleTestConnection connection;
+
+            private readonly string sql;
+
+            private readonly List<string> parameters = new List<string>();
+
+            public Statement(OracleTestConnection connection, string sql)
+            {
+                this.connection = connection;
+                this.sql = sql;
+            }
+
+            public void setInt(int parameterIndex, int x) => parameters.Add(x.ToString());
+
+            public void setString(int parameterIndex, string x) => parameters.Add(x);
+
+            public java.sql.ResultSet executeQuery()
+            {
+                List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
+                foreach (KeyValuePair<string, Dictionary<string, object>> answer in connection.answers)
+                {
+                    if (sql.Contains(answer.Key) && parameters.Contains((string)answer.Value[""]))
+                    {
+                        rows.Add(answer.Value);
+                    }
+                }
+                return new Rows(rows);
+            }
+
+            public void close()
+            {
+            }
+
+            public void Dispose()
+            {
+            }
+        }
+
+        private sealed class Rows : java.sql.ResultSet
+        {
+            private readonly List<Dictionary<string, object>> rows;
+
+            private int index = -1;
+
+            public Rows(List<Dictionary<string, object>> rows)
+            {
+                this.rows = rows;
+            }
+
+            public bool next() => ++index < rows.Count;
+
+            public int getInt(string columnLabel) => rows[index][columnLabel] is int value ? value : 0;
+
+            public string getString(string columnLabel) => (string)rows[index][columnLabel];
+
+            public java.sql.Timestamp getTimestamp(string columnLabel) => (java.sql.Timestamp)rows[index][columnLabel];
+
+            public void close()
+            {
+            }
+
+            public void Dispose()
+            {
+            }
+        }
+    }
+}
