@@ -4,7 +4,8 @@ namespace Backend.Tests.Oracle
 {
     /// <summary>
     /// A test double of the driver's connection: the session and database time zones, the zone table, and queries
-    /// answered with the rows set up for a table the SQL reads and a value among the query's parameters.
+    /// answered with the rows set up for a table the SQL reads and a value among the query's parameters (a column that
+    /// a row does not set is NULL).
     /// </summary>
     internal sealed class OracleTestConnection : oracle.jdbc.@internal.OracleConnection
     {
@@ -106,9 +107,10 @@ namespace Backend.Tests.Oracle
 
             public bool next() => ++index < rows.Count;
 
-            public int getInt(string columnLabel) => rows[index][columnLabel] is int value ? value : 0;
+            // A column the row does not set reads as SQL NULL: 0 or null.
+            public int getInt(string columnLabel) => rows[index].TryGetValue(columnLabel, out object value) && value is int number ? number : 0;
 
-            public string getString(string columnLabel) => (string)rows[index][columnLabel];
+            public string getString(string columnLabel) => rows[index].TryGetValue(columnLabel, out object value) ? (string)value : null;
 
             public java.sql.Timestamp getTimestamp(string columnLabel) => (java.sql.Timestamp)rows[index][columnLabel];
 

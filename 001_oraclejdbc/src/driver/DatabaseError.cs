@@ -18,21 +18,31 @@ namespace oracle.jdbc.driver
 
 		// Each error number with its SQLState and its message text. SQLStates follow the SQL
 		// standard's classes: 22 data exception, 0A feature not supported, 08 connection exception,
-		// 07 dynamic SQL error, 42 access rule violation.
+		// 07 dynamic SQL error, 24 invalid cursor state, 3B savepoint exception, 42 access rule
+		// violation.
 		private static readonly global::System.Collections.Generic.Dictionary<int, string[]> errors = new global::System.Collections.Generic.Dictionary<int, string[]>
 		{
 			{ 1, new string[] { "22023", "Invalid argument in call" } },
 			{ IO_ERROR, new string[] { "08000", "I/O error" } },
+			{ 3, new string[] { "07009", "Invalid column index" } },
 			{ 4, new string[] { "07006", "Conversion not supported for this type" } },
 			{ 12, new string[] { "22018", "Invalid conversion" } },
+			{ 21, new string[] { "24000", "No row data to read: no rows have been fetched into the column" } },
 			{ UNSUPPORTED_FEATURE, new string[] { "0A000", "Unsupported feature" } },
 			{ 26, new string[] { "22003", "Numeric overflow" } },
 			{ 55, new string[] { "22021", "Bytes not valid in the character set" } },
 			{ 59, new string[] { "22018", "Value cannot be converted to the requested type" } },
 			{ 60, new string[] { "42000", "Database type not found" } },
+			{ 68, new string[] { "42000", "Invalid name: not a valid object name" } },
+			{ 118, new string[] { "3B001", "Not an unnamed savepoint: a named savepoint has no id" } },
+			{ 119, new string[] { "3B001", "Not a named savepoint: an unnamed savepoint has no name" } },
+			{ 177, new string[] { "22023", "Not a wrapper for the requested interface" } },
 			{ 193, new string[] { "22000", "The payload is not of the requested type" } },
 			{ 252, new string[] { "22023", "The payload type id (toid) is missing or not 16 bytes long" } },
 			{ 268, new string[] { "22008", "Year out of range (-4712 to 9999)" } },
+			{ 401, new string[] { "08006", "Protocol violation: the reply does not follow the protocol" } },
+			{ 438, new string[] { "08006", "The server's version reply holds no version" } },
+			{ 444, new string[] { "08001", "The server's protocol version is not supported" } },
 		};
 
 		/// <summary>

@@ -56,7 +56,7 @@ namespace oracle.jdbc.driver
 		})]
 		internal override void setOffsets(int param0)
 		{
-			OraclePreparedStatement oraclePreparedStatement;
+			OracleStatement oraclePreparedStatement;
 			if (!outBind)
 			{
 				// Claims this column's slice of the shared define buffer and advances the end by

@@ -4,18 +4,23 @@ namespace oracle.jdbc.oracore
 {
 	/// <summary>
 	/// A named object type (schema.name) and its type identifier (TOID, 16 bytes). Its attributes are read from the
-	/// data dictionary (ALL_TYPE_ATTRS) through the connection when its descriptor is made; an object type that is only
-	/// the type of an attribute is not described, and its values must be STRUCTs already.
+	/// data dictionary (ALL_TYPE_ATTRS) through the connection when its descriptor is made: their names, types (with
+	/// length, precision and scale) and whether each is inherited from a supertype. An object type that is only the type
+	/// of an attribute is not described, and its values must be STRUCTs already. Its type code is 2002 (STRUCT).
 	/// </summary>
 	public class OracleTypeADT : OracleType
 	{
-		internal const string ATTRIBUTES_SQL = "SELECT ATTR_NAME, ATTR_TYPE_OWNER, ATTR_TYPE_NAME, NLS_CHARSET_ID(CHARACTER_SET_NAME) AS CHARSET_ID FROM ALL_TYPE_ATTRS WHERE OWNER = ? AND TYPE_NAME = ? ORDER BY ATTR_NO";
+		internal const string ATTRIBUTES_SQL = "SELECT ATTR_NAME, ATTR_TYPE_MOD, ATTR_TYPE_OWNER, ATTR_TYPE_NAME, LENGTH, PRECISION, SCALE, NLS_CHARSET_ID(CHARACTER_SET_NAME) AS CHARSET_ID, INHERITED FROM ALL_TYPE_ATTRS WHERE OWNER = ? AND TYPE_NAME = ? ORDER BY ATTR_NO";
 
 		internal const string TYPE_NAME_SQL = "SELECT OWNER, TYPE_NAME FROM ALL_TYPES WHERE TYPE_OID = HEXTORAW(?)";
 
 		private readonly byte[] toid;
 
 		private OracleType[] attrTypes;
+
+		private string[] attrNames;
+
+		private int localAttrCount;
 
 		internal OracleTypeADT(string fullName, byte[] toid) : base(fullName)
 		{
@@ -33,13 +38,56 @@ namespace oracle.jdbc.oracore
 			return attrTypes;
 		}
 
+		/// <summary>The full name of the type, owner.name.</summary>
+		public virtual string getFullName()
+		{
+			return getTypeName();
+		}
+
+		/// <summary>The owner (schema) of the type: its full name up to the first '.' (the whole name when it has none).</summary>
+		public virtual string getSchemaName()
+		{
+			string fullName = getTypeName();
+			int dot = fullName.IndexOf('.');
+			return dot < 0 ? fullName : fullName.Substring(0, dot);
+		}
+
+		public override int getTypeCode()
+		{
+			return 2002;
+		}
+
+		/// <summary>
+		/// The name of attribute number index, counted from 1; a number outside 1 to the attribute count raises error 3
+		/// (invalid column index).
+		/// </summary>
+		public virtual string getAttributeName(int index)
+		{
+			if (attrNames == null || index < 1 || index > attrNames.Length)
+			{
+				java.sql.SQLException exception = oracle.jdbc.driver.DatabaseError.createSqlException((oracle.jdbc.@internal.OracleConnection)null, 3, (object)"getAttributeName");
+				exception.fillInStackTrace();
+				throw exception;
+			}
+			return attrNames[index - 1];
+		}
+
+		/// <summary>The number of attributes the type declares itself (not inherited from a supertype); 0 for a type that was not described.</summary>
+		internal virtual int getLocalAttrCount()
+		{
+			return localAttrCount;
+		}
+
 		/// <summary>
 		/// Reads the attributes of owner.name from the data dictionary. Text attributes take the character set the
-		/// database names for them (NLS_CHARSET_ID of CHAR_CS or NCHAR_CS).
+		/// database names for them (NLS_CHARSET_ID of CHAR_CS or NCHAR_CS). An attribute counts as local unless the
+		/// dictionary says it is inherited (INHERITED = 'YES').
 		/// </summary>
 		internal virtual void describeAttributes(java.sql.Connection conn, string owner, string name)
 		{
 			List<OracleType> types = new List<OracleType>();
+			List<string> names = new List<string>();
+			int local = 0;
 			java.sql.PreparedStatement statement = conn.prepareStatement(ATTRIBUTES_SQL);
 			try
 			{
@@ -50,7 +98,12 @@ namespace oracle.jdbc.oracore
 				{
 					while (rows.next())
 					{
-						types.Add(attributeType(rows.getString("ATTR_TYPE_OWNER"), rows.getString("ATTR_TYPE_NAME"), rows.getInt("CHARSET_ID")));
+						names.Add(rows.getString("ATTR_NAME"));
+						types.Add(attributeType(rows.getString("ATTR_TYPE_MOD"), rows.getString("ATTR_TYPE_OWNER"), rows.getString("ATTR_TYPE_NAME"), rows.getInt("LENGTH"), rows.getInt("PRECISION"), rows.getInt("SCALE"), rows.getInt("CHARSET_ID")));
+						if (rows.getString("INHERITED") != "YES")
+						{
+							local++;
+						}
 					}
 				}
 				finally
@@ -63,10 +116,16 @@ namespace oracle.jdbc.oracore
 				statement.close();
 			}
 			attrTypes = types.ToArray();
+			attrNames = names.ToArray();
+			localAttrCount = local;
 		}
 
-		private static OracleType attributeType(string typeOwner, string typeName, int charsetId)
+		private static OracleType attributeType(string typeMod, string typeOwner, string typeName, int length, int precision, int scale, int charsetId)
 		{
+			if (typeMod == "REF")
+			{
+				return new OracleTypeREF(typeOwner + "." + typeName);
+			}
 			if (typeOwner != null)
 			{
 				return new OracleTypeADT(typeOwner + "." + typeName, null);
@@ -75,22 +134,23 @@ namespace oracle.jdbc.oracore
 			{
 				case "NUMBER":
 				case "INTEGER":
-				case "FLOAT":
 				case "DECIMAL":
 				case "SMALLINT":
+					return new OracleTypeNUMBER(typeName, precision, scale);
+				case "FLOAT":
 				case "REAL":
 				case "DOUBLE PRECISION":
-					return new OracleTypeNUMBER(typeName);
+					return new OracleTypeFLOAT(typeName, precision);
 				case "VARCHAR2":
 				case "VARCHAR":
 				case "CHAR":
 				case "NVARCHAR2":
 				case "NCHAR":
-					return new OracleTypeCHAR(typeName, charsetId);
+					return new OracleTypeCHAR(typeName, charsetId, length);
 				case "DATE":
 					return new OracleTypeDATE(typeName);
 				case "RAW":
-					return new OracleTypeRAW(typeName);
+					return new OracleTypeRAW(typeName, length);
 				default:
 					return new OracleType(typeName);
 			}

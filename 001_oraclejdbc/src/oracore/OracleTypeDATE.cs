@@ -7,6 +7,12 @@ namespace oracle.jdbc.oracore
 		{
 		}
 
+		/// <summary>91 (DATE).</summary>
+		public override int getTypeCode()
+		{
+			return 91;
+		}
+
 		internal override oracle.sql.Datum toDatum(object value, java.sql.Connection conn)
 		{
 			if (value == null || value is oracle.sql.Datum)

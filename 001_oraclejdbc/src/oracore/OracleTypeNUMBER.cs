@@ -1,10 +1,35 @@
 namespace oracle.jdbc.oracore
 {
-	/// <summary>NUMBER (and INTEGER, FLOAT and the other numeric names): a Java number becomes an oracle.sql.NUMBER.</summary>
+	/// <summary>
+	/// NUMBER (and INTEGER, DECIMAL and the other numeric names): a Java number becomes an oracle.sql.NUMBER. Its type
+	/// code is 3 (DECIMAL) for DECIMAL and 2 (NUMERIC) for the others; precision and scale are those the data dictionary
+	/// gives (0 where it gives none).
+	/// </summary>
 	public class OracleTypeNUMBER : OracleType
 	{
-		internal OracleTypeNUMBER(string typeName) : base(typeName)
+		private readonly int precision;
+
+		private readonly int scale;
+
+		internal OracleTypeNUMBER(string typeName, int precision, int scale) : base(typeName)
 		{
+			this.precision = precision;
+			this.scale = scale;
+		}
+
+		public override int getTypeCode()
+		{
+			return getTypeName() == "DECIMAL" ? 3 : 2;
+		}
+
+		public override int getPrecision()
+		{
+			return precision;
+		}
+
+		public override int getScale()
+		{
+			return scale;
 		}
 
 		/// <summary>

@@ -1,10 +1,30 @@
 namespace oracle.jdbc.oracore
 {
-	/// <summary>RAW: a byte array becomes an oracle.sql.RAW.</summary>
+	/// <summary>RAW: a byte array becomes an oracle.sql.RAW. Its type code is -2 (BINARY); its length is the one the data dictionary gives.</summary>
 	public class OracleTypeRAW : OracleType
 	{
-		internal OracleTypeRAW(string typeName) : base(typeName)
+		private readonly int length;
+
+		internal OracleTypeRAW(string typeName, int length) : base(typeName)
 		{
+			this.length = length;
+		}
+
+		/// <summary>The maximum length of a value of the type, in bytes.</summary>
+		public virtual int getLength()
+		{
+			return length;
+		}
+
+		public override int getTypeCode()
+		{
+			return -2;
+		}
+
+		/// <summary>A raw type's precision is its length.</summary>
+		public override int getPrecision()
+		{
+			return length;
 		}
 
 		internal override oracle.sql.Datum toDatum(object value, java.sql.Connection conn)

@@ -58,6 +58,18 @@ namespace java.lang
             return javaName(type);
         }
 
+        /// <summary>Whether the class is an interface.</summary>
+        public bool isInterface()
+        {
+            return type.IsInterface;
+        }
+
+        /// <summary>Java's instanceof against this class: false for null.</summary>
+        public bool isInstance(object obj)
+        {
+            return obj != null && type.IsInstanceOfType(obj);
+        }
+
         public override string toString()
         {
             return (type.IsInterface ? "interface " : "class ") + getName();

@@ -46,6 +46,12 @@ namespace java.lang
             return (int)value;
         }
 
+        /// <summary>The value in decimal, with a '-' when negative.</summary>
+        public static string toString(int i)
+        {
+            return i.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         /// <summary>The value as unsigned hexadecimal digits in lower case, without leading zeros (0 gives "0").</summary>
         public static string toHexString(int i)
         {

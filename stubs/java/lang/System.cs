@@ -72,5 +72,61 @@ namespace java.lang
         {
             return (global::System.DateTime.UtcNow.Ticks - 621355968000000000L) / 10000;
         }
+
+        /// <summary>
+        /// Java's System.arraycopy: copies length elements of the array src from srcPos into the array dest from
+        /// destPos, as if through a temporary copy (the two ranges may overlap in one array). A null array throws
+        /// NullPointerException; a range outside either array ArrayIndexOutOfBoundsException, before anything is copied;
+        /// arrays that are not arrays, or of different primitive types, ArrayStoreException; between reference arrays,
+        /// an element that dest cannot hold throws ArrayStoreException, after the elements before it are copied.
+        /// </summary>
+        public static void arraycopy(object src, int srcPos, object dest, int destPos, int length)
+        {
+            if (src == null || dest == null)
+            {
+                throw new NullPointerException();
+            }
+            global::System.Array from = src as global::System.Array;
+            global::System.Array to = dest as global::System.Array;
+            if (from == null || to == null || from.Rank != 1 || to.Rank != 1)
+            {
+                throw new ArrayStoreException("arraycopy: " + (from == null || from.Rank != 1 ? "source" : "destination") + " type " + Class.javaName((from == null || from.Rank != 1 ? src : dest).GetType()) + " is not an array");
+            }
+            global::System.Type fromType = from.GetType().GetElementType();
+            global::System.Type toType = to.GetType().GetElementType();
+            if ((fromType.IsValueType || toType.IsValueType) && fromType != toType)
+            {
+                throw new ArrayStoreException("arraycopy: type mismatch: can not copy " + Class.javaName(from.GetType()) + " into " + Class.javaName(to.GetType()));
+            }
+            if (length < 0)
+            {
+                throw new ArrayIndexOutOfBoundsException("arraycopy: length " + length + " is negative");
+            }
+            if (srcPos < 0 || srcPos > from.Length - length)
+            {
+                throw new ArrayIndexOutOfBoundsException("arraycopy: " + (srcPos < 0 ? "source index " + srcPos + " out of bounds" : "last source index " + ((long)srcPos + length) + " out of bounds") + " for length " + from.Length);
+            }
+            if (destPos < 0 || destPos > to.Length - length)
+            {
+                throw new ArrayIndexOutOfBoundsException("arraycopy: " + (destPos < 0 ? "destination index " + destPos + " out of bounds" : "last destination index " + ((long)destPos + length) + " out of bounds") + " for length " + to.Length);
+            }
+            if (fromType.IsValueType || toType.IsAssignableFrom(fromType))
+            {
+                global::System.Array.Copy(from, srcPos, to, destPos, length);
+                return;
+            }
+            // Reference arrays whose element types differ: each element is checked as it is stored.
+            object[] elements = new object[length];
+            global::System.Array.Copy(from, srcPos, elements, 0, length);
+            for (int i = 0; i < length; i++)
+            {
+                object element = elements[i];
+                if (element != null && !toType.IsInstanceOfType(element))
+                {
+                    throw new ArrayStoreException("arraycopy: element type mismatch: can not cast one of the elements of " + Class.javaName(from.GetType()) + " to the type of the destination array, " + Class.javaName(toType));
+                }
+                to.SetValue(element, destPos + i);
+            }
+        }
     }
 }

@@ -50,6 +50,39 @@ namespace java.util
             return getRawOffset();
         }
 
+        /// <summary>
+        /// Java's getOffset(era, year, month, day, dayOfWeek, milliseconds): the whole offset from UTC (standard plus
+        /// daylight) in milliseconds at the date (era 1 AD or 0 BC, whose year 1 is the year 0; month 0 for January)
+        /// and the milliseconds of the day in local standard time. Out-of-range arguments throw
+        /// IllegalArgumentException, as in Java; dayOfWeek is checked but not used.
+        /// </summary>
+        public virtual int getOffset(int era, int year, int month, int day, int dayOfWeek, int milliseconds)
+        {
+            if (era != GregorianCalendar.AD && era != GregorianCalendar.BC)
+            {
+                throw new global::java.lang.IllegalArgumentException("Illegal era " + era);
+            }
+            if (month < Calendar.JANUARY || month > Calendar.DECEMBER)
+            {
+                throw new global::java.lang.IllegalArgumentException("Illegal month " + month);
+            }
+            if (day < 1 || day > 31)
+            {
+                throw new global::java.lang.IllegalArgumentException("Illegal day " + day);
+            }
+            if (dayOfWeek < Calendar.SUNDAY || dayOfWeek > Calendar.SATURDAY)
+            {
+                throw new global::java.lang.IllegalArgumentException("Illegal day of week " + dayOfWeek);
+            }
+            if (milliseconds < 0 || milliseconds >= 86400000)
+            {
+                throw new global::java.lang.IllegalArgumentException("Illegal millis " + milliseconds);
+            }
+            long prolepticYear = era == GregorianCalendar.BC ? 1L - year : year;
+            long standardLocal = GregorianCalendar.daysFromCivil(prolepticYear, month + 1, day) * 86400000L + milliseconds;
+            return getOffset(standardLocal - getRawOffset());
+        }
+
         /// <summary>How much daylight saving time moves the clock, in milliseconds (0 when the zone has none).</summary>
         public virtual int getDSTSavings()
         {

@@ -5,7 +5,22 @@ namespace java.util
     [global::System.Serializable]
     public partial class Vector : java.lang.Object, List
     {
-        private readonly global::System.Collections.Generic.List<object> elements = new global::System.Collections.Generic.List<object>();
+        private readonly global::System.Collections.Generic.List<object> elements;
+
+        public Vector()
+        {
+            elements = new global::System.Collections.Generic.List<object>();
+        }
+
+        /// <summary>An empty vector with room for initialCapacity elements; a negative capacity throws IllegalArgumentException.</summary>
+        public Vector(int initialCapacity)
+        {
+            if (initialCapacity < 0)
+            {
+                throw new global::java.lang.IllegalArgumentException("Illegal Capacity: " + initialCapacity);
+            }
+            elements = new global::System.Collections.Generic.List<object>(initialCapacity);
+        }
 
         public virtual bool add(object e)
         {
@@ -42,6 +57,61 @@ namespace java.util
             lock (elements)
             {
                 return new EnumeratorIterator(elements.ToArray().GetEnumerator());
+            }
+        }
+
+        /// <summary>Appends the element (as add does).</summary>
+        public virtual void addElement(object obj)
+        {
+            lock (elements)
+            {
+                elements.Add(obj);
+            }
+        }
+
+        /// <summary>The element at index; an index outside 0..size()-1 throws ArrayIndexOutOfBoundsException.</summary>
+        public virtual object elementAt(int index)
+        {
+            lock (elements)
+            {
+                checkIndex(index);
+                return elements[index];
+            }
+        }
+
+        /// <summary>Replaces the element at index; an index outside 0..size()-1 throws ArrayIndexOutOfBoundsException.</summary>
+        public virtual void setElementAt(object obj, int index)
+        {
+            lock (elements)
+            {
+                checkIndex(index);
+                elements[index] = obj;
+            }
+        }
+
+        /// <summary>
+        /// Removes the element at index; the later elements move down by one. An index outside 0..size()-1 throws
+        /// ArrayIndexOutOfBoundsException.
+        /// </summary>
+        public virtual void removeElementAt(int index)
+        {
+            lock (elements)
+            {
+                checkIndex(index);
+                elements.RemoveAt(index);
+            }
+        }
+
+        // Java's message: "i >= size" for an index past the end, the index alone for a negative one.
+        private void checkIndex(int index)
+        {
+            if (index >= elements.Count)
+            {
+                throw new global::java.lang.ArrayIndexOutOfBoundsException(index + " >= " + elements.Count);
+            }
+            if (index < 0)
+            {
+                throw new global::java.lang.ArrayIndexOutOfBoundsException(index.ToString());
             }
         }
     }

@@ -15,6 +15,11 @@ namespace oracle.sql
 		{
 		}
 
+		/// <summary>Keeps the 7 bytes themselves (not a copy).</summary>
+		public DATE(byte[] date) : base(date)
+		{
+		}
+
 		/// <summary>A copy of the 7 bytes.</summary>
 		public virtual byte[] toBytes()
 		{

@@ -22,5 +22,23 @@ namespace IKVM.Runtime
             }
             return obj;
         }
+
+        /// <summary>
+        /// IKVM's System.arraycopy between two arrays of the same one-byte primitive type (byte[], bool[]), which the
+        /// converter calls when it knows both types: a byte-wise copy that may overlap. A null array throws
+        /// NullPointerException; a range outside either array ArrayIndexOutOfBoundsException, before anything is copied.
+        /// </summary>
+        public static void arraycopy_primitive_1(global::System.Array src, int srcStart, global::System.Array dest, int destStart, int len)
+        {
+            if (src == null || dest == null)
+            {
+                throw new global::java.lang.NullPointerException();
+            }
+            if (len < 0 || srcStart < 0 || destStart < 0 || srcStart > src.Length - len || destStart > dest.Length - len)
+            {
+                throw new global::java.lang.ArrayIndexOutOfBoundsException();
+            }
+            global::System.Buffer.BlockCopy(src, srcStart, dest, destStart, len);
+        }
     }
 }
