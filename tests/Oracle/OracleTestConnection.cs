@@ -46,6 +46,8 @@ namespace Backend.Tests.Oracle
 
         public bool getUse1900AsYearForTime() => Use1900AsYearForTime;
 
+        public string getUserName() => "TEST";
+
         public void close()
         {
         }
@@ -67,6 +69,8 @@ namespace Backend.Tests.Oracle
                 this.connection = connection;
                 this.sql = sql;
             }
+
+            public bool execute(string sql) => throw new System.NotSupportedException();
 
             public void setInt(int parameterIndex, int x) => parameters.Add(x.ToString());
 

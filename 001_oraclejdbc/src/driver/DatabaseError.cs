@@ -18,32 +18,77 @@ namespace oracle.jdbc.driver
 
 		// Each error number with its SQLState and its message text. SQLStates follow the SQL
 		// standard's classes: 22 data exception, 0A feature not supported, 08 connection exception,
-		// 07 dynamic SQL error, 24 invalid cursor state, 3B savepoint exception, 42 access rule
-		// violation.
+		// 07 dynamic SQL error, 24 invalid cursor state, 25 invalid transaction state, 3B savepoint
+		// exception, 42 access rule violation; HY000 is a general error of the driver.
 		private static readonly global::System.Collections.Generic.Dictionary<int, string[]> errors = new global::System.Collections.Generic.Dictionary<int, string[]>
 		{
 			{ 1, new string[] { "22023", "Invalid argument in call" } },
 			{ IO_ERROR, new string[] { "08000", "I/O error" } },
 			{ 3, new string[] { "07009", "Invalid column index" } },
 			{ 4, new string[] { "07006", "Conversion not supported for this type" } },
+			{ 8, new string[] { "08003", "Closed connection" } },
+			{ 9, new string[] { "HY000", "Closed statement" } },
 			{ 12, new string[] { "22018", "Invalid conversion" } },
+			{ 20, new string[] { "22023", "Invalid row prefetch: it must be 1 or more" } },
 			{ 21, new string[] { "24000", "No row data to read: no rows have been fetched into the column" } },
 			{ UNSUPPORTED_FEATURE, new string[] { "0A000", "Unsupported feature" } },
 			{ 26, new string[] { "22003", "Numeric overflow" } },
+			{ 30, new string[] { "22023", "Invalid transaction isolation level: only READ COMMITTED (2) and SERIALIZABLE (8)" } },
+			{ 31, new string[] { "0A000", "Auto-close cannot be switched off" } },
+			{ 34, new string[] { "42000", "Unsupported JDBC escape at position" } },
+			{ 42, new string[] { "22023", "Invalid batch value: it must be 1 or more" } },
 			{ 55, new string[] { "22021", "Bytes not valid in the character set" } },
 			{ 59, new string[] { "22018", "Value cannot be converted to the requested type" } },
 			{ 60, new string[] { "42000", "Database type not found" } },
-			{ 68, new string[] { "42000", "Invalid name: not a valid object name" } },
+			{ 67, new string[] { "08001", "Invalid URL" } },
+			{ 68, new string[] { "22023", "Invalid argument: the call does not take the name or value given" } },
+			{ 95, new string[] { "HY000", "The statement cache is not enabled" } },
+			{ 104, new string[] { "42000", "The SQL statement is null or empty" } },
+			{ 114, new string[] { "25000", "Commit is not allowed in a global transaction" } },
+			{ 115, new string[] { "25000", "Rollback is not allowed in a global transaction" } },
+			{ 116, new string[] { "25000", "Auto-commit cannot be switched on in a global transaction" } },
 			{ 118, new string[] { "3B001", "Not an unnamed savepoint: a named savepoint has no id" } },
 			{ 119, new string[] { "3B001", "Not a named savepoint: an unnamed savepoint has no name" } },
+			{ 123, new string[] { "22023", "Invalid statement cache size" } },
+			{ 131, new string[] { "HY000", "A statement timeout is already set on this timeout" } },
+			{ 149, new string[] { "HY000", "A proxy session is open already" } },
+			{ 150, new string[] { "22023", "The properties do not name the proxy session's user as its proxy type asks" } },
+			{ 152, new string[] { "0A000", "Only a connection from a connection cache does this" } },
 			{ 177, new string[] { "22023", "Not a wrapper for the requested interface" } },
+			{ 190, new string[] { "22023", "Invalid value of a connection property" } },
+			{ 191, new string[] { "22023", "Commit options that cannot go together" } },
 			{ 193, new string[] { "22000", "The payload is not of the requested type" } },
+			{ 246, new string[] { "22023", "The listener is null" } },
+			{ 250, new string[] { "08001", "The notification port is in use" } },
 			{ 252, new string[] { "22023", "The payload type id (toid) is missing or not 16 bytes long" } },
+			{ 256, new string[] { "HY000", "The server's capabilities do not give the property asked for" } },
 			{ 268, new string[] { "22008", "Year out of range (-4712 to 9999)" } },
 			{ 401, new string[] { "08006", "Protocol violation: the reply does not follow the protocol" } },
 			{ 438, new string[] { "08006", "The server's version reply holds no version" } },
 			{ 444, new string[] { "08001", "The server's protocol version is not supported" } },
+			{ 453, new string[] { "HY000", "A call is in flight on the line: the read is refused" } },
 		};
+
+		// The texts of the driver's messages that are not errors (the diagnosability MBean's
+		// descriptions), by key.
+		private static readonly global::System.Collections.Generic.Dictionary<string, string> messages = new global::System.Collections.Generic.Dictionary<string, string>
+		{
+			{ "DiagnosabilityMBeanDescription", "Diagnosability of the JDBC driver: switches its logging on and off" },
+			{ "DiagnosabilityMBeanConstructor()", "Makes the diagnosability MBean of the JDBC driver" },
+			{ "DiagnosabilityMBeanLoggingEnabledDescription", "Whether the JDBC driver's logging is on; setting it switches the logging on or off" },
+			{ "DiagnosabilityMBeanStateManageableDescription", "Whether the MBean manages state (start and stop): it does not" },
+			{ "DiagnosabilityMBeanStatisticsProviderDescription", "Whether the MBean provides statistics: it does not" },
+		};
+
+		/// <summary>
+		/// The text of the message key. The object is the caller's context and is not part of the
+		/// text. A key without a message gives the key itself.
+		/// </summary>
+		public static string findMessage(string key, object obj)
+		{
+			string text;
+			return messages.TryGetValue(key, out text) ? text : key;
+		}
 
 		/// <summary>
 		/// The exception for error number errorCode. The connection is the caller's context (null

@@ -118,7 +118,7 @@ namespace oracle.jdbc.driver
         }
 
 
-        protected internal OracleConnection getConnectionDuringExceptionHandling()
+        protected internal oracle.jdbc.@internal.OracleConnection getConnectionDuringExceptionHandling()
         {
             return null;
         }

@@ -9,11 +9,8 @@ using java.util;
 using java.util.zip;
 using oracle.@sql;
 using oracle.jdbc;
-using oracle.jdbc.diagnostics;
 using oracle.jdbc.@internal;
 using oracle.jdbc.oracore;
-using oracle.jdbc.util;
-using oracle.security.o3logon;
 
 namespace oracle.jdbc.driver
 {

@@ -6,5 +6,10 @@ namespace oracle.jdbc.driver
 		internal T4CPreparedStatement(T4CConnection connection, string sql) : base(connection, sql)
 		{
 		}
+
+		/// <summary>The statement the thin driver extension makes (see OracleStatement's constructor).</summary>
+		internal T4CPreparedStatement(PhysicalConnection connection, string sql, int batch, int rowPrefetch, int resultSetType, int resultSetConcurrency) : base(connection, sql, batch, rowPrefetch, resultSetType, resultSetConcurrency)
+		{
+		}
 	}
 }

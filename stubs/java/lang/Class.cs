@@ -14,6 +14,20 @@ namespace java.lang
 
         internal readonly global::System.Type type;
 
+        // Java's names of the primitive types, as the .NET types of IKVM's converted code carry them.
+        private static readonly Dictionary<global::System.Type, string> primitiveNames = new Dictionary<global::System.Type, string>
+        {
+            { typeof(bool), "boolean" },
+            { typeof(sbyte), "byte" },
+            { typeof(char), "char" },
+            { typeof(short), "short" },
+            { typeof(int), "int" },
+            { typeof(long), "long" },
+            { typeof(float), "float" },
+            { typeof(double), "double" },
+            { typeof(void), "void" },
+        };
+
         private Class(global::System.Type type)
         {
             this.type = type;
@@ -75,7 +89,7 @@ namespace java.lang
             return (type.IsInterface ? "interface " : "class ") + getName();
         }
 
-        /// <summary>The Java name of a .NET type; System.String and System.Object are Java's String and Object.</summary>
+        /// <summary>The Java name of a .NET type; System.String and System.Object are Java's String and Object, bool, int and the other primitive types Java's boolean, int and so on.</summary>
         internal static string javaName(global::System.Type type)
         {
             if (type == typeof(string))
@@ -85,6 +99,11 @@ namespace java.lang
             if (type == typeof(object))
             {
                 return "java.lang.Object";
+            }
+            string primitive;
+            if (primitiveNames.TryGetValue(type, out primitive))
+            {
+                return primitive;
             }
             return type.FullName.Replace('+', '$');
         }

@@ -15,6 +15,18 @@ namespace java.lang
             this.value = value;
         }
 
+        /// <summary>The box of a long.</summary>
+        public static Long valueOf(long l)
+        {
+            return new Long(l);
+        }
+
+        /// <summary>The value in decimal, with a '-' when negative.</summary>
+        public static string toString(long l)
+        {
+            return l.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         /// <summary>
         /// Java's parseLong: an optional '+' or '-' and decimal digits, nothing else (no spaces); a value outside
         /// the long range, or any other text, throws NumberFormatException.

@@ -3,6 +3,10 @@ namespace java.lang
 {
     public partial class ReflectiveOperationException : Exception
     {
+        public ReflectiveOperationException()
+        {
+        }
+
         public ReflectiveOperationException(string message) : base(message)
         {
         }

@@ -1,6 +1,6 @@
 // Stand-in for java.lang.System (Java class library, as IKVM maps it): Java's system properties and the clock. The
 // properties hold the values this process has for the standard keys line.separator, file.separator,
-// path.separator, user.name, user.home, user.dir and java.io.tmpdir; other keys are unset until setProperty. Inside
+// path.separator, user.name, user.home, user.dir, java.io.tmpdir and java.library.path (System.Library.cs); other keys are unset until setProperty. Inside
 // namespace java.lang this class hides the System namespace, hence global::System here.
 namespace java.lang
 {
@@ -18,6 +18,7 @@ namespace java.lang
             values["user.home"] = global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.UserProfile);
             values["user.dir"] = global::System.IO.Directory.GetCurrentDirectory();
             values["java.io.tmpdir"] = global::System.IO.Path.GetTempPath();
+            values["java.library.path"] = defaultLibraryPath();
             return values;
         }
 

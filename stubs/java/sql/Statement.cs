@@ -3,5 +3,7 @@ namespace java.sql
 {
     public partial interface Statement : Wrapper, java.lang.AutoCloseable
     {
+        /// <summary>Runs the SQL; true when its first result is a result set, false for an update count or none.</summary>
+        bool execute(string sql);
     }
 }

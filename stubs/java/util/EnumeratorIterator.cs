@@ -32,5 +32,11 @@ namespace java.util
             ahead = false;
             return enumerator.Current;
         }
+
+        /// <summary>The collections' views do not remove through their iterators, as Java's read-only iterators.</summary>
+        public void remove()
+        {
+            throw new global::java.lang.UnsupportedOperationException("remove");
+        }
     }
 }

@@ -24,5 +24,13 @@ namespace java.util
         {
             return new KeySet(entries.Keys);
         }
+
+        /// <summary>Removes the key's entry; returns the value it had, or null when the key was absent.</summary>
+        public virtual object remove(object key)
+        {
+            object previous = get(key);
+            entries.Remove(key);
+            return previous;
+        }
     }
 }

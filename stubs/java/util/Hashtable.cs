@@ -4,7 +4,21 @@ namespace java.util
 {
     public partial class Hashtable : java.lang.Object, Map
     {
-        private readonly global::System.Collections.Generic.Dictionary<object, object> entries = new global::System.Collections.Generic.Dictionary<object, object>();
+        private global::System.Collections.Generic.Dictionary<object, object> entries = new global::System.Collections.Generic.Dictionary<object, object>();
+
+        public Hashtable()
+        {
+        }
+
+        /// <summary>Java's initial capacity: room for that many entries before the table grows (negative: IllegalArgumentException).</summary>
+        public Hashtable(int initialCapacity)
+        {
+            if (initialCapacity < 0)
+            {
+                throw new java.lang.IllegalArgumentException("Illegal Capacity: " + initialCapacity);
+            }
+            entries = new global::System.Collections.Generic.Dictionary<object, object>(initialCapacity);
+        }
 
         public virtual object get(object key)
         {
@@ -30,9 +44,46 @@ namespace java.util
             }
         }
 
+        /// <summary>Removes the key; returns the value it had, or null when it was absent.</summary>
+        public virtual object remove(object key)
+        {
+            lock (entries)
+            {
+                object value;
+                if (entries.TryGetValue(key, out value))
+                {
+                    entries.Remove(key);
+                    return value;
+                }
+                return null;
+            }
+        }
+
         public virtual Set keySet()
         {
             return new KeySet(entries.Keys);
+        }
+
+        /// <summary>The keys as they are now, as an Enumeration.</summary>
+        public virtual Enumeration keys()
+        {
+            lock (entries)
+            {
+                object[] snapshot = new object[entries.Count];
+                entries.Keys.CopyTo(snapshot, 0);
+                return new ArrayEnumeration(snapshot);
+            }
+        }
+
+        /// <summary>A shallow copy: a table of the same class with the same keys and values (which are not copied).</summary>
+        public virtual object clone()
+        {
+            lock (entries)
+            {
+                Hashtable copy = (Hashtable)MemberwiseClone();
+                copy.entries = new global::System.Collections.Generic.Dictionary<object, object>(entries);
+                return copy;
+            }
         }
     }
 }

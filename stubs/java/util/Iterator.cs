@@ -6,5 +6,8 @@ namespace java.util
         bool hasNext();
 
         object next();
+
+        /// <summary>Removes the element next() gave last from the collection (UnsupportedOperationException where it cannot).</summary>
+        void remove();
     }
 }

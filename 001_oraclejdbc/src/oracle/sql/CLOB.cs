@@ -27,6 +27,33 @@ namespace oracle.sql
 			return new CLOB[length];
 		}
 
+		/// <summary>The CLOB's length in characters.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual long length()
+		{
+			return getDBAccess().length(this);
+		}
+
+		/// <summary>Reads up to length characters from the 1-based position into buffer; returns how many were read.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual int getChars(long position, int length, char[] buffer)
+		{
+			return getDBAccess().getChars(this, position, length, buffer);
+		}
+
+		// The CLOB's connection, which reaches the content; a CLOB without one raises the closed-connection error (8).
+		private ClobDBAccess getDBAccess()
+		{
+			oracle.jdbc.@internal.OracleConnection connection = getPhysicalConnection();
+			if (connection == null)
+			{
+				java.sql.SQLException exception = oracle.jdbc.driver.DatabaseError.createSqlException((oracle.jdbc.@internal.OracleConnection)null, 8);
+				exception.fillInStackTrace();
+				throw exception;
+			}
+			return ((oracle.jdbc.driver.OracleConnection)connection).createClobDBAccess();
+		}
+
 		protected CLOB(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 		}

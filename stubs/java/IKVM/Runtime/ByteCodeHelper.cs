@@ -1,5 +1,6 @@
 // Stand-in for IKVM.Runtime.ByteCodeHelper (IKVM runtime): the helpers that IKVM's converted code calls for Java
-// bytecode operations that .NET has no direct form of (casts to classes found by name at run time).
+// bytecode operations that .NET has no direct form of (casts to classes found by name at run time), and the mapping
+// of .NET exceptions to Java's that its catch clauses use.
 namespace IKVM.Runtime
 {
     public static partial class ByteCodeHelper
@@ -39,6 +40,46 @@ namespace IKVM.Runtime
                 throw new global::java.lang.ArrayIndexOutOfBoundsException();
             }
             global::System.Buffer.BlockCopy(src, srcStart, dest, destStart, len);
+        }
+
+        /// <summary>How MapException treats the exception: NoRemapping takes it as it is, without mapping.</summary>
+        public enum MapFlags
+        {
+            None = 0,
+            NoRemapping = 1,
+            Unused = 2,
+        }
+
+        /// <summary>
+        /// IKVM's mapping of a caught exception to the Java exception a Java catch clause sees: .NET's
+        /// InvalidCastException is ClassCastException, NullReferenceException NullPointerException,
+        /// IndexOutOfRangeException ArrayIndexOutOfBoundsException, ArrayTypeMismatchException ArrayStoreException, any
+        /// other exception itself. Returns the mapped exception when it is a T, else null
+        /// (so that a catch filter passes only Ts).
+        /// </summary>
+        public static T MapException<T>(global::System.Exception x, MapFlags mode) where T : global::System.Exception
+        {
+            global::System.Exception mapped = x;
+            if ((mode & MapFlags.NoRemapping) == 0)
+            {
+                if (x is global::System.InvalidCastException)
+                {
+                    mapped = new global::java.lang.ClassCastException(x.Message);
+                }
+                else if (x is global::System.NullReferenceException)
+                {
+                    mapped = new global::java.lang.NullPointerException();
+                }
+                else if (x is global::System.IndexOutOfRangeException)
+                {
+                    mapped = new global::java.lang.ArrayIndexOutOfBoundsException();
+                }
+                else if (x is global::System.ArrayTypeMismatchException)
+                {
+                    mapped = new global::java.lang.ArrayStoreException();
+                }
+            }
+            return mapped as T;
         }
     }
 }

@@ -1,0 +1,16 @@
+namespace oracle.jdbc
+{
+	/// <summary>
+	/// A statement of the driver, with its additions to java.sql.Statement. Only the members called through this
+	/// interface are declared; the implementing classes hold the rest.
+	/// </summary>
+	public partial interface OracleStatement : global::java.sql.Statement
+	{
+		/// <summary>
+		/// Closes the statement into the connection's explicit statement cache under the key, where
+		/// prepareStatementWithKey finds it again.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void closeWithKey(string key);
+	}
+}
