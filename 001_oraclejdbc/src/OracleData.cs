@@ -5,5 +5,8 @@ namespace oracle.jdbc
 	/// </summary>
 	public partial interface OracleData
 	{
+		/// <summary>The value in the form the driver binds and stores it (its JDBC object: a Datum, a STRUCT, ...).</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		object toJDBCObject(global::java.sql.Connection connection);
 	}
 }

@@ -8,5 +8,20 @@ namespace oracle.jdbc
 	/// </summary>
 	public partial interface OracleResultSetCache
 	{
+		/// <summary>Keeps the value of the column of the row.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.io.IOException" })]
+		void put(int row, int column, object value);
+
+		/// <summary>The value kept for the column of the row.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.io.IOException" })]
+		object get(int row, int column);
+
+		/// <summary>Drops the row; the rows after it move up one.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.io.IOException" })]
+		void remove(int row);
+
+		/// <summary>Drops everything kept.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.io.IOException" })]
+		void close();
 	}
 }

@@ -19,7 +19,7 @@ namespace Backend.Tests.Oracle
             connection.setDefaultExecuteBatch(5);
 
             T4CStatement statement = Assert.IsType<T4CStatement>(connection.createStatement());
-            T4CPreparedStatement prepared = Assert.IsType<T4CPreparedStatement>(connection.prepareStatement("SELECT * FROM PROJECT WHERE PROJ_ID = ?"));
+            T4CPreparedStatement prepared = Assert.IsType<T4CPreparedStatement>(Unwrap(connection.prepareStatement("SELECT * FROM PROJECT WHERE PROJ_ID = ?")));
             T4CCallableStatement call = Assert.IsType<T4CCallableStatement>(connection.prepareCall("{call P(?)}"));
 
             Assert.Equal((1, 50), (statement.batch, statement.rowPrefetch));
@@ -45,7 +45,7 @@ namespace Backend.Tests.Oracle
             java.sql.SQLException error = Assert.ThrowsAny<java.sql.SQLException>(() => statement.executeQuery());
 
             Assert.Equal(23, error.getErrorCode());
-            OraclePreparedStatement prepared = (OraclePreparedStatement)statement;
+            OraclePreparedStatement prepared = Unwrap(statement);
             Assert.Equal("SELECT NAME FROM TASK WHERE ID = ? AND NAME = ? AND D > TO_DATE ('2024-01-31', 'YYYY-MM-DD')", prepared.sqlObject.getSql(true, false));
             Assert.Equal(42, prepared.parameterInt[0][0].intValue());
             Assert.Equal("x", prepared.parameterString[0][1]);
@@ -69,11 +69,11 @@ namespace Backend.Tests.Oracle
             T4CConnection connection = ConnectionStateTests.Channel().Connection;
             connection.setStatementCacheSize(1);
             connection.setImplicitCachingEnabled(true);
-            java.sql.PreparedStatement first = connection.prepareStatement("SELECT 1 FROM DUAL");
-            java.sql.PreparedStatement second = connection.prepareStatement("SELECT 2 FROM DUAL");
+            OraclePreparedStatement first = Unwrap(connection.prepareStatement("SELECT 1 FROM DUAL"));
+            OraclePreparedStatement second = Unwrap(connection.prepareStatement("SELECT 2 FROM DUAL"));
 
             first.close();
-            java.sql.PreparedStatement again = connection.prepareStatement("SELECT 1 FROM DUAL");
+            OraclePreparedStatement again = Unwrap(connection.prepareStatement("SELECT 1 FROM DUAL"));
             again.close();
             second.close();
 
@@ -83,7 +83,7 @@ namespace Backend.Tests.Oracle
             Assert.Equal(OracleStatement.NOT_CACHED, ((OracleStatement)first).cacheState);
             Assert.Equal(OracleStatement.IMPLICITLY_CACHED, ((OracleStatement)second).cacheState);
             Assert.NotSame(second, connection.prepareCall("SELECT 2 FROM DUAL"));
-            Assert.Same(second, connection.prepareStatement("SELECT 2 FROM DUAL"));
+            Assert.Same(second, Unwrap(connection.prepareStatement("SELECT 2 FROM DUAL")));
         }
 
         [Fact]
@@ -92,7 +92,7 @@ namespace Backend.Tests.Oracle
             T4CConnection connection = ConnectionStateTests.Channel("0400").Connection;
             Assert.Equal(95, Assert.ThrowsAny<java.sql.SQLException>(() => connection.prepareStatementWithKey("k")).getErrorCode());
             connection.setStatementCacheSize(2);
-            OraclePreparedStatement statement = (OraclePreparedStatement)connection.prepareStatement("SELECT 1 FROM DUAL");
+            OraclePreparedStatement statement = Unwrap(connection.prepareStatement("SELECT 1 FROM DUAL"));
 
             statement.closeWithKey("k");
             java.sql.PreparedStatement wrapper = connection.prepareStatementWithKey("k");
@@ -146,6 +146,12 @@ namespace Backend.Tests.Oracle
 
             Assert.Equal(34, error.getErrorCode());
             Assert.EndsWith(": " + position, error.getMessage());
+        }
+
+        // The driver's statement in the wrapper that prepareStatement hands out.
+        internal static OraclePreparedStatement Unwrap(java.sql.PreparedStatement statement)
+        {
+            return (OraclePreparedStatement)Assert.IsType<OraclePreparedStatementWrapper>(statement).preparedStatement;
         }
     }
 }

@@ -48,6 +48,8 @@ namespace Backend.Tests.Oracle
 
         public string getUserName() => "TEST";
 
+        public void commit() => throw new System.NotSupportedException();
+
         public void close()
         {
         }
@@ -71,6 +73,44 @@ namespace Backend.Tests.Oracle
             }
 
             public bool execute(string sql) => throw new System.NotSupportedException();
+
+            public int getQueryTimeout() => 0;
+
+            public void closeOnCompletion() => throw new System.NotSupportedException();
+
+            public bool isCloseOnCompletion() => false;
+
+            public int executeUpdate() => throw new System.NotSupportedException();
+
+            public void setNull(int parameterIndex, int sqlType) => throw new System.NotSupportedException();
+
+            public void setNull(int parameterIndex, int sqlType, string typeName) => throw new System.NotSupportedException();
+
+            public void setObject(int parameterIndex, object x) => throw new System.NotSupportedException();
+
+            public void setObject(int parameterIndex, object x, int targetSqlType, int scaleOrLength) => throw new System.NotSupportedException();
+
+            public void setNString(int parameterIndex, string value) => throw new System.NotSupportedException();
+
+            public void setUnicodeStream(int parameterIndex, java.io.InputStream x, int length) => throw new System.NotSupportedException();
+
+            public void setAsciiStream(int parameterIndex, java.io.InputStream x, long length) => throw new System.NotSupportedException();
+
+            public void setBinaryStream(int parameterIndex, java.io.InputStream x) => throw new System.NotSupportedException();
+
+            public void setBinaryStream(int parameterIndex, java.io.InputStream x, int length) => throw new System.NotSupportedException();
+
+            public void setBinaryStream(int parameterIndex, java.io.InputStream x, long length) => throw new System.NotSupportedException();
+
+            public void setCharacterStream(int parameterIndex, java.io.Reader reader) => throw new System.NotSupportedException();
+
+            public void setCharacterStream(int parameterIndex, java.io.Reader reader, int length) => throw new System.NotSupportedException();
+
+            public void setCharacterStream(int parameterIndex, java.io.Reader reader, long length) => throw new System.NotSupportedException();
+
+            public void setNCharacterStream(int parameterIndex, java.io.Reader value) => throw new System.NotSupportedException();
+
+            public void setNCharacterStream(int parameterIndex, java.io.Reader value, long length) => throw new System.NotSupportedException();
 
             public void setInt(int parameterIndex, int x) => parameters.Add(x.ToString());
 
@@ -117,6 +157,12 @@ namespace Backend.Tests.Oracle
             public string getString(string columnLabel) => rows[index].TryGetValue(columnLabel, out object value) ? (string)value : null;
 
             public java.sql.Timestamp getTimestamp(string columnLabel) => (java.sql.Timestamp)rows[index][columnLabel];
+
+            public java.sql.Statement getStatement() => throw new System.NotSupportedException();
+
+            public java.sql.ResultSetMetaData getMetaData() => throw new System.NotSupportedException();
+
+            public object getObject(int columnIndex) => throw new System.NotSupportedException();
 
             public void close()
             {

@@ -26,22 +26,30 @@ namespace oracle.jdbc.driver
 			{ IO_ERROR, new string[] { "08000", "I/O error" } },
 			{ 3, new string[] { "07009", "Invalid column index" } },
 			{ 4, new string[] { "07006", "Conversion not supported for this type" } },
+			{ 6, new string[] { "42S22", "Invalid column name" } },
 			{ 8, new string[] { "08003", "Closed connection" } },
 			{ 9, new string[] { "HY000", "Closed statement" } },
+			{ 10, new string[] { "HY000", "Closed result set" } },
 			{ 12, new string[] { "22018", "Invalid conversion" } },
 			{ 20, new string[] { "22023", "Invalid row prefetch: it must be 1 or more" } },
 			{ 21, new string[] { "24000", "No row data to read: no rows have been fetched into the column" } },
 			{ UNSUPPORTED_FEATURE, new string[] { "0A000", "Unsupported feature" } },
+			{ 24, new string[] { "HY000", "wasNull before a column was read" } },
 			{ 26, new string[] { "22003", "Numeric overflow" } },
 			{ 30, new string[] { "22023", "Invalid transaction isolation level: only READ COMMITTED (2) and SERIALIZABLE (8)" } },
 			{ 31, new string[] { "0A000", "Auto-close cannot be switched off" } },
 			{ 34, new string[] { "42000", "Unsupported JDBC escape at position" } },
+			{ 41, new string[] { "07000", "Missing IN or OUT parameter at index" } },
 			{ 42, new string[] { "22023", "Invalid batch value: it must be 1 or more" } },
 			{ 55, new string[] { "22021", "Bytes not valid in the character set" } },
 			{ 59, new string[] { "22018", "Value cannot be converted to the requested type" } },
 			{ 60, new string[] { "42000", "Database type not found" } },
 			{ 67, new string[] { "08001", "Invalid URL" } },
 			{ 68, new string[] { "22023", "Invalid argument: the call does not take the name or value given" } },
+			{ 82, new string[] { "24000", "No current row: the operation needs one" } },
+			{ 83, new string[] { "24000", "The operation is not allowed on the insert row" } },
+			{ 84, new string[] { "24000", "The operation is allowed only on the insert row" } },
+			{ 85, new string[] { "HY000", "The row was not changed in the database: it was not found" } },
 			{ 95, new string[] { "HY000", "The statement cache is not enabled" } },
 			{ 104, new string[] { "42000", "The SQL statement is null or empty" } },
 			{ 114, new string[] { "25000", "Commit is not allowed in a global transaction" } },
@@ -62,7 +70,29 @@ namespace oracle.jdbc.driver
 			{ 250, new string[] { "08001", "The notification port is in use" } },
 			{ 252, new string[] { "22023", "The payload type id (toid) is missing or not 16 bytes long" } },
 			{ 256, new string[] { "HY000", "The server's capabilities do not give the property asked for" } },
+			{ 260, new string[] { "HY000", "No XML value to read: the value is freed or not yet written" } },
+			{ 261, new string[] { "HY000", "The XML value is not readable: it was read already, freed, or made for writing" } },
+			{ 262, new string[] { "HY000", "The XML value is not writable: it was written already, freed, or read from the database" } },
+			{ 263, new string[] { "0A000", "Unsupported result class for the XML value" } },
+			{ 264, new string[] { "0A000", "Unsupported source class for the XML value" } },
 			{ 268, new string[] { "22008", "Year out of range (-4712 to 9999)" } },
+			{ 305, new string[] { "HY000", "No statement: the row set holds no result set it was filled from" } },
+			{ 306, new string[] { "HY000", "The fetch direction of a TYPE_SCROLL_SENSITIVE row set cannot be set" } },
+			{ 307, new string[] { "HY000", "A forward-only row set cannot fetch in reverse" } },
+			{ 308, new string[] { "22023", "Invalid fetch direction" } },
+			{ 309, new string[] { "HY000", "The row set is read-only" } },
+			{ 310, new string[] { "07009", "Invalid parameter index" } },
+			{ 313, new string[] { "08003", "The row set has no connection and no URL to connect to" } },
+			{ 314, new string[] { "HY000", "The row set has no command to execute" } },
+			{ 315, new string[] { "HY000", "Nothing to restore: no row was inserted, updated or deleted" } },
+			{ 316, new string[] { "HY000", "The rows could not be read into a collection" } },
+			{ 317, new string[] { "24000", "The cursor is not on the insert row" } },
+			{ 318, new string[] { "40001", "The changes were not written: a row to change is no longer as it was read" } },
+			{ 319, new string[] { "HY000", "No update to apply: no column of the row was updated" } },
+			{ 320, new string[] { "HY000", "The insert row has columns without a value" } },
+			{ 321, new string[] { "HY000", "No table to write the row set's changes to" } },
+			{ 322, new string[] { "HY000", "The row set has no reader to fill it" } },
+			{ 323, new string[] { "HY000", "The row set has no writer to write its changes" } },
 			{ 401, new string[] { "08006", "Protocol violation: the reply does not follow the protocol" } },
 			{ 438, new string[] { "08006", "The server's version reply holds no version" } },
 			{ 444, new string[] { "08001", "The server's protocol version is not supported" } },
@@ -114,6 +144,21 @@ namespace oracle.jdbc.driver
 		public static global::java.sql.SQLException createSqlException(global::oracle.jdbc.@internal.OracleConnection conn, global::java.io.IOException ex)
 		{
 			return newSqlException(IO_ERROR, ex.getMessage(), ex);
+		}
+
+		/// <summary>
+		/// The SQLException for an exception the driver caught (OracleSQLXML's XML and I/O failures): an IOException
+		/// gives the I/O error (2) as createSqlException(conn, IOException) does; any other exception an SQLException
+		/// with its message, no SQLState and error code 0, the exception as its cause.
+		/// </summary>
+		public static global::java.sql.SQLException createSqlException(global::oracle.jdbc.@internal.OracleConnection conn, global::java.lang.Exception ex)
+		{
+			global::java.io.IOException ioException = ex as global::java.io.IOException;
+			if (ioException != null)
+			{
+				return createSqlException(conn, ioException);
+			}
+			return new global::java.sql.SQLException(ex.getMessage(), null, 0, ex);
 		}
 
 		/// <summary>

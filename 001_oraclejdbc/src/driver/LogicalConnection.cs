@@ -8,6 +8,13 @@ namespace oracle.jdbc.driver
 	/// </summary>
 	public class LogicalConnection : OracleConnection
 	{
+		/// <summary>
+		/// The placeholder that a closed object (a closed UpdatableResultSet) keeps in place of its connection: a
+		/// physical connection that is closed for good, so that whatever still reaches it fails with the
+		/// closed-connection error (8) instead of using the real connection.
+		/// </summary>
+		internal static readonly PhysicalConnection closedConnection = new ClosedConnection();
+
 		private readonly global::oracle.jdbc.pool.OraclePooledConnection pooledConnection;
 
 		private readonly PhysicalConnection physicalConnection;
@@ -183,6 +190,68 @@ namespace oracle.jdbc.driver
 				throw exception;
 			}
 			return physicalConnection;
+		}
+
+		// A physical connection that is closed (lifecycle CLOSED) and was never opened: every call to the server
+		// raises the closed-connection error (8).
+		private sealed class ClosedConnection : PhysicalConnection
+		{
+			internal ClosedConnection()
+			{
+				lifecycle = CLOSED;
+			}
+
+			public override short getVersionNumber()
+			{
+				throw closedError();
+			}
+
+			internal override void needLine()
+			{
+				throw closedError();
+			}
+
+			internal override void logon()
+			{
+				throw closedError();
+			}
+
+			internal override void logoff()
+			{
+				throw closedError();
+			}
+
+			internal override void doCommit(int flags)
+			{
+				throw closedError();
+			}
+
+			internal override void doRollback()
+			{
+				throw closedError();
+			}
+
+			internal override void doAbort()
+			{
+				throw closedError();
+			}
+
+			internal override void doProxySession(int proxyType, global::java.util.Properties properties)
+			{
+				throw closedError();
+			}
+
+			internal override void closeProxySession()
+			{
+				throw closedError();
+			}
+
+			private static global::java.sql.SQLException closedError()
+			{
+				global::java.sql.SQLException exception = DatabaseError.createSqlException(null, 8);
+				exception.fillInStackTrace();
+				return exception;
+			}
 		}
 	}
 }

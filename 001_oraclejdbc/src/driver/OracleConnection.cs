@@ -402,6 +402,27 @@ namespace oracle.jdbc.driver
 			throw unsupportedFeature();
 		}
 
+		/// <summary>A new empty BLOB for the caller to write: a temporary BLOB of the session (duration 10), cached.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual global::java.sql.Blob createBlob()
+		{
+			return createTemporaryBlob(this, true, 10);
+		}
+
+		/// <summary>A new empty CLOB: a temporary CLOB, which no message of the driver makes: the unsupported-feature error (23).</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual global::java.sql.Clob createClob()
+		{
+			throw unsupportedFeature();
+		}
+
+		/// <summary>A new empty NCLOB: as createClob, the unsupported-feature error (23).</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual global::java.sql.NClob createNClob()
+		{
+			throw unsupportedFeature();
+		}
+
 		/// <summary>The connection that errors raised on this connection's behalf name: the connection itself.</summary>
 		protected internal virtual global::oracle.jdbc.@internal.OracleConnection getConnectionDuringExceptionHandling()
 		{

@@ -35,6 +35,120 @@ namespace oracle.jdbc.driver
 		}
 
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setNull(int parameterIndex, int sqlType)
+		{
+			preparedStatement.setNull(parameterIndex, sqlType);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setNull(int parameterIndex, int sqlType, string typeName)
+		{
+			preparedStatement.setNull(parameterIndex, sqlType, typeName);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setObject(int parameterIndex, object x)
+		{
+			preparedStatement.setObject(parameterIndex, x);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setObject(int parameterIndex, object x, int targetSqlType, int scaleOrLength)
+		{
+			preparedStatement.setObject(parameterIndex, x, targetSqlType, scaleOrLength);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setNString(int parameterIndex, string value)
+		{
+			preparedStatement.setNString(parameterIndex, value);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setUnicodeStream(int parameterIndex, global::java.io.InputStream x, int length)
+		{
+			preparedStatement.setUnicodeStream(parameterIndex, x, length);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setAsciiStream(int parameterIndex, global::java.io.InputStream x, long length)
+		{
+			preparedStatement.setAsciiStream(parameterIndex, x, length);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setBinaryStream(int parameterIndex, global::java.io.InputStream x)
+		{
+			preparedStatement.setBinaryStream(parameterIndex, x);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setBinaryStream(int parameterIndex, global::java.io.InputStream x, int length)
+		{
+			preparedStatement.setBinaryStream(parameterIndex, x, length);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setBinaryStream(int parameterIndex, global::java.io.InputStream x, long length)
+		{
+			preparedStatement.setBinaryStream(parameterIndex, x, length);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setCharacterStream(int parameterIndex, global::java.io.Reader reader)
+		{
+			preparedStatement.setCharacterStream(parameterIndex, reader);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setCharacterStream(int parameterIndex, global::java.io.Reader reader, int length)
+		{
+			preparedStatement.setCharacterStream(parameterIndex, reader, length);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setCharacterStream(int parameterIndex, global::java.io.Reader reader, long length)
+		{
+			preparedStatement.setCharacterStream(parameterIndex, reader, length);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setNCharacterStream(int parameterIndex, global::java.io.Reader value)
+		{
+			preparedStatement.setNCharacterStream(parameterIndex, value);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setNCharacterStream(int parameterIndex, global::java.io.Reader value, long length)
+		{
+			preparedStatement.setNCharacterStream(parameterIndex, value, length);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual int executeUpdate()
+		{
+			return preparedStatement.executeUpdate();
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setStructDescriptor(int parameterIndex, global::oracle.sql.StructDescriptor descriptor)
+		{
+			preparedStatement.setStructDescriptor(parameterIndex, descriptor);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual int sendBatch()
+		{
+			return preparedStatement.sendBatch();
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setExecuteBatch(int batchValue)
+		{
+			preparedStatement.setExecuteBatch(batchValue);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public override void close()
 		{
 			base.close();

@@ -266,6 +266,62 @@ namespace oracle.jdbc.driver
 			return result.Append('\'').ToString();
 		}
 
+		// ===== the SQL an updatable result set generates over the query (see UpdatableResultSet) =====
+
+		/// <summary>
+		/// The DELETE of an updatable result set's current row: DELETE FROM (query) WHERE ROWID = ?. The query's own
+		/// parameters come first, the row's ROWID last.
+		/// </summary>
+		internal string getDeleteSqlForUpdatableResultSet(UpdatableResultSet resultSet)
+		{
+			return "DELETE FROM (" + originalSql + ") WHERE ROWID = ?";
+		}
+
+		/// <summary>
+		/// The UPDATE of an updatable result set's current row, of the columns it changed (indexColsChanged, named as
+		/// its metadata names them): UPDATE (query) SET c1 = ?, c2 = ? WHERE ROWID = ?. The query's parameters come
+		/// first, then the values, the ROWID last.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		internal string getUpdateSqlForUpdatableResultSet(UpdatableResultSet resultSet)
+		{
+			global::java.sql.ResultSetMetaData metaData = (global::java.sql.ResultSetMetaData)resultSet.getInternalMetadata();
+			global::System.Text.StringBuilder sql = new global::System.Text.StringBuilder("UPDATE (").Append(originalSql).Append(") SET ");
+			for (int i = 0; i < resultSet.indexColsChanged.Length; i++)
+			{
+				sql.Append(i == 0 ? "" : ", ").Append(metaData.getColumnName(resultSet.indexColsChanged[i] + 1)).Append(" = ?");
+			}
+			return sql.Append(" WHERE ROWID = ?").ToString();
+		}
+
+		/// <summary>
+		/// The INSERT of an updatable result set's insert row, of the columns it sets (indexColsChanged):
+		/// INSERT INTO (query) (c1, c2) VALUES (?, ?). The query's parameters come first, then the values.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		internal string getInsertSqlForUpdatableResultSet(UpdatableResultSet resultSet)
+		{
+			global::java.sql.ResultSetMetaData metaData = (global::java.sql.ResultSetMetaData)resultSet.getInternalMetadata();
+			global::System.Text.StringBuilder names = new global::System.Text.StringBuilder();
+			global::System.Text.StringBuilder marks = new global::System.Text.StringBuilder();
+			for (int i = 0; i < resultSet.indexColsChanged.Length; i++)
+			{
+				names.Append(i == 0 ? "" : ", ").Append(metaData.getColumnName(resultSet.indexColsChanged[i] + 1));
+				marks.Append(i == 0 ? "?" : ", ?");
+			}
+			return "INSERT INTO (" + originalSql + ") (" + names + ") VALUES (" + marks + ")";
+		}
+
+		/// <summary>
+		/// Whether the statements generated over the query need escape processing: the query holds JDBC escapes
+		/// (its text changes when they are processed), which the generated SQL carries along.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		internal bool generatedSqlNeedEscapeProcessing()
+		{
+			return originalSql != null && getSql(true, false) != originalSql;
+		}
+
 		private static global::java.sql.SQLException badEscape(int position)
 		{
 			global::java.sql.SQLException exception = DatabaseError.createSqlException(null, 34, global::java.lang.Integer.toString(position));

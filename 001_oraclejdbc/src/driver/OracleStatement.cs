@@ -68,6 +68,12 @@ namespace oracle.jdbc.driver
 		/// <summary>The SQL being run, as the parser holds it (its text with the escapes processed: getSql).</summary>
 		internal OracleSql sqlObject;
 
+		/// <summary>Whether the JDBC escapes ({d ...}, {call ...}) of the SQL are processed before it is sent.</summary>
+		internal bool processEscapes = true;
+
+		/// <summary>Whether the statement closes once its result set is closed (closeOnCompletion).</summary>
+		internal bool closeOnCompletionFlag;
+
 		internal OracleStatement(PhysicalConnection connection)
 		{
 			this.connection = connection;
@@ -215,6 +221,39 @@ namespace oracle.jdbc.driver
 		public virtual int getQueryTimeout()
 		{
 			return queryTimeout;
+		}
+
+		/// <summary>Whether the SQL's JDBC escapes are processed; the statement must be open (error 9).</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void setEscapeProcessing(bool enable)
+		{
+			ensureOpen();
+			processEscapes = enable;
+		}
+
+		/// <summary>From now on the statement closes once its result set is closed (notifyCloseRset).</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void closeOnCompletion()
+		{
+			ensureOpen();
+			closeOnCompletionFlag = true;
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual bool isCloseOnCompletion()
+		{
+			ensureOpen();
+			return closeOnCompletionFlag;
+		}
+
+		/// <summary>The statement's result set was closed: after closeOnCompletion the statement closes too.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		internal virtual void notifyCloseRset()
+		{
+			if (closeOnCompletionFlag)
+			{
+				close();
+			}
 		}
 
 		/// <summary>Drops the rows waiting in the statement's batch.</summary>

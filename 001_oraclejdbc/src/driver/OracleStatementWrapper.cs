@@ -29,6 +29,23 @@ namespace oracle.jdbc.driver
 			return statement.execute(sql);
 		}
 
+		public virtual int getQueryTimeout()
+		{
+			return statement.getQueryTimeout();
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual void closeOnCompletion()
+		{
+			statement.closeOnCompletion();
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual bool isCloseOnCompletion()
+		{
+			return statement.isCloseOnCompletion();
+		}
+
 		/// <summary>Closes the wrapped statement; the wrapper forwards to closedStatement from then on.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual void close()

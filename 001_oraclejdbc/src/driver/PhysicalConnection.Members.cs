@@ -506,7 +506,9 @@ namespace oracle.jdbc.driver
 		/// <summary>
 		/// A prepared statement of the SQL: the one the statement cache holds for the same SQL, type and concurrency
 		/// while implicit caching is on, else a new one the driver extension makes. The connection must be open
-		/// (else error 8); SQL that is null or empty raises error 104.
+		/// (else error 8); SQL that is null or empty raises error 104. As prepareStatementWithKey does, it is handed
+		/// out in a wrapper (OraclePreparedStatementWrapper), so that the caller never holds the statement the cache
+		/// may hand out again; the driver's own callers take the statement from the wrapper (UpdatableResultSet).
 		/// </summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual global::java.sql.PreparedStatement prepareStatement(string sql, int resultSetType, int resultSetConcurrency)
@@ -524,7 +526,8 @@ namespace oracle.jdbc.driver
 				{
 					statement = driverExtension.allocatePreparedStatement(this, sql, resultSetType, resultSetConcurrency);
 				}
-				return statement;
+				OraclePreparedStatementWrapper.tg();
+				return new OraclePreparedStatementWrapper(statement);
 			}
 		}
 

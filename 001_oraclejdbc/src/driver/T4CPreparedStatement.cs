@@ -11,5 +11,16 @@ namespace oracle.jdbc.driver
 		internal T4CPreparedStatement(PhysicalConnection connection, string sql, int batch, int rowPrefetch, int resultSetType, int resultSetConcurrency) : base(connection, sql, batch, rowPrefetch, resultSetType, resultSetConcurrency)
 		{
 		}
+
+		/// <summary>The thin protocol binds ROWIDs with its own binders.</summary>
+		internal override Binder rowidBinder()
+		{
+			return theT4CRowidBinder;
+		}
+
+		internal override Binder rowidNullBinder()
+		{
+			return theT4CRowidNullBinder;
+		}
 	}
 }

@@ -233,5 +233,76 @@ namespace java.math
         {
             return 31 * intVal.GetHashCode() + _scale;
         }
+
+        public const int ROUND_UP = 0;
+
+        public const int ROUND_DOWN = 1;
+
+        public const int ROUND_CEILING = 2;
+
+        public const int ROUND_FLOOR = 3;
+
+        public const int ROUND_HALF_UP = 4;
+
+        public const int ROUND_HALF_DOWN = 5;
+
+        public const int ROUND_HALF_EVEN = 6;
+
+        public const int ROUND_UNNECESSARY = 7;
+
+        /// <summary>
+        /// The value with the scale given: a larger scale adds zeros; a smaller one drops digits, rounded as the mode
+        /// says (ROUND_UP away from zero, ROUND_DOWN toward it, CEILING and FLOOR toward the infinities, the HALF modes
+        /// to the nearer neighbour with a tie going up, down or to the even one). ROUND_UNNECESSARY with digits to drop
+        /// throws ArithmeticException; an unknown mode IllegalArgumentException.
+        /// </summary>
+        public virtual BigDecimal setScale(int newScale, int roundingMode)
+        {
+            if (roundingMode < ROUND_UP || roundingMode > ROUND_UNNECESSARY)
+            {
+                throw new global::java.lang.IllegalArgumentException("Invalid rounding mode");
+            }
+            if (newScale >= _scale)
+            {
+                return new BigDecimal(intVal * global::System.Numerics.BigInteger.Pow(10, newScale - _scale), newScale);
+            }
+            global::System.Numerics.BigInteger divisor = global::System.Numerics.BigInteger.Pow(10, _scale - newScale);
+            global::System.Numerics.BigInteger remainder;
+            global::System.Numerics.BigInteger quotient = global::System.Numerics.BigInteger.DivRem(intVal, divisor, out remainder);
+            if (remainder.IsZero)
+            {
+                return new BigDecimal(quotient, newScale);
+            }
+            int sign = intVal.Sign;
+            int half = (global::System.Numerics.BigInteger.Abs(remainder) * 2).CompareTo(divisor);
+            bool away;
+            switch (roundingMode)
+            {
+                case ROUND_UP:
+                    away = true;
+                    break;
+                case ROUND_DOWN:
+                    away = false;
+                    break;
+                case ROUND_CEILING:
+                    away = sign > 0;
+                    break;
+                case ROUND_FLOOR:
+                    away = sign < 0;
+                    break;
+                case ROUND_HALF_UP:
+                    away = half >= 0;
+                    break;
+                case ROUND_HALF_DOWN:
+                    away = half > 0;
+                    break;
+                case ROUND_HALF_EVEN:
+                    away = half > 0 || half == 0 && !quotient.IsEven;
+                    break;
+                default:
+                    throw new global::java.lang.ArithmeticException("Rounding necessary");
+            }
+            return new BigDecimal(away ? quotient + sign : quotient, newScale);
+        }
     }
 }

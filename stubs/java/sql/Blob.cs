@@ -4,5 +4,8 @@ namespace java.sql
 {
     public partial interface Blob
     {
+        /// <summary>A stream that writes the BLOB's bytes from the 1-based position pos on.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+        global::java.io.OutputStream setBinaryStream(long pos);
     }
 }

@@ -5,5 +5,8 @@ namespace java.sql
     {
         /// <summary>A statement for SQL with ? parameters.</summary>
         PreparedStatement prepareStatement(string sql);
+
+        /// <summary>Makes the changes of the current transaction permanent.</summary>
+        void commit();
     }
 }

@@ -5,5 +5,20 @@ namespace java.sql
 {
     public partial interface ResultSetMetaData : Wrapper
     {
+        /// <summary>The number of columns.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+        int getColumnCount();
+
+        /// <summary>The name of the column (from 1).</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+        string getColumnName(int column);
+
+        /// <summary>The column's SQL type, a java.sql.Types code.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+        int getColumnType(int column);
+
+        /// <summary>The name of the column's table; "" where it does not apply.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+        string getTableName(int column);
     }
 }

@@ -5,5 +5,13 @@ namespace java.sql
     {
         /// <summary>Runs the SQL; true when its first result is a result set, false for an update count or none.</summary>
         bool execute(string sql);
+
+        /// <summary>The seconds an execution may take; 0 for no limit.</summary>
+        int getQueryTimeout();
+
+        /// <summary>Closes the statement once all its result sets are closed.</summary>
+        void closeOnCompletion();
+
+        bool isCloseOnCompletion();
     }
 }

@@ -32,5 +32,10 @@ namespace java.util
             entries.Remove(key);
             return previous;
         }
+
+        public virtual Collection values()
+        {
+            return new ValueCollection(entries.Values);
+        }
     }
 }

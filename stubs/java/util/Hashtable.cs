@@ -85,5 +85,10 @@ namespace java.util
                 return copy;
             }
         }
+
+        public virtual Collection values()
+        {
+            return new ValueCollection(entries.Values);
+        }
     }
 }

@@ -8,5 +8,11 @@ namespace java.util
 
         /// <summary>The keys, as a view of the map.</summary>
         Set keySet();
+
+        /// <summary>Maps the key to the value; returns the value the key had before, or null.</summary>
+        object put(object key, object value);
+
+        /// <summary>The values, as a view of the map.</summary>
+        Collection values();
     }
 }

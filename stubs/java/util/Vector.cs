@@ -114,5 +114,61 @@ namespace java.util
                 throw new global::java.lang.ArrayIndexOutOfBoundsException(index.ToString());
             }
         }
+
+        /// <summary>
+        /// Inserts the element at index; the elements from index on move up by one. An index outside 0..size() throws
+        /// ArrayIndexOutOfBoundsException.
+        /// </summary>
+        public virtual void add(int index, object element)
+        {
+            lock (elements)
+            {
+                if (index > elements.Count || index < 0)
+                {
+                    throw new global::java.lang.ArrayIndexOutOfBoundsException("Array index out of range: " + index);
+                }
+                elements.Insert(index, element);
+            }
+        }
+
+        /// <summary>Inserts the element at index (as add(index, obj)).</summary>
+        public virtual void insertElementAt(object obj, int index)
+        {
+            lock (elements)
+            {
+                if (index > elements.Count || index < 0)
+                {
+                    throw new global::java.lang.ArrayIndexOutOfBoundsException(index + " > " + elements.Count);
+                }
+                elements.Insert(index, obj);
+            }
+        }
+
+        /// <summary>
+        /// Removes the element at index and returns it; the later elements move down by one. An index outside
+        /// 0..size()-1 throws ArrayIndexOutOfBoundsException.
+        /// </summary>
+        public virtual object remove(int index)
+        {
+            lock (elements)
+            {
+                if (index >= elements.Count || index < 0)
+                {
+                    throw new global::java.lang.ArrayIndexOutOfBoundsException("Array index out of range: " + index);
+                }
+                object removed = elements[index];
+                elements.RemoveAt(index);
+                return removed;
+            }
+        }
+
+        /// <summary>The elements in order, in a new array.</summary>
+        public virtual object[] toArray()
+        {
+            lock (elements)
+            {
+                return elements.ToArray();
+            }
+        }
     }
 }

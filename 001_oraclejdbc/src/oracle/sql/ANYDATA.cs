@@ -10,6 +10,13 @@ namespace oracle.sql
 			this.opaque = opaque;
 		}
 
+		/// <summary>The value's JDBC object (OracleData): the Datum it is bound as (toDatum).</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual object toJDBCObject(java.sql.Connection conn)
+		{
+			return toDatum(conn);
+		}
+
 		/// <summary>The opaque value itself, as it goes to the database.</summary>
 		public virtual Datum toDatum(java.sql.Connection conn)
 		{

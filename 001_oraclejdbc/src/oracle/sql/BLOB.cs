@@ -5,7 +5,7 @@ namespace oracle.sql
 {
 	/// <summary>A BLOB's locator, as the server sends it; the content is read through the connection. It stands for itself in JDBC calls.</summary>
 	[Serializable]
-	public class BLOB : DatumWithConnection
+	public class BLOB : DatumWithConnection, java.sql.Blob
 	{
 		public BLOB(byte[] bytes) : base(bytes)
 		{
@@ -121,6 +121,20 @@ namespace oracle.sql
 				chunkSize = getDBAccess().getChunkSize(this);
 			}
 			return chunkSize;
+		}
+
+		/// <summary>The size of the buffer that the BLOB's streams fill before a round trip: one chunk.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual int getBufferSize()
+		{
+			return getChunkSize();
+		}
+
+		/// <summary>A stream that writes the BLOB's bytes from the 1-based position on, a buffer (getBufferSize) at a time.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual java.io.OutputStream setBinaryStream(long pos)
+		{
+			return new oracle.jdbc.driver.OracleBlobOutputStream(this, getBufferSize(), pos);
 		}
 
 		/// <summary>The BLOB's bytes as a stream, read a chunk at a time.</summary>

@@ -27,6 +27,19 @@ namespace oracle.sql
 			return new CLOB[length];
 		}
 
+		/// <summary>
+		/// The size of the buffer that the CLOB's streams fill before a round trip. Writing a CLOB goes through a
+		/// temporary or selected CLOB's locator on the server, which no message of the driver writes: the
+		/// unsupported-feature error (23).
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual int getBufferSize()
+		{
+			java.sql.SQLException exception = oracle.jdbc.driver.DatabaseError.createUnsupportedFeatureSqlException();
+			exception.fillInStackTrace();
+			throw exception;
+		}
+
 		/// <summary>The CLOB's length in characters.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual long length()

@@ -35,6 +35,18 @@ namespace oracle.sql
 			return physicalConnection;
 		}
 
+		/// <summary>The connection the value belongs to (the physical one); null for a value without one.</summary>
+		public virtual oracle.jdbc.@internal.OracleConnection getInternalConnection()
+		{
+			return physicalConnection;
+		}
+
+		/// <summary>The connection that errors raised on the value's behalf name: its own (null without one).</summary>
+		protected internal virtual oracle.jdbc.@internal.OracleConnection getConnectionDuringExceptionHandling()
+		{
+			return physicalConnection;
+		}
+
 		protected DatumWithConnection(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 		}

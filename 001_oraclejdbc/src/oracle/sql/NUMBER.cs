@@ -193,6 +193,26 @@ namespace oracle.sql
 			return new java.math.BigDecimal(toText(shareBytes()));
 		}
 
+		/// <summary>The value's decimal text (toText).</summary>
+		public override string stringValue()
+		{
+			return toText(shareBytes());
+		}
+
+		/// <summary>The value as an int, its fraction dropped (toward zero); a value outside the int range raises error 26.</summary>
+		public override int intValue()
+		{
+			decimal value;
+			if (!decimal.TryParse(toText(shareBytes()), global::System.Globalization.NumberStyles.Float, global::System.Globalization.CultureInfo.InvariantCulture, out value)
+				|| decimal.Truncate(value) < int.MinValue || decimal.Truncate(value) > int.MaxValue)
+			{
+				java.sql.SQLException exception = oracle.jdbc.driver.DatabaseError.createSqlException((oracle.jdbc.@internal.OracleConnection)null, 26);
+				exception.fillInStackTrace();
+				throw exception;
+			}
+			return (int)decimal.Truncate(value);
+		}
+
 		public override bool isConvertibleTo(java.lang.Class c)
 		{
 			string name = c.getName();

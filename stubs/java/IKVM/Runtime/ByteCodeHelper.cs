@@ -81,5 +81,20 @@ namespace IKVM.Runtime
             }
             return mapped as T;
         }
+
+        /// <summary>
+        /// Java's instanceof for a class named at run time: the class is looked up by its Java name as DynamicCast
+        /// does; when there is none, NoClassDefFoundError with the name is thrown, as the JVM does when it links the
+        /// check. Null is an instance of nothing.
+        /// </summary>
+        public static bool DynamicInstanceOf(object obj, global::System.RuntimeTypeHandle context, string clazz)
+        {
+            global::System.Type type = global::java.lang.Class.findClass(clazz);
+            if (type == null)
+            {
+                throw new global::java.lang.NoClassDefFoundError(clazz);
+            }
+            return obj != null && type.IsInstanceOfType(obj);
+        }
     }
 }
