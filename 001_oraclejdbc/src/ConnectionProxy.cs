@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
+namespace oracle.jdbc.proxy;
 
 public partial class ConnectionProxy : oracle.jdbc.replay.driver.NonTxnReplayableConnection, oracle.jdbc.OracleConnection, oracle.jdbc.proxy._Proxy_
 {

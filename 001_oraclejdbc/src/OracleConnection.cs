@@ -88,6 +88,407 @@ namespace oracle.jdbc
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		string getUserName();
 
+		// The rest of the interface as the connection proxies (oracle.jdbc.proxy.ConnectionProxy and ProxyConnection)
+		// forward it and resolve it by name and parameter types (getDeclaredMethod) on this interface. The driver's
+		// connections implement it in oracle.jdbc.driver.OracleConnection.
+
+		global::java.sql.Connection _getPC();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void abort();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void applyConnectionAttributes(global::java.util.Properties arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void archive(int arg0, int arg1, string arg2);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void cancel();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void clearAllApplicationContext(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void close(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void close(global::java.util.Properties arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void commit(global::java.util.EnumSet arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.ARRAY createARRAY(string arg0, object arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.BINARY_DOUBLE createBINARY_DOUBLE(double arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.BINARY_FLOAT createBINARY_FLOAT(float arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.DATE createDATE(global::java.sql.Date arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.DATE createDATE(global::java.sql.Time arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.DATE createDATE(global::java.sql.Timestamp arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.DATE createDATE(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.DATE createDATE(global::java.sql.Date arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.DATE createDATE(global::java.sql.Time arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.DATE createDATE(global::java.sql.Timestamp arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.INTERVALDS createINTERVALDS(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.INTERVALYM createINTERVALYM(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(bool arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(byte arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(double arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(float arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(global::java.math.BigDecimal arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(global::java.math.BigInteger arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(long arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(short arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.NUMBER createNUMBER(string arg0, int arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.sql.Array createOracleArray(string arg0, object arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMP createTIMESTAMP(global::java.sql.Date arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMP createTIMESTAMP(global::java.sql.Time arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMP createTIMESTAMP(global::java.sql.Timestamp arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMP createTIMESTAMP(global::oracle.sql.DATE arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMP createTIMESTAMP(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPLTZ createTIMESTAMPLTZ(global::java.sql.Date arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPLTZ createTIMESTAMPLTZ(global::java.sql.Time arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPLTZ createTIMESTAMPLTZ(global::java.sql.Timestamp arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPLTZ createTIMESTAMPLTZ(global::oracle.sql.DATE arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPLTZ createTIMESTAMPLTZ(string arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(global::java.sql.Date arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(global::java.sql.Time arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(global::java.sql.Timestamp arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(global::oracle.sql.DATE arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(global::java.sql.Date arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(global::java.sql.Time arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(global::java.sql.Timestamp arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TIMESTAMPTZ createTIMESTAMPTZ(string arg0, global::java.util.Calendar arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.jdbc.aq.AQMessage dequeue(string arg0, global::oracle.jdbc.aq.AQDequeueOptions arg1, byte[] arg2);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.jdbc.aq.AQMessage dequeue(string arg0, global::oracle.jdbc.aq.AQDequeueOptions arg1, string arg2);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void enqueue(string arg0, global::oracle.jdbc.aq.AQEnqueueOptions arg1, global::oracle.jdbc.aq.AQMessage arg2);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TypeDescriptor[] getAllTypeDescriptorsInCurrentSchema();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		string getAuthenticationAdaptorName();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		bool getAutoClose();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.sql.CallableStatement getCallWithKey(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.util.Properties getConnectionAttributes();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		int getConnectionReleasePriority();
+
+		bool getCreateStatementAsRefCursor();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		string getCurrentSchema();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.jdbc.dcn.DatabaseChangeRegistration getDatabaseChangeRegistration(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		string getDataIntegrityAlgorithmName();
+
+		int getDefaultExecuteBatch();
+
+		int getDefaultRowPrefetch();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.util.TimeZone getDefaultTimeZone();
+
+		object getDescriptor(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		string getEncryptionAlgorithmName();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		short getEndToEndECIDSequenceNumber();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		string[] getEndToEndMetrics();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		bool getExplicitCachingEnabled();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		bool getImplicitCachingEnabled();
+
+		bool getIncludeSynonyms();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		object getJavaObject(string arg0);
+
+		global::java.util.Properties getProperties();
+
+		bool getRemarksReporting();
+
+		bool getRestrictGetTables();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		string getSessionTimeZoneOffset();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		string getSQLType(object arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		int getStatementCacheSize();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.sql.PreparedStatement getStatementWithKey(string arg0);
+
+		int getStmtCacheSize();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		short getStructAttrCsId();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TypeDescriptor[] getTypeDescriptorsFromList(string[][] arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.sql.TypeDescriptor[] getTypeDescriptorsFromListInCurrentSchema(string[] arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.util.Properties getUnMatchedConnectionAttributes();
+
+		bool getUsingXAFlag();
+
+		bool getXAErrorFlag();
+
+		bool isLogicalConnection();
+
+		bool isProxySession();
+
+		bool isUsable();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void openProxySession(int arg0, global::java.util.Properties arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void oracleReleaseSavepoint(global::oracle.jdbc.OracleSavepoint arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void oracleRollback(global::oracle.jdbc.OracleSavepoint arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.jdbc.OracleSavepoint oracleSetSavepoint();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.jdbc.OracleSavepoint oracleSetSavepoint(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		int pingDatabase();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		int pingDatabase(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.sql.CallableStatement prepareCallWithKey(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::java.sql.PreparedStatement prepareStatementWithKey(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void purgeExplicitCache();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void purgeImplicitCache();
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void putDescriptor(string arg0, object arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.jdbc.aq.AQNotificationRegistration[] registerAQNotification(string[] arg0, global::java.util.Properties[] arg1, global::java.util.Properties arg2);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void registerConnectionCacheCallback(global::oracle.jdbc.pool.OracleConnectionCacheCallback arg0, object arg1, int arg2);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		global::oracle.jdbc.dcn.DatabaseChangeRegistration registerDatabaseChangeNotification(global::java.util.Properties arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void registerSQLType(string arg0, global::java.lang.Class arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void registerSQLType(string arg0, string arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void registerTAFCallback(global::oracle.jdbc.OracleOCIFailover arg0, object arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setApplicationContext(string arg0, string arg1, string arg2);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setAutoClose(bool arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setConnectionReleasePriority(int arg0);
+
+		void setCreateStatementAsRefCursor(bool arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setDefaultExecuteBatch(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setDefaultRowPrefetch(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setDefaultTimeZone(global::java.util.TimeZone arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setEndToEndMetrics(string[] arg0, short arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setExplicitCachingEnabled(bool arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setImplicitCachingEnabled(bool arg0);
+
+		void setIncludeSynonyms(bool arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setPlsqlWarnings(string arg0);
+
+		void setRemarksReporting(bool arg0);
+
+		void setRestrictGetTables(bool arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setSessionTimeZone(string arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setStatementCacheSize(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setStmtCacheSize(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void setStmtCacheSize(int arg0, bool arg1);
+
+		void setUsingXAFlag(bool arg0);
+
+		void setWrapper(global::oracle.jdbc.OracleConnection arg0);
+
+		void setXAErrorFlag(bool arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void shutdown(global::oracle.jdbc.OracleConnection.DatabaseShutdownMode arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void startup(global::oracle.jdbc.OracleConnection.DatabaseStartupMode arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void startup(string arg0, int arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void unregisterAQNotification(global::oracle.jdbc.aq.AQNotificationRegistration arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void unregisterDatabaseChangeNotification(int arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void unregisterDatabaseChangeNotification(global::oracle.jdbc.dcn.DatabaseChangeRegistration arg0);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void unregisterDatabaseChangeNotification(long arg0, string arg1);
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		void unregisterDatabaseChangeNotification(int arg0, string arg1, int arg2);
+
+		global::oracle.jdbc.OracleConnection unwrap();
+
 		/// <summary>
 		/// How a commit is written to the redo log: at once or batched, and whether the commit waits until
 		/// it is written. Each option has a bit of its own (getCode); commit(EnumSet) sends their sum.
@@ -125,6 +526,24 @@ namespace oracle.jdbc
 			public static CommitOption[] values()
 			{
 				return (CommitOption[])allValues.Clone();
+			}
+		}
+
+		/// <summary>How shutdown(DatabaseShutdownMode) brings the database down (a Java enum; its constants are not used here).</summary>
+		[global::System.Serializable]
+		public sealed class DatabaseShutdownMode : global::java.lang.Enum
+		{
+			private DatabaseShutdownMode(string name, int ordinal) : base(name, ordinal)
+			{
+			}
+		}
+
+		/// <summary>How startup(DatabaseStartupMode) brings the database up (a Java enum; its constants are not used here).</summary>
+		[global::System.Serializable]
+		public sealed class DatabaseStartupMode : global::java.lang.Enum
+		{
+			private DatabaseStartupMode(string name, int ordinal) : base(name, ordinal)
+			{
 			}
 		}
 	}

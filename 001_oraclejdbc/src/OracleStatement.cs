@@ -12,5 +12,12 @@ namespace oracle.jdbc
 		/// </summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		void closeWithKey(string key);
+
+		/// <summary>
+		/// The checksum of the data the statement has read so far (a CRC-64 carried over the rows' column bytes); 0
+		/// when none was taken. The replay layer compares a replayed query's checksum with the recorded one.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		long getChecksum();
 	}
 }

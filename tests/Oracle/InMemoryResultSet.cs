@@ -33,6 +33,10 @@ namespace Backend.Tests.Oracle
 
         public object getObject(int columnIndex) => rows[index][columnIndex - 1];
 
+        public bool isWrapperFor(java.lang.Class iface) => throw new System.NotSupportedException();
+
+        public object unwrap(java.lang.Class iface) => throw new System.NotSupportedException();
+
         public int getInt(string columnLabel) => ((java.lang.Number)rows[index][Array.IndexOf(names, columnLabel)]).intValue();
 
         public string getString(string columnLabel) => (string)rows[index][Array.IndexOf(names, columnLabel)];
@@ -67,6 +71,10 @@ namespace Backend.Tests.Oracle
             public int getColumnType(int column) => result.types[column - 1];
 
             public string getTableName(int column) => result.table;
+
+            public bool isWrapperFor(java.lang.Class iface) => throw new System.NotSupportedException();
+
+            public object unwrap(java.lang.Class iface) => throw new System.NotSupportedException();
         }
     }
 }

@@ -5,9 +5,10 @@ namespace Backend.Tests.Oracle
     /// <summary>
     /// A test double of the driver's connection: the session and database time zones, the zone table, and queries
     /// answered with the rows set up for a table the SQL reads and a value among the query's parameters (a column that
-    /// a row does not set is NULL).
+    /// a row does not set is NULL). It derives from the driver's base connection, so what it does not set up raises
+    /// the base's unsupported-feature error (23).
     /// </summary>
-    internal sealed class OracleTestConnection : oracle.jdbc.@internal.OracleConnection
+    internal sealed class OracleTestConnection : oracle.jdbc.driver.OracleConnection
     {
         private readonly List<KeyValuePair<string, Dictionary<string, object>>> answers = new List<KeyValuePair<string, Dictionary<string, object>>>();
 
@@ -34,27 +35,25 @@ namespace Backend.Tests.Oracle
             return this;
         }
 
-        public java.sql.PreparedStatement prepareStatement(string sql) => new Statement(this, sql);
+        public override java.sql.PreparedStatement prepareStatement(string sql) => new Statement(this, sql);
 
-        public string getSessionTimeZone() => SessionTimeZone;
+        public override short getVersionNumber() => 11202;
 
-        public oracle.jdbc.@internal.OracleConnection physicalConnectionWithin() => this;
+        public override string getSessionTimeZone() => SessionTimeZone;
 
-        public string getDatabaseTimeZone() => DatabaseTimeZone;
+        public override oracle.jdbc.@internal.OracleConnection physicalConnectionWithin() => this;
 
-        public oracle.sql.TIMEZONETAB getTIMEZONETAB() => zoneTable;
+        public override string getDatabaseTimeZone() => DatabaseTimeZone;
 
-        public bool getUse1900AsYearForTime() => Use1900AsYearForTime;
+        public override oracle.sql.TIMEZONETAB getTIMEZONETAB() => zoneTable;
 
-        public string getUserName() => "TEST";
+        public override bool getUse1900AsYearForTime() => Use1900AsYearForTime;
 
-        public void commit() => throw new System.NotSupportedException();
+        public override string getUserName() => "TEST";
 
-        public void close()
-        {
-        }
+        public override void commit() => throw new System.NotSupportedException();
 
-        public void Dispose()
+        public override void close()
         {
         }
 
@@ -74,11 +73,17 @@ namespace Backend.Tests.Oracle
 
             public bool execute(string sql) => throw new System.NotSupportedException();
 
+            public java.sql.Connection getConnection() => connection;
+
             public int getQueryTimeout() => 0;
 
             public void closeOnCompletion() => throw new System.NotSupportedException();
 
             public bool isCloseOnCompletion() => false;
+
+            public bool isWrapperFor(java.lang.Class iface) => throw new System.NotSupportedException();
+
+            public object unwrap(java.lang.Class iface) => throw new System.NotSupportedException();
 
             public int executeUpdate() => throw new System.NotSupportedException();
 
@@ -163,6 +168,10 @@ namespace Backend.Tests.Oracle
             public java.sql.ResultSetMetaData getMetaData() => throw new System.NotSupportedException();
 
             public object getObject(int columnIndex) => throw new System.NotSupportedException();
+
+            public bool isWrapperFor(java.lang.Class iface) => throw new System.NotSupportedException();
+
+            public object unwrap(java.lang.Class iface) => throw new System.NotSupportedException();
 
             public void close()
             {

@@ -362,5 +362,34 @@ namespace oracle.jdbc.driver
 		{
 			close();
 		}
+
+		/// <summary>
+		/// Whether this object is an object of the interface iface (java.sql.Wrapper). Only interfaces are accepted: a
+		/// class raises error 177, as the driver's other wrappers do.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual bool isWrapperFor(global::java.lang.Class iface)
+		{
+			if (iface.isInterface())
+			{
+				return iface.isInstance(this);
+			}
+			global::java.sql.SQLException exception = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 177);
+			exception.fillInStackTrace();
+			throw exception;
+		}
+
+		/// <summary>This object as an object of the interface iface; any other class raises error 177.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual object unwrap(global::java.lang.Class iface)
+		{
+			if (iface.isInterface() && iface.isInstance(this))
+			{
+				return this;
+			}
+			global::java.sql.SQLException exception = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 177);
+			exception.fillInStackTrace();
+			throw exception;
+		}
 	}
 }

@@ -93,6 +93,11 @@ namespace oracle.jdbc.driver
 			{ 321, new string[] { "HY000", "No table to write the row set's changes to" } },
 			{ 322, new string[] { "HY000", "The row set has no reader to fill it" } },
 			{ 323, new string[] { "HY000", "The row set has no writer to write its changes" } },
+			// Replay (the replay proxies, FailoverManagerImpl): replay switched off, or failed.
+			{ 371, new string[] { "HY000", "Replay disabled because of active transaction" } },
+			{ 372, new string[] { "HY000", "Replay disabled because of nonreplayable call" } },
+			{ 373, new string[] { "HY000", "Replay disabled because outage occurred during PL/SQL execution" } },
+			{ 386, new string[] { "HY000", "Replay failed because of checksum mismatch" } },
 			{ 401, new string[] { "08006", "Protocol violation: the reply does not follow the protocol" } },
 			{ 438, new string[] { "08006", "The server's version reply holds no version" } },
 			{ 444, new string[] { "08001", "The server's protocol version is not supported" } },

@@ -4,7 +4,7 @@ namespace oracle.jdbc.driver
 	/// The statement a wrapper forwards to once the statement it wrapped is closed (OracleStatementWrapper's
 	/// closedStatement): every call raises the closed-statement error (9), except closing, which does nothing.
 	/// </summary>
-	internal sealed class OracleClosedStatement : java.lang.Object, global::oracle.jdbc.@internal.OracleCallableStatement
+	internal sealed partial class OracleClosedStatement : java.lang.Object, global::oracle.jdbc.@internal.OracleCallableStatement
 	{
 		public bool execute(string sql) => throw closed();
 		public void setNull(int parameterIndex, int sqlType) => throw closed();
@@ -236,6 +236,35 @@ namespace oracle.jdbc.driver
 			global::java.sql.SQLException exception = DatabaseError.createSqlException(null, 9);
 			exception.fillInStackTrace();
 			return exception;
+		}
+
+		/// <summary>
+		/// Whether this object is an object of the interface iface (java.sql.Wrapper). Only interfaces are accepted: a
+		/// class raises error 177, as the driver's other wrappers do.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public bool isWrapperFor(global::java.lang.Class iface)
+		{
+			if (iface.isInterface())
+			{
+				return iface.isInstance(this);
+			}
+			global::java.sql.SQLException exception = DatabaseError.createSqlException(null, 177);
+			exception.fillInStackTrace();
+			throw exception;
+		}
+
+		/// <summary>This object as an object of the interface iface; any other class raises error 177.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public object unwrap(global::java.lang.Class iface)
+		{
+			if (iface.isInterface() && iface.isInstance(this))
+			{
+				return this;
+			}
+			global::java.sql.SQLException exception = DatabaseError.createSqlException(null, 177);
+			exception.fillInStackTrace();
+			throw exception;
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace oracle.jdbc.driver
 	/// connection's line: the SQL with its escapes processed, the line claimed, the timeout armed; the execute call
 	/// itself is a message that is not among the driver's, so doExecute raises the unsupported-feature error (23).
 	/// </summary>
-	internal abstract class OracleStatement : java.lang.Object, global::oracle.jdbc.@internal.OracleStatement
+	internal abstract partial class OracleStatement : java.lang.Object, global::oracle.jdbc.@internal.OracleStatement
 	{
 		/// <summary>java.sql.ResultSet's TYPE_FORWARD_ONLY and CONCUR_READ_ONLY, the defaults of a statement.</summary>
 		internal const int TYPE_FORWARD_ONLY = 1003;
@@ -366,6 +366,35 @@ namespace oracle.jdbc.driver
 		void global::System.IDisposable.Dispose()
 		{
 			close();
+		}
+
+		/// <summary>
+		/// Whether this object is an object of the interface iface (java.sql.Wrapper). Only interfaces are accepted: a
+		/// class raises error 177, as the driver's other wrappers do.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual bool isWrapperFor(global::java.lang.Class iface)
+		{
+			if (iface.isInterface())
+			{
+				return iface.isInstance(this);
+			}
+			global::java.sql.SQLException exception = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 177);
+			exception.fillInStackTrace();
+			throw exception;
+		}
+
+		/// <summary>This object as an object of the interface iface; any other class raises error 177.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual object unwrap(global::java.lang.Class iface)
+		{
+			if (iface.isInterface() && iface.isInstance(this))
+			{
+				return this;
+			}
+			global::java.sql.SQLException exception = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 177);
+			exception.fillInStackTrace();
+			throw exception;
 		}
 	}
 }

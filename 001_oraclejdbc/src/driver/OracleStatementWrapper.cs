@@ -5,7 +5,7 @@ namespace oracle.jdbc.driver
 	/// goes to the wrapped statement. Once the wrapper is closed it forwards to closedStatement, so that no call can
 	/// reach the statement any more, which the cache may hand out again.
 	/// </summary>
-	internal class OracleStatementWrapper : java.lang.Object, global::oracle.jdbc.@internal.OracleStatement
+	internal partial class OracleStatementWrapper : java.lang.Object, global::oracle.jdbc.@internal.OracleStatement
 	{
 		/// <summary>The placeholder of a closed wrapper's statement, shared by all wrappers.</summary>
 		internal static readonly OracleClosedStatement closedStatement = new OracleClosedStatement();
@@ -65,6 +65,18 @@ namespace oracle.jdbc.driver
 		void global::System.IDisposable.Dispose()
 		{
 			close();
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual bool isWrapperFor(global::java.lang.Class iface)
+		{
+			return statement.isWrapperFor(iface);
+		}
+
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		public virtual object unwrap(global::java.lang.Class iface)
+		{
+			return statement.unwrap(iface);
 		}
 	}
 }

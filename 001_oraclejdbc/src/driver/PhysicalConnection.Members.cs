@@ -488,7 +488,7 @@ namespace oracle.jdbc.driver
 
 		/// <summary>A statement made by the driver extension of the connection's protocol; the connection must be open (else error 8).</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
-		public virtual global::java.sql.Statement createStatement(int resultSetType, int resultSetConcurrency)
+		public override global::java.sql.Statement createStatement(int resultSetType, int resultSetConcurrency)
 		{
 			lock (this)
 			{
@@ -511,7 +511,7 @@ namespace oracle.jdbc.driver
 		/// may hand out again; the driver's own callers take the statement from the wrapper (UpdatableResultSet).
 		/// </summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
-		public virtual global::java.sql.PreparedStatement prepareStatement(string sql, int resultSetType, int resultSetConcurrency)
+		public override global::java.sql.PreparedStatement prepareStatement(string sql, int resultSetType, int resultSetConcurrency)
 		{
 			lock (this)
 			{
@@ -539,7 +539,7 @@ namespace oracle.jdbc.driver
 
 		/// <summary>As prepareStatement, for a call ({call ...}, BEGIN ... END;); the cache keeps calls apart from the other statements.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
-		public virtual global::java.sql.CallableStatement prepareCall(string sql, int resultSetType, int resultSetConcurrency)
+		public override global::java.sql.CallableStatement prepareCall(string sql, int resultSetType, int resultSetConcurrency)
 		{
 			lock (this)
 			{
@@ -617,7 +617,7 @@ namespace oracle.jdbc.driver
 
 		/// <summary>The statement cache's size: the statements it keeps at most; 0 drops the cache. A negative size raises error 123.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
-		public virtual void setStatementCacheSize(int size)
+		public override void setStatementCacheSize(int size)
 		{
 			lock (this)
 			{
@@ -638,7 +638,7 @@ namespace oracle.jdbc.driver
 			}
 		}
 
-		public virtual int getStatementCacheSize()
+		public override int getStatementCacheSize()
 		{
 			lock (this)
 			{
@@ -648,7 +648,7 @@ namespace oracle.jdbc.driver
 
 		/// <summary>Switches implicit caching (prepareStatement reusing a closed statement of the same SQL) on or off; off purges the implicitly cached statements.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
-		public virtual void setImplicitCachingEnabled(bool enabled)
+		public override void setImplicitCachingEnabled(bool enabled)
 		{
 			lock (this)
 			{
@@ -660,7 +660,7 @@ namespace oracle.jdbc.driver
 			}
 		}
 
-		public virtual bool getImplicitCachingEnabled()
+		public override bool getImplicitCachingEnabled()
 		{
 			lock (this)
 			{
@@ -669,7 +669,7 @@ namespace oracle.jdbc.driver
 		}
 
 		/// <summary>Whether there is a statement cache that can hold statements (a size above 0).</summary>
-		internal virtual bool isStatementCacheInitialized()
+		public override bool isStatementCacheInitialized()
 		{
 			return statementCache != null && statementCache.getCacheSize() > 0;
 		}
@@ -751,7 +751,7 @@ namespace oracle.jdbc.driver
 
 		/// <summary>Interrupts the call the connection is running (see doCancel), under the thin connection's cancel lock.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
-		internal virtual void cancel()
+		public override void cancel()
 		{
 			lock (cancelInProgressLockForThin)
 			{

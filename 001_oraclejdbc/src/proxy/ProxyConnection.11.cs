@@ -19,13 +19,13 @@ namespace oracle.jdbc.proxy
 			return _getDelegate_();
 		}
 
-		public override object getDelegate()
+		protected internal override object getDelegate()
 		{
 			return @delegate;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void setDelegate(object @delegate)
+		protected internal override void setDelegate(object @delegate)
 		{
 			// The factory is told before the field changes, so it receives both the old and the
 			// new delegate; it is notified even if the cast below then fails.
@@ -45,7 +45,7 @@ namespace oracle.jdbc.proxy
 			this.@delegate = connection;
 		}
 
-		public override object getCreator()
+		protected internal override object getCreator()
 		{
 			return creator;
 		}

@@ -6,13 +6,13 @@ namespace oracle.jdbc.proxy
 
     public partial class ResultSetProxy : NonTxnReplayableResultSet, OracleResultSet, java.sql.ResultSet, java.sql.Wrapper, java.lang.AutoCloseable, _Proxy_
     {
-        public override object getDelegate()
+        protected internal override object getDelegate()
         {
             return @delegate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void setDelegate(object @delegate)
+        protected internal override void setDelegate(object @delegate)
         {
             // Reports the swap before the field changes, so the factory receives both the outgoing
             // and incoming delegate; reordering would pass the new delegate twice.
@@ -21,7 +21,7 @@ namespace oracle.jdbc.proxy
             this.@delegate = (OracleResultSet)@delegate;
         }
 
-        public override object getCreator()
+        protected internal override object getCreator()
         {
             return creator;
         }

@@ -19,7 +19,7 @@ namespace oracle.jdbc.proxy
             return _getDelegate_();
         }
 
-        public override object getDelegate()
+        protected internal override object getDelegate()
         {
             return @delegate;
         }
@@ -30,7 +30,7 @@ namespace oracle.jdbc.proxy
         /// old value.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void setDelegate(object @delegate)
+        protected internal override void setDelegate(object @delegate)
         {
             proxyFactory.updateDelegate(this, this.@delegate, @delegate);
             global::oracle.jdbc.OracleConnection connection = null;
@@ -47,7 +47,7 @@ namespace oracle.jdbc.proxy
             this.@delegate = connection;
         }
 
-        public override object getCreator()
+        protected internal override object getCreator()
         {
             return creator;
         }

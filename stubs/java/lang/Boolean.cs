@@ -4,6 +4,9 @@ namespace java.lang
 {
     public sealed partial class Boolean : Object
     {
+        /// <summary>The Class of the primitive type boolean (Boolean.class in Java names the box, this the primitive).</summary>
+        public static readonly Class TYPE = Class.fromType(typeof(bool));
+
         public static readonly Boolean TRUE = new Boolean(true);
 
         public static readonly Boolean FALSE = new Boolean(false);

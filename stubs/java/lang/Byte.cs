@@ -5,6 +5,9 @@ namespace java.lang
     [global::System.Serializable]
     public sealed partial class Byte : Number
     {
+        /// <summary>The Class of the primitive type byte (Byte.class in Java names the box, this the primitive).</summary>
+        public static readonly Class TYPE = Class.fromType(typeof(byte));
+
         private readonly byte value;
 
         public Byte(byte value)

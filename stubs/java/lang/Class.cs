@@ -18,6 +18,7 @@ namespace java.lang
         private static readonly Dictionary<global::System.Type, string> primitiveNames = new Dictionary<global::System.Type, string>
         {
             { typeof(bool), "boolean" },
+            { typeof(byte), "byte" },
             { typeof(sbyte), "byte" },
             { typeof(char), "char" },
             { typeof(short), "short" },
@@ -33,9 +34,21 @@ namespace java.lang
             this.type = type;
         }
 
-        /// <summary>The one Class object of a .NET type.</summary>
+        /// <summary>
+        /// The one Class object of a .NET type. The stand-in types java.lang.Object and java.lang.String are the same
+        /// Java classes as System.Object and System.String (which IKVM gives them as), so their class literals are
+        /// those of the .NET types.
+        /// </summary>
         internal static Class fromType(global::System.Type type)
         {
+            if (type == typeof(Object))
+            {
+                type = typeof(object);
+            }
+            else if (type == typeof(String))
+            {
+                type = typeof(string);
+            }
             lock (classes)
             {
                 Class result;
@@ -89,9 +102,17 @@ namespace java.lang
             return (type.IsInterface ? "interface " : "class ") + getName();
         }
 
-        /// <summary>The Java name of a .NET type; System.String and System.Object are Java's String and Object, bool, int and the other primitive types Java's boolean, int and so on.</summary>
+        /// <summary>
+        /// The Java name of a .NET type; System.String and System.Object are Java's String and Object, bool, int and the
+        /// other primitive types Java's boolean, int and so on (Java's byte is System.Byte in IKVM's code). An array's
+        /// name is its descriptor with dots, as Java gives it: "[I", "[Ljava.lang.String;", "[[B".
+        /// </summary>
         internal static string javaName(global::System.Type type)
         {
+            if (type.IsArray)
+            {
+                return "[" + descriptorName(type.GetElementType());
+            }
             if (type == typeof(string))
             {
                 return "java.lang.String";
@@ -106,6 +127,32 @@ namespace java.lang
                 return primitive;
             }
             return type.FullName.Replace('+', '$');
+        }
+
+        /// <summary>The element part of an array's Java name: a primitive's letter, "[..." for an array, else "Lname;".</summary>
+        private static string descriptorName(global::System.Type type)
+        {
+            if (type.IsArray)
+            {
+                return javaName(type);
+            }
+            string primitive;
+            if (primitiveNames.TryGetValue(type, out primitive))
+            {
+                switch (primitive)
+                {
+                    case "boolean": return "Z";
+                    case "byte": return "B";
+                    case "char": return "C";
+                    case "short": return "S";
+                    case "int": return "I";
+                    case "long": return "J";
+                    case "float": return "F";
+                    case "double": return "D";
+                    default: return "V";
+                }
+            }
+            return "L" + javaName(type) + ";";
         }
 
         /// <summary>The type of the given Java class name (a nested class named with '$' or '+'), or null.</summary>

@@ -4,11 +4,19 @@ namespace java.lang
 {
     public sealed partial class Double : Number
     {
+        /// <summary>The Class of the primitive type double (Double.class in Java names the box, this the primitive).</summary>
+        public static readonly Class TYPE = Class.fromType(typeof(double));
+
         private readonly double value;
 
         public Double(double value)
         {
             this.value = value;
+        }
+
+        public static Double valueOf(double d)
+        {
+            return new Double(d);
         }
 
         /// <summary>

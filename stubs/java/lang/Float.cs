@@ -4,11 +4,19 @@ namespace java.lang
 {
     public sealed partial class Float : Number
     {
+        /// <summary>The Class of the primitive type float (Float.class in Java names the box, this the primitive).</summary>
+        public static readonly Class TYPE = Class.fromType(typeof(float));
+
         private readonly float value;
 
         public Float(float value)
         {
             this.value = value;
+        }
+
+        public static Float valueOf(float f)
+        {
+            return new Float(f);
         }
 
         /// <summary>

@@ -4,6 +4,9 @@ namespace java.lang
 {
     public sealed partial class Integer : Number
     {
+        /// <summary>The Class of the primitive type int (Integer.class in Java names the box, this the primitive).</summary>
+        public static readonly Class TYPE = Class.fromType(typeof(int));
+
         public const int MIN_VALUE = int.MinValue;
 
         public const int MAX_VALUE = int.MaxValue;

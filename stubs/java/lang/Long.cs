@@ -4,6 +4,9 @@ namespace java.lang
 {
     public sealed partial class Long : Number
     {
+        /// <summary>The Class of the primitive type long (Long.class in Java names the box, this the primitive).</summary>
+        public static readonly Class TYPE = Class.fromType(typeof(long));
+
         public const long MIN_VALUE = long.MinValue;
 
         public const long MAX_VALUE = long.MaxValue;

@@ -10,5 +10,9 @@ namespace java.lang
         public ReflectiveOperationException(string message) : base(message)
         {
         }
+
+        public ReflectiveOperationException(string message, global::System.Exception cause) : base(message, cause)
+        {
+        }
     }
 }

@@ -5,6 +5,9 @@ namespace java.lang
     [global::System.Serializable]
     public sealed partial class Short : Number
     {
+        /// <summary>The Class of the primitive type short (Short.class in Java names the box, this the primitive).</summary>
+        public static readonly Class TYPE = Class.fromType(typeof(short));
+
         private readonly short value;
 
         public Short(short value)

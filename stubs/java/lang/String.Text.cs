@@ -2,7 +2,7 @@
 // expressions. A null string throws NullPointerException, as calling the method on null does in Java.
 namespace java.lang
 {
-    public static partial class String
+    public sealed partial class String
     {
         /// <summary>Java's startsWith: whether the string begins with prefix, char for char.</summary>
         public static bool instancehelper_startsWith(string _this, string prefix)

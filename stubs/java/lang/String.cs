@@ -3,8 +3,29 @@
 // new String(...). Results follow Java (trim cuts chars up to ' ', compareTo returns Java's difference).
 namespace java.lang
 {
-    public static partial class String
+    public sealed partial class String
     {
+        // Not made: Java strings are System.String. The class is not static only so that String.class (the class
+        // literal ClassLiteral<java.lang.String>) can name it; that Class stands for System.String.
+        private String()
+        {
+        }
+
+        /// <summary>Java's hashCode of a string: s[0]*31^(n-1) + ... + s[n-1], in int arithmetic.</summary>
+        public static int instancehelper_hashCode(string _this)
+        {
+            if (_this == null)
+            {
+                throw new NullPointerException();
+            }
+            int hash = 0;
+            foreach (char c in _this)
+            {
+                hash = unchecked(31 * hash + c);
+            }
+            return hash;
+        }
+
         /// <summary>Java's new String(original): an equal string that is a new object.</summary>
         public static string newhelper(string original)
         {

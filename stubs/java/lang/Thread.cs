@@ -47,6 +47,11 @@ namespace java.lang
         {
         }
 
+        /// <summary>A thread of the group (null: the creating thread's), running target, with the name (null: NullPointerException).</summary>
+        public Thread(ThreadGroup group, Runnable target, string name) : this(target, name ?? throw new NullPointerException("name cannot be null"))
+        {
+        }
+
         public Thread(Runnable target, string name)
         {
             this.target = target;
@@ -210,6 +215,11 @@ namespace java.lang
         public string getName()
         {
             return name;
+        }
+
+        public int getPriority()
+        {
+            return priority;
         }
 
         /// <summary>Sets the priority, MIN_PRIORITY to MAX_PRIORITY (else IllegalArgumentException).</summary>

@@ -5,6 +5,7 @@ namespace java.sql
     public partial interface Clob
     {
         /// <summary>A reader of the CLOB's characters from the first on.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
         global::java.io.Reader getCharacterStream();
 
         /// <summary>A stream that writes the CLOB's characters, one ASCII byte each, from the 1-based position pos on.</summary>

@@ -5,9 +5,11 @@ namespace java.sql
     public partial interface Driver
     {
         /// <summary>Whether the driver opens connections for this JDBC URL.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
         bool acceptsURL(string url);
 
         /// <summary>Opens a connection; info holds "user" and "password". Null when the URL is not the driver's.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
         Connection connect(string url, java.util.Properties info);
     }
 }

@@ -4,5 +4,12 @@ namespace java.sql
 {
     public partial interface Wrapper
     {
+        /// <summary>Whether this object is, or wraps, an object of the interface iface.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+        bool isWrapperFor(global::java.lang.Class arg0);
+
+        /// <summary>The object of the interface iface that this object is or wraps; SQLException when there is none.</summary>
+        [global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+        object unwrap(global::java.lang.Class arg0);
     }
 }

@@ -48,6 +48,14 @@ namespace java.util
                 }
             }
 
+            public object remove(object key)
+            {
+                lock (this)
+                {
+                    return map.remove(key);
+                }
+            }
+
             public Collection values()
             {
                 lock (this)

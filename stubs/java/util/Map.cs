@@ -12,6 +12,9 @@ namespace java.util
         /// <summary>Maps the key to the value; returns the value the key had before, or null.</summary>
         object put(object key, object value);
 
+        /// <summary>Removes the key's entry; returns the value it had, or null when the key was absent.</summary>
+        object remove(object key);
+
         /// <summary>The values, as a view of the map.</summary>
         Collection values();
     }

@@ -26,6 +26,14 @@ namespace java.util
             return previous;
         }
 
+        /// <summary>Removes the key's entry; returns the value it had, or null when the key was absent.</summary>
+        public virtual object remove(object key)
+        {
+            object previous = get(key);
+            entries.Remove(key);
+            return previous;
+        }
+
         /// <summary>The keys in ascending order, as a view of the map.</summary>
         public virtual Set keySet()
         {

@@ -680,14 +680,14 @@ namespace oracle.jdbc.replay.driver
 		[NameSig("fillInChecksum", "(Loracle.jdbc.replay.driver.FailoverManagerImpl$CallHistoryEntry;)V")]
 		public void fillInChecksum(object entry)
 		{
-			fillInChecksum((FailoverManagerImpl.CallHistoryEntry)entry);
+			((NonTxnReplayableBase)this).fillInChecksum((FailoverManagerImpl.CallHistoryEntry)entry);
 		}
 
 		[HideFromJava]
 		[NameSig("replayOneCall", "(Loracle.jdbc.replay.driver.FailoverManagerImpl$CallHistoryEntry;Ljava.sql.SQLRecoverableException;)Ljava.lang.Object;")]
 		public object replayOneCall(object entry, SQLRecoverableException sqlre)
 		{
-			return replayOneCall((FailoverManagerImpl.CallHistoryEntry)entry, sqlre);
+			return ((NonTxnReplayableBase)this).replayOneCall((FailoverManagerImpl.CallHistoryEntry)entry, sqlre);
 		}
 	}
 }

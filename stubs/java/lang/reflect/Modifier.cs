@@ -1,5 +1,5 @@
 // Stand-in for java.lang.reflect.Modifier (Java class library, as IKVM maps it): the bits of a member's modifiers, as
-// Field.getModifiers() gives them.
+// Field.getModifiers() and Method.getModifiers() give them.
 namespace java.lang.reflect
 {
     public partial class Modifier : global::java.lang.Object
@@ -14,9 +14,13 @@ namespace java.lang.reflect
 
         public const int FINAL = 0x10;
 
+        public const int SYNCHRONIZED = 0x20;
+
         public const int VOLATILE = 0x40;
 
         public const int TRANSIENT = 0x80;
+
+        public const int ABSTRACT = 0x400;
 
         public static bool isStatic(int mod)
         {

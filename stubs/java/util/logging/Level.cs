@@ -4,9 +4,19 @@ namespace java.util.logging
 {
     public partial class Level : global::java.lang.Object
     {
+        public static readonly Level OFF = new Level("OFF", int.MaxValue);
+
         public static readonly Level SEVERE = new Level("SEVERE", 1000);
 
+        public static readonly Level WARNING = new Level("WARNING", 900);
+
         public static readonly Level INFO = new Level("INFO", 800);
+
+        public static readonly Level FINER = new Level("FINER", 400);
+
+        public static readonly Level FINEST = new Level("FINEST", 300);
+
+        public static readonly Level ALL = new Level("ALL", int.MinValue);
 
         private readonly string name;
 
