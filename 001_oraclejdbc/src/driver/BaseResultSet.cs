@@ -370,26 +370,14 @@ namespace oracle.jdbc.driver
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual bool isWrapperFor(global::java.lang.Class iface)
 		{
-			if (iface.isInterface())
-			{
-				return iface.isInstance(this);
-			}
-			global::java.sql.SQLException exception = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 177);
-			exception.fillInStackTrace();
-			throw exception;
+			return SQLUtil.isWrapperFor(this, iface, getConnectionDuringExceptionHandling());
 		}
 
 		/// <summary>This object as an object of the interface iface; any other class raises error 177.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual object unwrap(global::java.lang.Class iface)
 		{
-			if (iface.isInterface() && iface.isInstance(this))
-			{
-				return this;
-			}
-			global::java.sql.SQLException exception = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 177);
-			exception.fillInStackTrace();
-			throw exception;
+			return SQLUtil.unwrap(this, iface, getConnectionDuringExceptionHandling());
 		}
 	}
 }

@@ -245,26 +245,14 @@ namespace oracle.jdbc.driver
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public bool isWrapperFor(global::java.lang.Class iface)
 		{
-			if (iface.isInterface())
-			{
-				return iface.isInstance(this);
-			}
-			global::java.sql.SQLException exception = DatabaseError.createSqlException(null, 177);
-			exception.fillInStackTrace();
-			throw exception;
+			return SQLUtil.isWrapperFor(this, iface, null);
 		}
 
 		/// <summary>This object as an object of the interface iface; any other class raises error 177.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public object unwrap(global::java.lang.Class iface)
 		{
-			if (iface.isInterface() && iface.isInstance(this))
-			{
-				return this;
-			}
-			global::java.sql.SQLException exception = DatabaseError.createSqlException(null, 177);
-			exception.fillInStackTrace();
-			throw exception;
+			return SQLUtil.unwrap(this, iface, null);
 		}
 	}
 }

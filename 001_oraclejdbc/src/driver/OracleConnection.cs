@@ -1474,22 +1474,14 @@ namespace oracle.jdbc.driver
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual bool isWrapperFor(global::java.lang.Class iface)
 		{
-			if (iface.isInterface())
-			{
-				return iface.isInstance(this);
-			}
-			throw wrapperError();
+			return SQLUtil.isWrapperFor(this, iface, getConnectionDuringExceptionHandling());
 		}
 
 		/// <summary>This connection as an object of the interface iface; any other class raises error 177.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual object unwrap(global::java.lang.Class iface)
 		{
-			if (iface.isInterface() && iface.isInstance(this))
-			{
-				return this;
-			}
-			throw wrapperError();
+			return SQLUtil.unwrap(this, iface, getConnectionDuringExceptionHandling());
 		}
 
 		/// <summary>The connection that errors raised on this connection's behalf name: the connection itself.</summary>
@@ -1520,13 +1512,6 @@ namespace oracle.jdbc.driver
 		void global::System.IDisposable.Dispose()
 		{
 			close();
-		}
-
-		private global::java.sql.SQLException wrapperError()
-		{
-			global::java.sql.SQLException exception = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 177);
-			exception.fillInStackTrace();
-			return exception;
 		}
 
 		private static global::java.sql.SQLException unsupportedFeature()

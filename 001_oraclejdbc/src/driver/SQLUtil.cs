@@ -4,6 +4,37 @@ namespace oracle.jdbc.driver
 	internal static class SQLUtil
 	{
 		/// <summary>
+		/// java.sql.Wrapper.isWrapperFor for the driver's objects: whether target is an object of the interface iface.
+		/// Only interfaces are accepted: a class raises error 177, naming the connection given.
+		/// </summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		internal static bool isWrapperFor(object target, global::java.lang.Class iface, global::oracle.jdbc.@internal.OracleConnection connection)
+		{
+			if (iface.isInterface())
+			{
+				return iface.isInstance(target);
+			}
+			throw wrapperError(connection);
+		}
+
+		/// <summary>java.sql.Wrapper.unwrap for the driver's objects: target itself as an object of the interface iface; any other class raises error 177.</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
+		internal static object unwrap(object target, global::java.lang.Class iface, global::oracle.jdbc.@internal.OracleConnection connection)
+		{
+			if (iface.isInterface() && iface.isInstance(target))
+			{
+				return target;
+			}
+			throw wrapperError(connection);
+		}
+
+		private static global::java.sql.SQLException wrapperError(global::oracle.jdbc.@internal.OracleConnection connection)
+		{
+			global::java.sql.SQLException exception = DatabaseError.createSqlException(connection, 177);
+			exception.fillInStackTrace();
+			return exception;
+		}
+		/// <summary>
 		/// The Datum that a column of the internal type (the database's type code, as the result set's metadata
 		/// gives it) holds for the Java value, in the connection's character sets:
 		/// 1 VARCHAR2, 8 LONG and 96 CHAR take the value's text (String.valueOf) as CHAR, in the national character

@@ -71,26 +71,14 @@ namespace oracle.jdbc.rowset
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual bool isWrapperFor(global::java.lang.Class iface)
 		{
-			if (iface.isInterface())
-			{
-				return iface.isInstance(this);
-			}
-			global::java.sql.SQLException exception = global::oracle.jdbc.driver.DatabaseError.createSqlException((global::oracle.jdbc.@internal.OracleConnection)null, 177);
-			exception.fillInStackTrace();
-			throw exception;
+			return global::oracle.jdbc.driver.SQLUtil.isWrapperFor(this, iface, null);
 		}
 
 		/// <summary>This object as an object of the interface iface; any other class raises error 177.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		public virtual object unwrap(global::java.lang.Class iface)
 		{
-			if (iface.isInterface() && iface.isInstance(this))
-			{
-				return this;
-			}
-			global::java.sql.SQLException exception = global::oracle.jdbc.driver.DatabaseError.createSqlException((global::oracle.jdbc.@internal.OracleConnection)null, 177);
-			exception.fillInStackTrace();
-			throw exception;
+			return global::oracle.jdbc.driver.SQLUtil.unwrap(this, iface, null);
 		}
 	}
 }
