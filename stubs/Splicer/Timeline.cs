@@ -1,8 +1,7 @@
 // Stand-in for the Splicer movie library (DirectShow Editing Services timelines), which no registry
-// serves and which needs Windows' DirectShow. The timeline only records the groups, tracks and
-// clips it is given; nothing is decoded.
+// serves and which needs Windows' DirectShow. The timeline hands out groups, tracks and clips and
+// keeps none of them; nothing is decoded.
 using System;
-using System.Collections.Generic;
 
 namespace Splicer.Timeline
 {
@@ -28,48 +27,33 @@ namespace Splicer.Timeline
 
     public class DefaultTimeline : ITimeline
     {
-        private readonly List<IGroup> _groups = new List<IGroup>();
-
         public IGroup AddVideoGroup(string name, double fps, short bitCount, int width, int height)
         {
-            Group group = new Group();
-            _groups.Add(group);
-            return group;
+            return new Group();
         }
 
         public IGroup AddAudioGroup()
         {
-            Group group = new Group();
-            _groups.Add(group);
-            return group;
+            return new Group();
         }
 
         public void Dispose()
         {
-            _groups.Clear();
         }
 
         private class Group : IGroup
         {
-            private readonly List<ITrack> _tracks = new List<ITrack>();
-
             public ITrack AddTrack()
             {
-                Track track = new Track();
-                _tracks.Add(track);
-                return track;
+                return new Track();
             }
         }
 
         private class Track : ITrack
         {
-            private readonly List<IClip> _clips = new List<IClip>();
-
             public IClip AddImage(string fileName, double offset, double clipEnd)
             {
-                Clip clip = new Clip();
-                _clips.Add(clip);
-                return clip;
+                return new Clip();
             }
         }
 

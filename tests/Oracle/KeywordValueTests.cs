@@ -6,9 +6,9 @@ using Xunit;
 namespace Backend.Tests.Oracle
 {
     /// <summary>
-    /// Keyword/value pairs (KeywordValueI with 2-byte lengths, KeywordValueLongI with 4-byte lengths) and key/value
-    /// lists (T4CKvaldfList) marshalled through a connection's engine and read back by another's, over in-memory
-    /// channels. Numbers are in the engine's universal form (a length byte, then the significant bytes).
+    /// Keyword/value pairs (KeywordValueI with 2-byte lengths, KeywordValueLongI with 4-byte lengths) marshalled
+    /// through a connection's engine and read back by another's, over in-memory channels, and key/value lists
+    /// (T4CKvaldfList). Numbers are in the engine's universal form (a length byte, then the significant bytes).
     /// </summary>
     public class KeywordValueTests
     {
@@ -79,10 +79,9 @@ namespace Backend.Tests.Oracle
         }
 
         [Fact]
-        public void KeyValueListGrowsPastThirtyAndRoundTripsWithItsFlags()
+        public void KeyValueListGrowsPastThirtyAndKeepsItsEntriesAndFlags()
         {
-            T4CTestChannel channel = new T4CTestChannel();
-            T4CKvaldfList list = new T4CKvaldfList(channel.Connection.conversion);
+            T4CKvaldfList list = new T4CKvaldfList(new T4CTestChannel().Connection.conversion);
             list.add("K0", new byte[] { 0x10 }, 1);
             for (int i = 1; i <= 30; i++)
             {
@@ -90,20 +89,12 @@ namespace Backend.Tests.Oracle
             }
             Assert.Equal(31, list.size());
             Assert.Equal(60, list.getKeys().Length);
-
-            T4CMAREngine engine = channel.Connection.mare;
-            engine.marshalKEYVAL(list.getKeys(), list.getValues(), list.getFlags(), list.size());
-            engine.flush();
-            // first entry: key "K0" (DALC: UB4 2, CLR), value 10 (DALC), flag 1 (UB4)
-            byte[] sent = channel.Sent.ToArray();
-            Assert.StartsWith("0102024B30" + "01010110" + "0101", Convert.ToHexString(sent));
-
-            byte[][] keys = new byte[31][], values = new byte[31][];
-            int[] flags = Reader(sent).unmarshalKEYVAL(keys, values, 31);
-            Assert.Equal("K30"u8.ToArray(), keys[30]);
-            Assert.Equal(new byte[] { 30 }, values[30]);
-            Assert.Equal(1, flags[0]);
-            Assert.Equal(0, flags[30]);
+            Assert.Equal("K0"u8.ToArray(), list.getKeys()[0]);
+            Assert.Equal(new byte[] { 0x10 }, list.getValues()[0]);
+            Assert.Equal("K30"u8.ToArray(), list.getKeys()[30]);
+            Assert.Equal(new byte[] { 30 }, list.getValues()[30]);
+            Assert.Equal(1, list.getFlags()[0]);
+            Assert.Equal(0, list.getFlags()[30]);
         }
 
         [Fact]

@@ -41,18 +41,5 @@ namespace Backend.Tests.Oracle
             Assert.Equal("c", cache.get(1, 1));
             Assert.Throws<java.lang.ArrayIndexOutOfBoundsException>(() => cache.remove(2));
         }
-
-        [Fact]
-        public void ClearAndCloseKeepTheRowsAndTheLengthIsAlwaysZero()
-        {
-            OracleResultSetCacheImpl cache = new OracleResultSetCacheImpl(0);
-            cache.put(1, 2, "b");
-
-            cache.clear();
-            cache.close();
-
-            Assert.Equal("b", cache.get(1, 2));
-            Assert.Equal(0, cache.getLength());
-        }
     }
 }

@@ -43,12 +43,6 @@ namespace oracle.jdbc.driver
 			return cacheSize;
 		}
 
-		/// <summary>The statements the cache holds now.</summary>
-		internal int getCachedStatementCount()
-		{
-			return entries.Count;
-		}
-
 		/// <summary>Sets the size: the least recently cached statements beyond it are closed for good. A negative size raises error 123.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		internal void resize(int size)

@@ -14,7 +14,7 @@ namespace oracle.jdbc.driver
 	///   NATIVE = fixed width, most significant byte first; UNIVERSAL = one length byte, then that many
 	///   significant bytes of the magnitude, most significant first (0 is the single byte 0; the length byte's
 	///   bit 0x80 marks a negative signed value).
-	///   B2 and B4 start UNIVERSAL and B1 NATIVE (see T4CTypeRep).
+	///   B2 and B4 start UNIVERSAL (see T4CTypeRep).
 	/// - O2U (pointer marker): the UB1 1 when the pointer is set, 0 when not.
 	/// - B1 array: the bytes as they are, with no length.
 	/// - CLR (a length-prefixed byte array): 0 for an empty array (0xFF, a null array, also reads as empty);
@@ -25,7 +25,6 @@ namespace oracle.jdbc.driver
 	/// - CHR: the characters of a length the caller read before, as a CLR (nothing when the length is 0).
 	/// - TEXT: bytes ending with the byte 0 (the 0 is read but not returned).
 	/// - NBytes: a number of bytes the caller knows, with no length.
-	/// - KEYVAL (a key/value list): per entry the key as DALC, the value as DALC, then the flag as UB4.
 	/// </summary>
 	internal sealed class T4CMAREngine : java.lang.Object
 	{
@@ -158,17 +157,6 @@ namespace oracle.jdbc.driver
 			if (length > 0)
 			{
 				marshalCLR(value, length);
-			}
-		}
-
-		/// <summary>The first count entries of a key/value list: key and value as DALC, then the flag as UB4.</summary>
-		internal void marshalKEYVAL(byte[][] keys, byte[][] values, byte[] flags, int count)
-		{
-			for (int i = 0; i < count; i++)
-			{
-				marshalDALC(keys[i]);
-				marshalDALC(values[i]);
-				marshalUB4(flags[i]);
 			}
 		}
 
@@ -317,22 +305,6 @@ namespace oracle.jdbc.driver
 				copyTo(bytes, first);
 			}
 			return bytes.ToArray();
-		}
-
-		/// <summary>
-		/// Reads count entries of a key/value list (as marshalKEYVAL writes them) into keys and values, and
-		/// returns their flags.
-		/// </summary>
-		internal int[] unmarshalKEYVAL(byte[][] keys, byte[][] values, int count)
-		{
-			int[] flags = new int[count];
-			for (int i = 0; i < count; i++)
-			{
-				keys[i] = unmarshalDALC();
-				values[i] = unmarshalDALC();
-				flags[i] = (int)unmarshalUB4();
-			}
-			return flags;
 		}
 
 		// Reads an unsigned number of the given width in the representation of its type.

@@ -34,8 +34,6 @@ namespace oracle.jdbc.pool
 
 		protected internal string dataSourceName = "OracleDataSource";
 
-		protected internal string description;
-
 		/// <summary>The connection properties each connection gets (null: none).</summary>
 		protected internal global::java.util.Properties connectionProperties;
 
@@ -149,11 +147,6 @@ namespace oracle.jdbc.pool
 			}
 		}
 
-		public virtual string getUser()
-		{
-			return user;
-		}
-
 		public virtual void setUser(string user)
 		{
 			lock (this)
@@ -170,29 +163,9 @@ namespace oracle.jdbc.pool
 			}
 		}
 
-		public virtual string getDriverType()
-		{
-			return driverType;
-		}
-
-		public virtual void setDriverType(string driverType)
-		{
-			this.driverType = driverType;
-		}
-
-		public virtual string getServerName()
-		{
-			return serverName;
-		}
-
 		public virtual void setServerName(string serverName)
 		{
 			this.serverName = serverName;
-		}
-
-		public virtual int getPortNumber()
-		{
-			return portNumber;
 		}
 
 		public virtual void setPortNumber(int portNumber)
@@ -200,50 +173,9 @@ namespace oracle.jdbc.pool
 			this.portNumber = portNumber;
 		}
 
-		/// <summary>The database's SID.</summary>
-		public virtual string getDatabaseName()
-		{
-			return databaseName;
-		}
-
-		public virtual void setDatabaseName(string databaseName)
-		{
-			this.databaseName = databaseName;
-		}
-
-		public virtual string getServiceName()
-		{
-			return serviceName;
-		}
-
 		public virtual void setServiceName(string serviceName)
 		{
 			this.serviceName = serviceName;
-		}
-
-		public virtual string getDataSourceName()
-		{
-			return dataSourceName;
-		}
-
-		public virtual void setDataSourceName(string dataSourceName)
-		{
-			this.dataSourceName = dataSourceName;
-		}
-
-		public virtual string getDescription()
-		{
-			return description;
-		}
-
-		public virtual void setDescription(string description)
-		{
-			this.description = description;
-		}
-
-		public virtual global::java.util.Properties getConnectionProperties()
-		{
-			return connectionProperties;
 		}
 
 		/// <summary>The connection properties each connection gets.</summary>

@@ -230,18 +230,6 @@ namespace oracle.jdbc.rowset
 			this.listeners.add(listener);
 		}
 
-		public virtual void removeRowSetListener(global::javax.sql.RowSetListener listener)
-		{
-			object[] all = this.listeners.toArray();
-			for (int i = all.Length - 1; i >= 0; i--)
-			{
-				if (all[i] == listener)
-				{
-					this.listeners.remove(i);
-				}
-			}
-		}
-
 		/// <summary>Tells the listeners that the cursor moved.</summary>
 		protected internal virtual void notifyCursorMoved()
 		{

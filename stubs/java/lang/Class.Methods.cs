@@ -1,5 +1,5 @@
-// Part of the stand-in for java.lang.Class (Java class library, as IKVM maps it): the class's methods, annotations,
-// superclass and interfaces, over .NET reflection. A Java method is the .NET method of the same name (IKVM keeps Java's
+// Part of the stand-in for java.lang.Class (Java class library, as IKVM maps it): the class's methods, annotations and
+// superclass, over .NET reflection. A Java method is the .NET method of the same name (IKVM keeps Java's
 // method names) with the same parameter types; what Java does not see is left out: members IKVM hides
 // ([HideFromJava]), its helper methods ([SpecialName]), explicit interface implementations and compiler-made methods.
 // An annotation is the attribute whose class implements the annotation interface (IKVM gives a Java annotation X as the
@@ -50,29 +50,6 @@ namespace java.lang
         }
 
         /// <summary>
-        /// The public method with that name and those parameter classes, the class's own or inherited: from its
-        /// superclasses first, then from its interfaces and theirs. None throws NoSuchMethodException.
-        /// </summary>
-        public reflect.Method getMethod(string name, Class[] parameterTypes, global::ikvm.@internal.CallerID callerID)
-        {
-            if (name == null)
-            {
-                throw new NullPointerException();
-            }
-            foreach (global::System.Type owner in publicMethodOwners())
-            {
-                foreach (MethodInfo method in owner.GetMethods(DeclaredMembers))
-                {
-                    if (method.IsPublic && method.Name == name && isJavaMethod(method) && parametersMatch(method, parameterTypes))
-                    {
-                        return new reflect.Method(method);
-                    }
-                }
-            }
-            throw new NoSuchMethodException(getName() + "." + name + argumentTypesToString(parameterTypes));
-        }
-
-        /// <summary>
         /// The public methods of the class, its own and inherited ones (from superclasses and interfaces); a method
         /// that a subclass overrides, or that several interfaces declare alike, is given once, by the first owner.
         /// </summary>
@@ -111,37 +88,6 @@ namespace java.lang
             return fromType(baseType);
         }
 
-        /// <summary>
-        /// The interfaces the class or interface names itself (not those it gets from its superclass, nor those that
-        /// one of its own interfaces already extends), in declaration order.
-        /// </summary>
-        public Class[] getInterfaces()
-        {
-            if (type.IsPrimitive || type.IsArray)
-            {
-                return new Class[0];
-            }
-            global::System.Type[] all = type.GetInterfaces();
-            HashSet<global::System.Type> inherited = new HashSet<global::System.Type>();
-            if (!type.IsInterface && type.BaseType != null)
-            {
-                inherited.UnionWith(type.BaseType.GetInterfaces());
-            }
-            foreach (global::System.Type face in all)
-            {
-                inherited.UnionWith(face.GetInterfaces());
-            }
-            List<Class> direct = new List<Class>();
-            foreach (global::System.Type face in all)
-            {
-                if (!inherited.Contains(face))
-                {
-                    direct.Add(fromType(face));
-                }
-            }
-            return direct.ToArray();
-        }
-
         /// <summary>Java's instanceof between classes: whether a value of cls is also one of this class.</summary>
         public bool isAssignableFrom(Class cls)
         {
@@ -160,11 +106,6 @@ namespace java.lang
         public bool isPrimitive()
         {
             return type.IsPrimitive || type == typeof(void);
-        }
-
-        public bool isArray()
-        {
-            return type.IsArray;
         }
 
         /// <summary>The element class of an array class; null for any other class.</summary>
@@ -222,12 +163,6 @@ namespace java.lang
             return getAnnotation(annotationClass) != null;
         }
 
-        /// <summary>Every annotation the class itself carries.</summary>
-        public annotation.Annotation[] getDeclaredAnnotations()
-        {
-            return annotationsOf(type);
-        }
-
         /// <summary>The attribute of the member that is an annotation of the annotation interface, or null.</summary>
         internal static annotation.Annotation findAnnotation(MemberInfo member, Class annotationClass)
         {
@@ -239,20 +174,6 @@ namespace java.lang
                 }
             }
             return null;
-        }
-
-        /// <summary>The member's attributes that are annotations.</summary>
-        internal static annotation.Annotation[] annotationsOf(MemberInfo member)
-        {
-            List<annotation.Annotation> annotations = new List<annotation.Annotation>();
-            foreach (object attribute in member.GetCustomAttributes(false))
-            {
-                if (attribute is annotation.Annotation)
-                {
-                    annotations.Add((annotation.Annotation)attribute);
-                }
-            }
-            return annotations.ToArray();
         }
 
         /// <summary>Whether Java sees the .NET method as a method (see the note at the top of this file).</summary>

@@ -1,6 +1,6 @@
 // Stand-in for java.math.BigDecimal (Java class library, as IKVM maps it): an exact decimal number, as in Java an
 // unscaled integer (System.Numerics.BigInteger) and a scale, so the value is unscaled * 10^-scale; "1.50" has scale
-// 2 and differs from "1.5" in equals but not in compareTo. Text is read and written in Java's forms.
+// 2 and differs from "1.5" in equals. Text is read and written in Java's forms.
 using BigInt = global::System.Numerics.BigInteger;
 
 namespace java.math
@@ -206,20 +206,6 @@ namespace java.math
         public override double doubleValue()
         {
             return global::java.lang.Double.parseDouble(toString());
-        }
-
-        /// <summary>-1, 0 or 1 as this is less than, equal to or greater than val, whatever the scales.</summary>
-        public virtual int compareTo(BigDecimal val)
-        {
-            if (_scale == val._scale)
-            {
-                return intVal.CompareTo(val.intVal);
-            }
-            if (_scale < val._scale)
-            {
-                return (intVal * BigInt.Pow(10, val._scale - _scale)).CompareTo(val.intVal);
-            }
-            return intVal.CompareTo(val.intVal * BigInt.Pow(10, _scale - val._scale));
         }
 
         /// <summary>Equal only with the same value and the same scale, as in Java.</summary>

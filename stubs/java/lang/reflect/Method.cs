@@ -135,12 +135,6 @@ namespace java.lang.reflect
             return getAnnotation(annotationClass) != null;
         }
 
-        /// <summary>Every annotation on the method, in the order .NET gives the attributes.</summary>
-        public global::java.lang.annotation.Annotation[] getDeclaredAnnotations()
-        {
-            return global::java.lang.Class.annotationsOf(method);
-        }
-
         /// <summary>
         /// Calls the method on obj (ignored for a static method) with the arguments, as Java's reflection does: Java's
         /// boxes (Integer, Boolean ...) are unboxed for primitive parameters and a primitive result comes back in its
