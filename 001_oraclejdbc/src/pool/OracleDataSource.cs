@@ -173,6 +173,11 @@ namespace oracle.jdbc.pool
 			this.portNumber = portNumber;
 		}
 
+		public virtual void setDatabaseName(string databaseName)
+		{
+			this.databaseName = databaseName;
+		}
+
 		public virtual void setServiceName(string serviceName)
 		{
 			this.serviceName = serviceName;
