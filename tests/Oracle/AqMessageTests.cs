@@ -104,6 +104,11 @@ namespace Backend.Tests.Oracle
             oracle.sql.RAW raw = message.getRAWPayload();
             Assert.Equal(bytes, raw.shareBytes());
             Assert.Same(raw, message.getRAWPayload());
+            byte[] next = { 0x40 };
+            message.setPayload(next);
+            Assert.Equal(next, message.getRAWPayload().shareBytes());
+            message.setPayload(bytes, oracle.sql.TypeDescriptor.bcz);
+            Assert.Equal(bytes, message.getRAWPayload().shareBytes());
             Assert.Null(message.getMessageId());
             Assert.Equal("Message Properties={" + DefaultProperties + "} ", message.toString());
         }

@@ -364,6 +364,7 @@ namespace oracle.jdbc.driver
 		public void setPayload(byte[] bytes)
 		{
 			this.payload = bytes;
+			this.payLoadRAW = null;
 			// A bare byte array is always tagged with the raw toid, so later checks report it as
 			// raw.
 			this.toid = TypeDescriptor.bcz;
@@ -376,6 +377,7 @@ namespace oracle.jdbc.driver
 		public void setPayload(byte[] bytes, byte[] toid)
 		{
 			this.payload = bytes;
+			this.payLoadRAW = null;
 			// Both values are taken as given; an invalid toid is only detected when a type check
 			// runs.
 			this.toid = toid;
