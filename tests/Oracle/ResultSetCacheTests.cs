@@ -5,7 +5,7 @@ namespace Backend.Tests.Oracle
 {
     /// <summary>
     /// OracleResultSetCacheImpl: the values of a scrollable result's rows, stored by row and column number (from 1).
-    /// Putting past the end adds empty rows and columns; removing a row moves the later ones up.
+    /// Putting past the end adds empty rows and columns; removing a row moves the later ones up, removing a column clears its value.
     /// </summary>
     public class ResultSetCacheTests
     {
@@ -36,10 +36,11 @@ namespace Backend.Tests.Oracle
 
             cache.remove(1);
             Assert.Equal("b", cache.get(1, 1));
-            // The column is ignored: the whole row goes.
-            cache.remove(1, 5);
-            Assert.Equal("c", cache.get(1, 1));
-            Assert.Throws<java.lang.ArrayIndexOutOfBoundsException>(() => cache.remove(2));
+            // With a column only that value goes: the row stays.
+            cache.remove(1, 1);
+            Assert.Null(cache.get(1, 1));
+            Assert.Equal("c", cache.get(2, 1));
+            Assert.Throws<java.lang.ArrayIndexOutOfBoundsException>(() => cache.remove(3));
         }
     }
 }

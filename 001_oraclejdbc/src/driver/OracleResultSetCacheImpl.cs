@@ -88,7 +88,8 @@ namespace oracle.jdbc.driver
 			46, 144})]
 		public void remove(int row, int column)
 		{
-			cachedRows.removeElementAt(row - 1);
+			global::java.util.Vector rowValues = (global::java.util.Vector)cachedRows.elementAt(row - 1);
+			rowValues.setElementAt(null, column - 1);
 		}
 		
 		public void clear()
