@@ -212,5 +212,20 @@ namespace Backend.Tests.Oracle
             Assert.Equal("SMITH", rs.getString("ename"));
             Assert.Equal(6, Assert.ThrowsAny<java.sql.SQLException>(() => rs.getString("ROWID")).getErrorCode());
         }
+
+        [Fact]
+        public void TheUnderlyingWarningsAreLinkedOnceHoweverOftenTheyAreRead()
+        {
+            UpdatableResultSet rs = Open();
+            java.sql.SQLWarning own = new java.sql.SQLWarning("own");
+            java.sql.SQLWarning underlying = new java.sql.SQLWarning("underlying");
+            rs.sqlWarning = own;
+            ((BaseResultSet)rs.resultSet).sqlWarning = underlying;
+
+            Assert.Same(own, rs.getWarnings());
+            Assert.Same(own, rs.getWarnings());
+            Assert.Same(underlying, own.getNextWarning());
+            Assert.Null(underlying.getNextWarning());
+        }
     }
 }

@@ -707,11 +707,15 @@ namespace oracle.jdbc.driver
 				return sQLWarning;
 			}
 			java.sql.SQLWarning sQLWarning2;
-			for (sQLWarning2 = sqlWarning; sQLWarning2.getNextWarning() != null; sQLWarning2 = sQLWarning2.getNextWarning())
+			for (sQLWarning2 = sqlWarning; sQLWarning2.getNextWarning() != null && sQLWarning2.getNextWarning() != sQLWarning; sQLWarning2 = sQLWarning2.getNextWarning())
 			{
 			}
-			// The link is made on the stored chain itself, so it persists after the call.
-			sQLWarning2.setNextWarning(sQLWarning);
+			// The link is made on the stored chain itself, so it persists after the call, and
+			// a later call finds it there and links nothing again.
+			if (sQLWarning2.getNextWarning() == null)
+			{
+				sQLWarning2.setNextWarning(sQLWarning);
+			}
 			return sqlWarning;
 		}
 
