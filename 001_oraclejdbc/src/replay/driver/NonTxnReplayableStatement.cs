@@ -301,7 +301,7 @@ namespace oracle.jdbc.replay.driver
 					}
 					// The entry is recorded only while the lifecycle is still
 					// ENABLED_NOT_REPLAYING. If disableReplayInternal above changed the lifecycle,
-					// or the call arrived during REPLAYING_LASTCALL, nothing is recorded.
+					// nothing is recorded.
 					if (anm.getReplayLifecycle() == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 					{
 						anm.update(this, null, obj, "completed", checksum, scn, sqle);
@@ -654,13 +654,14 @@ namespace oracle.jdbc.replay.driver
 		protected internal virtual bool postForExecute(Method methodInfo, bool b)
 		{
 			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
-			// REPLAYING_LASTCALL takes the recording path, so the final call of a replay is
-			// recorded as well as checked. Any other lifecycle state does nothing.
-			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING || replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING_LASTCALL)
+			// REPLAYING_LASTCALL takes the replay path, so the final call of a replay is
+			// checked; its entry is completed once the call returns to its caller. Any other
+			// lifecycle state does nothing.
+			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				doPostWhenRecordingExecutes(methodInfo, Boolean.valueOf(b), null);
 			}
-			else if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING)
+			else if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING || replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING_LASTCALL)
 			{
 				doPostWhenReplayingExecutes(methodInfo, Boolean.valueOf(b), null);
 			}
@@ -684,11 +685,11 @@ namespace oracle.jdbc.replay.driver
 		protected internal virtual int postForExecuteUpdate(Method methodInfo, int num)
 		{
 			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
-			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING || replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING_LASTCALL)
+			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				doPostWhenRecordingExecutes(methodInfo, Integer.valueOf(num), null);
 			}
-			else if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING)
+			else if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING || replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING_LASTCALL)
 			{
 				doPostWhenReplayingExecutes(methodInfo, Integer.valueOf(num), null);
 			}
@@ -716,11 +717,11 @@ namespace oracle.jdbc.replay.driver
 				nonTxnReplayableBase.setFailoverManager(getFailoverManager());
 			}
 			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
-			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING || replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING_LASTCALL)
+			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				doPostWhenRecordingExecutes(methodInfo, resultSet, null);
 			}
-			else if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING)
+			else if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING || replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING_LASTCALL)
 			{
 				doPostWhenReplayingExecutes(methodInfo, resultSet, null);
 			}
