@@ -308,12 +308,12 @@ namespace ZennoRen
             datetime.Add(project.CurrentDateTime, project.PreviousDateTime);
 
             bool new_date = true;
-            // The test runs before the step, so the last date added may lie past the end: with
-            // dates 1, 5 and 9 and an end of 6, the walk adds 5, then adds 9 and only then stops.
+            // The test runs before the step, so each new date is checked against the end too: with
+            // dates 1, 5 and 9 and an end of 6, the walk adds 5, steps to 9 without adding it and stops.
             while (project.CurrentDateTime <= end && new_date != false)
             {
                 new_date = project.GotoNextDateTime();
-                if (new_date)
+                if (new_date && project.CurrentDateTime <= end)
                 {
                     // Add throws if a date repeats; this relies on GotoNextDateTime always moving
                     // to a new date.
