@@ -34,7 +34,7 @@ namespace ZennoRen
         {
             //  value is enum value as object, parameter is enum value as string
             //  returns true if these are equal
-            return value.Equals(parameter);
+            return value.Equals(parameter) || value.ToString().Equals(parameter as string);
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
