@@ -57,11 +57,15 @@ namespace ZennoRen
             _project.Sketchup.Eval("$irnxt.set_global_String(\"sir_auto_image_folder\", \"" + EscapeRubyString(dirPath) + "\")");
             _project.Sketchup.Eval("$irnxt.set_global_String(\"sir_auto_image_name\", \"" + EscapeRubyString(name) + "\")");
 
-            _project.Sketchup.Eval("$irnxt.set_global_String(\"iir_render_size\", 5)");
+            _project.Sketchup.Eval("$irnxt.set_global_int(\"iir_render_size\", 5)");
             _project.Sketchup.Eval("$irnxt.set_global_bool(\"bir_use_sketchup_aspect_ratio\", false)");
             // The width and height are inserted as bare Ruby integers, so they need no escaping.
-            _project.Sketchup.Eval("$irnxt.set_global_String(\"iir_resx\", " + width + ")");
-            _project.Sketchup.Eval("$irnxt.set_global_String(\"iir_resy\", " + height + ")");            
+            _project.Sketchup.Eval("$irnxt.set_global_int(\"iir_resx\", " + width + ")");
+            _project.Sketchup.Eval("$irnxt.set_global_int(\"iir_resy\", " + height + ")");            
+
+            //remove an image from an earlier export so the wait loop sees only the new one
+            if (File.Exists(path))
+                File.Delete(path);
 
             _project.Sketchup.Eval("$irnxt.start_rendering(\"all\")");            
 
