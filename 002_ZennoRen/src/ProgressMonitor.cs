@@ -35,8 +35,8 @@ namespace ZennoRen
             _ownerWindowHandle = ownerWindowHandle;
 
             // Only the first instance starts the thread; later instances reuse it and its
-            // dispatcher. Because IsBackground is false, the thread keeps the process alive while
-            // Dispatcher.Run loops.
+            // dispatcher. Because IsBackground is true, the thread does not keep the process alive
+            // while Dispatcher.Run loops.
             if (_windowThread == null)
             {
                 _windowThread = new Thread(new ThreadStart(() =>
@@ -46,7 +46,7 @@ namespace ZennoRen
                     }
                 ));
                 _windowThread.SetApartmentState(ApartmentState.STA);
-                _windowThread.IsBackground = false;
+                _windowThread.IsBackground = true;
                 _windowThread.Start();
                 // Wait until the thread has published its dispatcher; otherwise the first Invoke
                 // would be on null.
