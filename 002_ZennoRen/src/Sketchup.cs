@@ -1032,9 +1032,9 @@ namespace ZennoRen
             // Example: soften plus smooth gives 4 + 8 = 12. Neither gives 0.
             smoothVal += (smoothEdges) ? 8 : 0;
 
-            // This call passes only the flags after the mesh, while CreateGroupFromEvleRiaMesh
-            // also passes a 'true' before them. The two fill_from_mesh argument lists differ.
-            Eval("ObjectSpace._id2ref(" + groupEntitiesObjectID.ToString() + ").fill_from_mesh ds_temp_mesh, " + smoothVal.ToString() + ", nil, nil");
+            // This call passes 'true' and then the flags after the mesh, as CreateGroupFromEvleRiaMesh
+            // does. The two fill_from_mesh argument lists match.
+            Eval("ObjectSpace._id2ref(" + groupEntitiesObjectID.ToString() + ").fill_from_mesh ds_temp_mesh, true, " + smoothVal.ToString() + ", nil, nil");
 
             //hide all accidently created or reversed edges
             this.ExecuteOnRubyObject(groupRubyEntity, "EvleRia_hide_coplanar_edges", null);
