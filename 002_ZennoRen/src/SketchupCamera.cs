@@ -185,9 +185,9 @@ namespace ZennoRen
             if (Math.Round(Up[1], 5) != Math.Round(otherCamera.Up[1], 5)) return false;
             if (Math.Round(Up[2], 5) != Math.Round(otherCamera.Up[2], 5)) return false;
             if (UsesPerspective != otherCamera.UsesPerspective) return false;
-            // Focal length is not compared, so two perspective cameras that differ only in focal
-            // length are reported as the same.
+            // Focal length is compared the same way as height.
             if (Math.Round(_height, 5) != Math.Round(otherCamera.Height, 5)) return false;
+            if (Math.Round(_focalLength, 5) != Math.Round(otherCamera.FocalLength, 5)) return false;
 
             return true;
         }
