@@ -92,6 +92,10 @@ namespace ZennoRen
                 // rethrown.
                 try
                 {
+                    //remove an image from an earlier export so the wait loop sees only the new one
+                    if (File.Exists(path))
+                        File.Delete(path);
+
                     //ruby-call: render with image output
                     this._project.Sketchup.ExecuteOnRubyObject(_rubyVRay, "render", new Object[] { true, new Object[] { width, height }, path, null });
 
