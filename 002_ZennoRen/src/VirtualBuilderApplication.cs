@@ -383,9 +383,17 @@ namespace ZennoRen
             }
 			
             // This second load runs even when the try block failed; if the path was never set or
-            // the file is missing, an exception here escapes Load with _isBusy still true, and
-            // every later Load call then returns at once.
-            _database.LoadFromFileToInMemory(_databasePath);
+            // the file is missing, an exception here escapes Load after _isBusy is reset, so a
+            // later Load call can try again.
+            try
+            {
+                _database.LoadFromFileToInMemory(_databasePath);
+            }
+            catch
+            {
+                _isBusy = false;
+                throw;
+            }
 
             // Open settings providers
             _settingsProvider = new SettingsProvider(_database, "ApplicationSettings");
