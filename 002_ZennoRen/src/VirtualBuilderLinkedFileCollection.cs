@@ -58,6 +58,8 @@ namespace ZennoRen
                     query += " order by " + orderQuery;
 
                 DataTable tbl = _project.Database.GetDataTable(query);
+                _loadedGuids = new HashSet<Guid>(this.Select(x => x.Guid));
+                HashSet<Guid> readGuids = new HashSet<Guid>();
 
                 if (tbl.Rows.Count == 0)
                     return 0;
@@ -67,15 +69,18 @@ namespace ZennoRen
                     VirtualBuilderLinkedFile item = new VirtualBuilderLinkedFile(this, _project);
                     item.FromDataRow(tbl.Rows[i].ItemArray);
 
-                    // The first row read with a given Guid is kept. Later rows with that Guid are
-                    // skipped and their Guid is deleted from the database. Seen Guids persist
-                    // across Load calls.
-                    if (_loadedGuids.Contains(item.Guid))
+                    // The first row read with a given Guid is kept. Later rows with that Guid in
+                    // the same Load call are skipped and their Guid is deleted from the database.
+                    // Rows whose Guid is already in the list are skipped without deleting.
+                    if (!readGuids.Add(item.Guid))
                     {
                         // Duplicate found
                         item.Delete();
                         continue;
                     }
+
+                    if (_loadedGuids.Contains(item.Guid))
+                        continue;
 
                     this.Add(item);
                     _loadedGuids.Add(item.Guid);
