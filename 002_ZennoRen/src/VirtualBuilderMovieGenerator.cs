@@ -190,7 +190,7 @@ namespace ZennoRen
             // An unsaved model has no path, and any path of one character or less leaves FilePath
             // null, so Generate asks for a location. Example: house.skp becomes house.wmv.
             var path = _project.Sketchup.Eval("Sketchup.active_model.path").ToString();
-            _filePath = (path.Length > 1) ? path.Replace(".skp", ".wmv") : null;
+            _filePath = (path.Length > 1) ? Path.ChangeExtension(path, ".wmv") : null;
 
             _scenesAndTransitionTasks = new ObservableCollection<VirtualBuilderMovieGeneratorTask>();
             LoadScenes();
