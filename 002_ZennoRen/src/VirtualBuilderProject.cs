@@ -937,13 +937,13 @@ namespace ZennoRen
                     }
                     break;
                 case NavigationYearDates.HalfYear:
-                    while (((calendarDateTime.Day != 1) || (calendarDateTime == fromDate) || (calendarDateTime.Month == fromDate.Month) || new int[] { 2, 3, 4, 5, 6, 8, 9, 10, 11, 12 }.Contains(calendarDateTime.Month)))
+                    while (((calendarDateTime.Day != 1) || (calendarDateTime == fromDate) || new int[] { 2, 3, 4, 5, 6, 8, 9, 10, 11, 12 }.Contains(calendarDateTime.Month)))
                     {
                         calendarDateTime -= TimeSpan.FromDays(1);
                     }
                     break;
                 case NavigationYearDates.Quarter:
-                    while (((calendarDateTime.Day != 1) || (calendarDateTime == fromDate) || (calendarDateTime.Month == fromDate.Month) || new int[] { 2, 3, 5, 6, 8, 9, 11, 12 }.Contains(calendarDateTime.Month)))
+                    while (((calendarDateTime.Day != 1) || (calendarDateTime == fromDate) || new int[] { 2, 3, 5, 6, 8, 9, 11, 12 }.Contains(calendarDateTime.Month)))
                     {
                         calendarDateTime -= TimeSpan.FromDays(1);
                     }
