@@ -736,10 +736,10 @@ namespace ZennoRen
             {
                 ExceptionsWindow ew = new ExceptionsWindow(e);
                 ew.Show();
+                return false;
             }
 
-            // Runs even if building the dictionary threw and showed the exception window. In that
-            // case only the columns added before the exception are written.
+            // Runs only when the dictionary was built completely, so every column is written.
             return VirtualBuilderApplication.Project.Database.Insert(TABLENAME, data);
         }
 
@@ -788,6 +788,7 @@ namespace ZennoRen
             {
                 ExceptionsWindow ew = new ExceptionsWindow(e);
                 ew.Show();
+                return false;
             }
 
             // The row is matched on the Guid column. Any double quote in the id is doubled so the
