@@ -72,13 +72,18 @@ namespace ZennoRen
             {
                 if (value != _name)
                 {
+                    SketchupMaterial pre = PrePhaseMaterial;
+                    SketchupMaterial active = ActivePhaseMaterial;
+                    SketchupMaterial post = PostPhaseMaterial;
+                    SketchupMaterial changed = ChangedPhaseMaterial;
+
                     _name = value;
 
                     // MATERIAL NAMES FOR THE TASK
-                    PrePhaseMaterial.Name = _name + "_Pre";
-                    ActivePhaseMaterial.Name = _name + "_Active";
-                    PostPhaseMaterial.Name = _name + "_Post";
-                    ChangedPhaseMaterial.Name = _name + "_Changed";
+                    pre.Name = _name + "_Pre";
+                    active.Name = _name + "_Active";
+                    post.Name = _name + "_Post";
+                    changed.Name = _name + "_Changed";
 
                     this.OnPropertyChanged("Name");
                 }
