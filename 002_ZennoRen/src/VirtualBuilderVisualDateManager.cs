@@ -675,16 +675,15 @@ namespace ZennoRen
                     {
                         continue;
                     }
-                    // The comparisons are strict on both sides, so a start falling exactly on
-                    // PreviousDateTime or CurrentDateTime counts as neither started nor ongoing.
-                    // With previous = 1 May and current = 8 May, a task starting 8 May is not
-                    // flagged until the next step.
-                    bool hasStartOccured = (taskForEntity.Start > _project.PreviousDateTime && taskForEntity.Start < _project.CurrentDateTime);
-                    bool hasEndOccured = (taskForEntity.End > _project.PreviousDateTime && taskForEntity.End < _project.CurrentDateTime);
-                    // Ongoing means the task spans the whole step. It began before the previous
+                    // A step covers the dates after PreviousDateTime up to and including
+                    // CurrentDateTime. With previous = 1 May and current = 8 May, a task starting
+                    // 8 May is flagged in this step.
+                    bool hasStartOccured = (taskForEntity.Start > _project.PreviousDateTime && taskForEntity.Start <= _project.CurrentDateTime);
+                    bool hasEndOccured = (taskForEntity.End > _project.PreviousDateTime && taskForEntity.End <= _project.CurrentDateTime);
+                    // Ongoing means the task spans the whole step. It began at or before the previous
                     // date and ends after the current one, so it cannot overlap with the two flags
                     // above.
-                    bool isOngoing = (taskForEntity.Start < _project.PreviousDateTime && taskForEntity.End > _project.CurrentDateTime);
+                    bool isOngoing = (taskForEntity.Start <= _project.PreviousDateTime && taskForEntity.End > _project.CurrentDateTime);
                     if (_4dTextNodeSuids.Contains(entity.Suid))
                     {
                         Update4DTextNodeForTaskLinkedChangedMode(entity, taskForEntity, hasStartOccured, hasEndOccured, isOngoing);
@@ -901,10 +900,9 @@ namespace ZennoRen
             }
             textNode.IsVisible = true;
             string newText = task.Title;
-            if (Display4DTextTaskType)
+            if (Display4DTextTaskType && task.TaskType != null)
             {
-                // This dereferences TaskType, so a task with no type would fail here when the type
-                // line is on.
+                // A task with no type gets no type line.
                 newText += "\n" + task.TaskType.ToString();
             }
             if (Display4DTextBothStartAndEndDate)
