@@ -9,7 +9,7 @@ using Xunit;
 namespace Backend.Tests.Oracle
 {
     /// <summary>
-    /// The callable-statement wrapper (IKVM.Oracle.cs and its bases): each call goes to the statement it wraps, by
+    /// The callable-statement wrapper (OracleCallableStatementWrapper and its bases): each call goes to the statement it wraps, by
     /// position and by name, and its result comes back; closeWithKey swaps the shared closed placeholder in, which
     /// refuses every call, while close leaves the callable statement in place. The program's join: the explicit
     /// statement cache hands a call out wrapped, and a bind by name through the wrapper lands in the bind buffers of
