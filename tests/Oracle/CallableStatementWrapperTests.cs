@@ -113,7 +113,7 @@ namespace Backend.Tests.Oracle
             }
             Assert.Contains(methods, m => m.Name == "setDate" && m.GetParameters()[0].ParameterType == typeof(string));
             Assert.Contains(methods, m => m.Name == "getDate" && m.GetParameters()[0].ParameterType == typeof(int));
-            // The first commit's wrapper declares 190 public methods, close, closeWithKey and privateGetBytes among them.
+            // The wrapper declares 190 public methods, close, closeWithKey and privateGetBytes among them.
             Assert.Equal(187, methods.Count(m => m.DeclaringType == typeof(OracleCallableStatementWrapper)));
         }
 

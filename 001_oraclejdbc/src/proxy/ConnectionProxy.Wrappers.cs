@@ -4,8 +4,8 @@ using IKVM.Runtime;
 namespace oracle.jdbc.proxy
 {
 	/// <summary>
-	/// The wrappers of ConnectionProxy whose Method fields the first commit declares but whose methods it lacks
-	/// (methodObject27290 ... 27457), written as ProxyConnection's wrapper of the same method: the same hooks, the same
+	/// The wrappers of ConnectionProxy for the Method fields methodObject27290 ... 27457, each written as
+	/// ProxyConnection's wrapper of the same method: the same hooks, the same
 	/// catch or none, the same unwrapping of proxied arguments and the same factory call for the result. Only the field
 	/// differs, and the delegate is the public oracle.jdbc.OracleConnection.
 	/// </summary>

@@ -5,7 +5,7 @@ namespace oracle.jdbc.proxy
 {
 	/// <summary>
 	/// The rest of ResultSetProxy, the replay proxy of a result set (oracle.jdbc.OracleResultSet), in the form of the
-	/// connection proxies: the fields the first commit's getDelegate, setDelegate and getCreator use, the constructor
+	/// connection proxies: the fields that getDelegate, setDelegate and getCreator use, the constructor
 	/// ProxyFactory calls, one java.lang.reflect.Method per forwarded method (resolved in the static initializer on the
 	/// interface that declares it), and one wrapper per method of the interfaces it implements. Each wrapper runs the
 	/// pre hook, the delegate, then the post hook; a SQLException goes to the error hook, whose value also goes through
