@@ -96,7 +96,7 @@ namespace Backend.Tests.Oracle
             message.setPayload(bytes);
 
             Assert.Same(bytes, message.getPayload());
-            Assert.Same(oracle.sql.TypeDescriptor.bcz, message.getPayloadTOID());
+            Assert.Same(oracle.sql.TypeDescriptor.RAW_TOID, message.getPayloadTOID());
             Assert.True(message.isRAWPayload());
             Assert.False(message.isSTRUCTPayload());
             Assert.False(message.isANYDATAPayload());
@@ -107,7 +107,7 @@ namespace Backend.Tests.Oracle
             byte[] next = { 0x40 };
             message.setPayload(next);
             Assert.Equal(next, message.getRAWPayload().shareBytes());
-            message.setPayload(bytes, oracle.sql.TypeDescriptor.bcz);
+            message.setPayload(bytes, oracle.sql.TypeDescriptor.RAW_TOID);
             Assert.Equal(bytes, message.getRAWPayload().shareBytes());
             Assert.Null(message.getMessageId());
             Assert.Equal("Message Properties={" + DefaultProperties + "} ", message.toString());
@@ -154,10 +154,10 @@ namespace Backend.Tests.Oracle
             message.setPayload(new byte[] { 1 }, zeroToid);
             Assert.False(message.isSTRUCTPayload());
 
-            message.setPayload(new byte[] { 1 }, (byte[])oracle.sql.TypeDescriptor.bdb.Clone());
+            message.setPayload(new byte[] { 1 }, (byte[])oracle.sql.TypeDescriptor.ANYDATA_TOID.Clone());
             Assert.True(message.isANYDATAPayload());
             Assert.False(message.isSTRUCTPayload());
-            message.setPayload(new byte[] { 1 }, (byte[])oracle.sql.TypeDescriptor.bdd.Clone());
+            message.setPayload(new byte[] { 1 }, (byte[])oracle.sql.TypeDescriptor.XMLTYPE_TOID.Clone());
             Assert.True(message.isXMLTypePayload());
             // XML is not among the forms the object check leaves out.
             Assert.True(message.isSTRUCTPayload());

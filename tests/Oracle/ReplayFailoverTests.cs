@@ -55,7 +55,7 @@ namespace Backend.Tests.Oracle
             Assert.Equal(new[] { "executeQuery", "next", "next" }, System.Array.ConvertAll(history, entry => entry.method.getName()));
             Assert.All(history, entry => Assert.Equal("completed", entry.callStatus));
             Assert.Equal(java.lang.Boolean.TRUE, history[2].result);
-            Assert.Null(session.Statement.anq);
+            Assert.Null(session.Statement.replayedEntry);
             Assert.Same(session.Outage, session.Statement.originalError);
             Assert.False(session.NewConnection.Aborted.IsSet);
         }

@@ -56,7 +56,7 @@ namespace Backend.Tests.Oracle
         public void ClosingPurgesTheResultSetsHistoryWhenItsStatementAllows()
         {
             ResultSetProxy rows = Query(SqlKind.SELECT, out _, out FailoverManagerImpl manager);
-            ResultSetProxy locked = Query(SqlKind.aby, out _, out FailoverManagerImpl lockedManager);
+            ResultSetProxy locked = Query(SqlKind.SELECT_FOR_UPDATE, out _, out FailoverManagerImpl lockedManager);
             rows.next();
             locked.next();
 

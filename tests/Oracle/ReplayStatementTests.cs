@@ -42,7 +42,7 @@ namespace Backend.Tests.Oracle
             Assert.Equal(42L, entry.scn);
             Assert.Equal(0L, entry.checksum);
             Assert.Same(rows, entry.result);
-            Assert.Same(entry, statement.ann);
+            Assert.Same(entry, statement.firstEntrySameProxy);
             Assert.IsType<oracle.jdbc.proxy.ResultSetProxy>(rows);
             Assert.Same(manager, ((NonTxnReplayableBase)rows).getFailoverManager());
             Assert.Equal(Lifecycle.ENABLED_NOT_REPLAYING, manager.getReplayLifecycle());
@@ -104,10 +104,10 @@ namespace Backend.Tests.Oracle
         {
             ReplayTestStatement started = Statement(SqlKind.SELECT, out FailoverManagerImpl startedManager);
             ReplayTestStatement ended = Statement(SqlKind.SELECT, out FailoverManagerImpl endedManager);
-            ((ReplayTestConnection)started.Delegate.Connection).TransactionState.add(oracle.jdbc.@internal.OracleConnection.TransactionState.abc);
+            ((ReplayTestConnection)started.Delegate.Connection).TransactionState.add(oracle.jdbc.@internal.OracleConnection.TransactionState.TRANSACTION_STARTED);
             ReplayTestConnection endedConnection = (ReplayTestConnection)ended.Delegate.Connection;
-            endedConnection.TransactionState.add(oracle.jdbc.@internal.OracleConnection.TransactionState.abc);
-            endedConnection.TransactionState.add(oracle.jdbc.@internal.OracleConnection.TransactionState.abe);
+            endedConnection.TransactionState.add(oracle.jdbc.@internal.OracleConnection.TransactionState.TRANSACTION_STARTED);
+            endedConnection.TransactionState.add(oracle.jdbc.@internal.OracleConnection.TransactionState.TRANSACTION_ENDED);
 
             started.execute("SELECT * FROM T");
             ended.execute("SELECT * FROM T");
@@ -124,7 +124,7 @@ namespace Backend.Tests.Oracle
         public void AnOutageDuringDmlOrPlsqlSwitchesReplayOffAndReachesTheCaller(string kind, int code, string message)
         {
             // Before the call the statement has no SQL (execute with SQL), which the pre hook lets through.
-            ReplayTestStatement statement = Statement(SqlKind.acb, out FailoverManagerImpl manager);
+            ReplayTestStatement statement = Statement(SqlKind.UNINITIALIZED, out FailoverManagerImpl manager);
             java.sql.SQLRecoverableException outage = new java.sql.SQLRecoverableException("lost");
             statement.Delegate.KindOnExecute = kind == "INSERT" ? SqlKind.INSERT : SqlKind.PLSQL_BLOCK;
             statement.Delegate.Outage = outage;
@@ -139,7 +139,7 @@ namespace Backend.Tests.Oracle
         public void ClosingPurgesTheHistoryOfAStatementWhoseQueryReadASnapshot()
         {
             ReplayTestStatement statement = Statement(SqlKind.SELECT, out FailoverManagerImpl manager);
-            ReplayTestStatement locking = Statement(SqlKind.aby, out FailoverManagerImpl lockingManager);
+            ReplayTestStatement locking = Statement(SqlKind.SELECT_FOR_UPDATE, out FailoverManagerImpl lockingManager);
             statement.execute("SELECT * FROM T");
             locking.execute("SELECT * FROM T FOR UPDATE");
 
@@ -147,7 +147,7 @@ namespace Backend.Tests.Oracle
             locking.close();
 
             Assert.Empty(Replay.History(manager));
-            Assert.Null(statement.ann);
+            Assert.Null(statement.firstEntrySameProxy);
             Assert.True(statement.isClosedAndNoReplay);
             Assert.Contains(Replay.History(lockingManager), entry => entry.method.getName() == "execute");
             Assert.True(locking.isClosedAndNoReplay);

@@ -448,11 +448,11 @@ namespace Backend.Tests.Oracle
 
         public static FailoverManagerImpl.CallHistoryEntry[] History(FailoverManagerImpl manager) => manager.getCallHistory();
 
-        /// <summary>The entries of one proxy, through its own list (ann, nextEntrySameProxy).</summary>
+        /// <summary>The entries of one proxy, through its own list (firstEntrySameProxy, nextEntrySameProxy).</summary>
         public static List<FailoverManagerImpl.CallHistoryEntry> Own(NonTxnReplayableBase proxy)
         {
             List<FailoverManagerImpl.CallHistoryEntry> entries = new List<FailoverManagerImpl.CallHistoryEntry>();
-            for (FailoverManagerImpl.CallHistoryEntry entry = proxy.ann; entry != null; entry = entry.nextEntrySameProxy)
+            for (FailoverManagerImpl.CallHistoryEntry entry = proxy.firstEntrySameProxy; entry != null; entry = entry.nextEntrySameProxy)
             {
                 entries.Add(entry);
             }

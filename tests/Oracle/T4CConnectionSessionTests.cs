@@ -72,12 +72,12 @@ namespace Backend.Tests.Oracle
             T4CConnection connection = new T4CTestChannel().Connection;
             connection.serverRuntimeCapabilities = new byte[] { 0, 1, 2, 3, 4, 0xFF };
 
-            Assert.Equal((byte)0xFF, connection.getInstanceProperty(InstanceProperty.aay));
-            Assert.Equal((byte)3, connection.getInstanceProperty(InstanceProperty.aaz));
+            Assert.Equal((byte)0xFF, connection.getInstanceProperty(InstanceProperty.RUNTIME_CAPABILITY_5));
+            Assert.Equal((byte)3, connection.getInstanceProperty(InstanceProperty.RUNTIME_CAPABILITY_3));
 
             connection.serverRuntimeCapabilities = new byte[] { 0, 1, 2, 3 };
-            Assert.Equal((byte)3, connection.getInstanceProperty(InstanceProperty.aaz));
-            Assert.Equal(256, Assert.ThrowsAny<java.sql.SQLException>(() => connection.getInstanceProperty(InstanceProperty.aay)).getErrorCode());
+            Assert.Equal((byte)3, connection.getInstanceProperty(InstanceProperty.RUNTIME_CAPABILITY_3));
+            Assert.Equal(256, Assert.ThrowsAny<java.sql.SQLException>(() => connection.getInstanceProperty(InstanceProperty.RUNTIME_CAPABILITY_5)).getErrorCode());
         }
     }
 }

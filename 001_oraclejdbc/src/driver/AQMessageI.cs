@@ -70,7 +70,7 @@ namespace oracle.jdbc.driver
 			}
 			// Raw payloads are recognised only by byte equality with the fixed raw-type toid,
 			// never by type name.
-			return AQMessageI.compareToid(toid, TypeDescriptor.bcz);
+			return AQMessageI.compareToid(toid, TypeDescriptor.RAW_TOID);
 		}
 
 		// Always null here, so exceptions raised by this class carry no connection.
@@ -231,7 +231,7 @@ namespace oracle.jdbc.driver
 			// Either the recorded type name or the toid is enough. && binds tighter than ||, so a
 			// null type name falls through to the toid comparison.
 			bool isAnyData = this.typeName != null 
-			             && String.instancehelper_equals(this.typeName, "SYS.ANYDATA") || AQMessageI.compareToid(toid, TypeDescriptor.bdb);
+			             && String.instancehelper_equals(this.typeName, "SYS.ANYDATA") || AQMessageI.compareToid(toid, TypeDescriptor.ANYDATA_TOID);
 			return isAnyData;
 		}
 
@@ -261,7 +261,7 @@ namespace oracle.jdbc.driver
 				Throwable.instancehelper_fillInStackTrace(ex);
 				throw ex;
 			}
-			bool isXmlType = this.typeName != null && String.instancehelper_equals(this.typeName, "SYS.XMLTYPE") || AQMessageI.compareToid(toid, TypeDescriptor.bdd);
+			bool isXmlType = this.typeName != null && String.instancehelper_equals(this.typeName, "SYS.XMLTYPE") || AQMessageI.compareToid(toid, TypeDescriptor.XMLTYPE_TOID);
 			return isXmlType;
 		}
 
@@ -367,7 +367,7 @@ namespace oracle.jdbc.driver
 			this.payLoadRAW = null;
 			// A bare byte array is always tagged with the raw toid, so later checks report it as
 			// raw.
-			this.toid = TypeDescriptor.bcz;
+			this.toid = TypeDescriptor.RAW_TOID;
 		}
 
 		[Throws(new string[]
@@ -422,7 +422,7 @@ namespace oracle.jdbc.driver
 			// source object.
 			this.payload = payload.toDatum(this.conn).shareBytes();
 			this.payLoadANYDATA = payload;
-			this.toid = TypeDescriptor.bdb;
+			this.toid = TypeDescriptor.ANYDATA_TOID;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -442,7 +442,7 @@ namespace oracle.jdbc.driver
 		{
 			this.payload = payload.shareBytes();
 			this.payLoadRAW = payload;
-			this.toid = TypeDescriptor.bcz;
+			this.toid = TypeDescriptor.RAW_TOID;
 		}
 
 		[LineNumberTable(191)]

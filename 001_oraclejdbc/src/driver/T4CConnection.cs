@@ -100,8 +100,8 @@ namespace oracle.jdbc.driver
 			return text;
 		}
 		
-		// Reads one byte from the server runtime capabilities. Property aay uses index 5, so the
-		// array needs at least 6 entries. Property aaz uses index 3, so it needs at least 4. Any
+		// Reads one byte from the server runtime capabilities. RUNTIME_CAPABILITY_5 uses index 5, so the array
+		// needs at least 6 entries. RUNTIME_CAPABILITY_3 uses index 3, so it needs at least 4. Any
 		// other property returns 0 without reading the array.
 		[Throws(new string[] { "java.sql.SQLException" })]
 		[LineNumberTable(new byte[]
@@ -113,7 +113,7 @@ namespace oracle.jdbc.driver
 		public override byte getInstanceProperty(oracle.jdbc.@internal.OracleConnection.InstanceProperty whichProperty)
 		{
 			int num = 0;
-			if (whichProperty == oracle.jdbc.@internal.OracleConnection.InstanceProperty.aay)
+			if (whichProperty == oracle.jdbc.@internal.OracleConnection.InstanceProperty.RUNTIME_CAPABILITY_5)
 			{
 				if (this.serverRuntimeCapabilities == null || this.serverRuntimeCapabilities.Length < 6)
 				{
@@ -124,7 +124,7 @@ namespace oracle.jdbc.driver
 				// unchanged, so a stored 0xFF comes back as 0xFF.
 				num = (int)((sbyte)this.serverRuntimeCapabilities[5]);
 			}
-			else if (whichProperty == oracle.jdbc.@internal.OracleConnection.InstanceProperty.aaz)
+			else if (whichProperty == oracle.jdbc.@internal.OracleConnection.InstanceProperty.RUNTIME_CAPABILITY_3)
 			{
 				if (this.serverRuntimeCapabilities == null || this.serverRuntimeCapabilities.Length < 4)
 				{

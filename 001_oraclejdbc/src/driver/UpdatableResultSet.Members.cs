@@ -59,7 +59,7 @@ namespace oracle.jdbc.driver
 		/// How the last column read is to be told to wasNull: 1 it was SQL NULL from the row buffer, 2 it was a value
 		/// from the row buffer, 4 it came from the result set under this one (which knows); 0 before any read.
 		/// </summary>
-		internal int aar;
+		internal int wasNullSource;
 
 		/// <summary>A result set that changes the rows of resultSet, which the statement scrollStmt's query gave.</summary>
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
@@ -116,15 +116,15 @@ namespace oracle.jdbc.driver
 				}
 				if ((isUpdating || isInserting) && isColumnSet(a))
 				{
-					aar = m_nullIndicator[a] ? 1 : 2;
+					wasNullSource = m_nullIndicator[a] ? 1 : 2;
 					return rowBuffer[a] as global::oracle.sql.Datum;
 				}
 				if (isInserting)
 				{
-					aar = 1;
+					wasNullSource = 1;
 					return null;
 				}
-				aar = 4;
+				wasNullSource = 4;
 				return resultSet.getOracleObject(a + 1);
 			}
 		}

@@ -645,9 +645,9 @@ namespace oracle.jdbc.driver
 			try
 			{
 				ensureOpen();
-				// The last-read status is kept in aar. Code 4 defers to the underlying result set,
+				// The last-read status is kept in wasNullSource. Code 4 defers to the underlying result set,
 				// and any value other than 1, 2 or 4 raises error 24.
-				switch (aar)
+				switch (wasNullSource)
 				{
 				case 1:
 					return true;

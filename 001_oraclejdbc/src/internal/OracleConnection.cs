@@ -300,17 +300,16 @@ namespace oracle.jdbc.@internal
 
 		/// <summary>
 		/// A property of the database instance that a physical connection reads from the runtime capabilities the
-		/// server sent in the protocol negotiation (getInstanceProperty), each from a byte of its own: aay from byte
-		/// 5, aaz from byte 3 (the constants as the converted callers name them).
+		/// server sent in the protocol negotiation (getInstanceProperty), each from the byte its name gives.
 		/// </summary>
 		[global::System.Serializable]
 		public sealed class InstanceProperty : global::java.lang.Enum
 		{
-			internal static readonly InstanceProperty aay = new InstanceProperty("RUNTIME_CAPABILITY_5", 0);
+			internal static readonly InstanceProperty RUNTIME_CAPABILITY_5 = new InstanceProperty("RUNTIME_CAPABILITY_5", 0);
 
-			internal static readonly InstanceProperty aaz = new InstanceProperty("RUNTIME_CAPABILITY_3", 1);
+			internal static readonly InstanceProperty RUNTIME_CAPABILITY_3 = new InstanceProperty("RUNTIME_CAPABILITY_3", 1);
 
-			private static readonly InstanceProperty[] allValues = { aay, aaz };
+			private static readonly InstanceProperty[] allValues = { RUNTIME_CAPABILITY_5, RUNTIME_CAPABILITY_3 };
 
 			private InstanceProperty(string name, int ordinal) : base(name, ordinal)
 			{
@@ -324,20 +323,19 @@ namespace oracle.jdbc.@internal
 
 		/// <summary>
 		/// A state of the session's transaction, as getTransactionState gives them in an EnumSet: a transaction was
-		/// started (abc), ended (abe), or the session is in one (abf) (the constants as the converted callers name
-		/// them). The replay layer treats a session that is in a transaction, or that started one and has not ended
-		/// it, as inside a transaction.
+		/// started, ended, or the session is in one (TRANSACTION_INTRANSACTION). The replay layer treats a session that
+		/// is in a transaction, or that started one and has not ended it, as inside a transaction.
 		/// </summary>
 		[global::System.Serializable]
 		public sealed class TransactionState : global::java.lang.Enum
 		{
-			internal static readonly TransactionState abc = new TransactionState("TRANSACTION_STARTED", 0);
+			internal static readonly TransactionState TRANSACTION_STARTED = new TransactionState("TRANSACTION_STARTED", 0);
 
-			internal static readonly TransactionState abe = new TransactionState("TRANSACTION_ENDED", 1);
+			internal static readonly TransactionState TRANSACTION_ENDED = new TransactionState("TRANSACTION_ENDED", 1);
 
-			internal static readonly TransactionState abf = new TransactionState("TRANSACTION_INTRANSACTION", 2);
+			internal static readonly TransactionState TRANSACTION_INTRANSACTION = new TransactionState("TRANSACTION_INTRANSACTION", 2);
 
-			private static readonly TransactionState[] allValues = { abc, abe, abf };
+			private static readonly TransactionState[] allValues = { TRANSACTION_STARTED, TRANSACTION_ENDED, TRANSACTION_INTRANSACTION };
 
 			private TransactionState(string name, int ordinal) : base(name, ordinal)
 			{

@@ -16,18 +16,18 @@ namespace oracle.jdbc.@internal
 
 		/// <summary>
 		/// The kind of a statement's SQL, from its first keyword (a Java enum): a query (SELECT, WITH), with FOR UPDATE
-		/// a query that locks its rows (aby); DML (INSERT, UPDATE, DELETE, MERGE); a PL/SQL block (BEGIN, DECLARE) or a
-		/// call (CALL, or the {call ...} escape); ALTER SESSION (abz); any other SQL (OTHER); no SQL yet (acb) (the
-		/// constants as the converted callers name them).
+		/// a query that locks its rows (SELECT_FOR_UPDATE); DML (INSERT, UPDATE, DELETE, MERGE); a PL/SQL block (BEGIN,
+		/// DECLARE) or a call (CALL, or the {call ...} escape); ALTER SESSION; any other SQL (OTHER); no SQL yet
+		/// (UNINITIALIZED).
 		/// </summary>
 		[global::System.Serializable]
 		public sealed class SqlKind : global::java.lang.Enum
 		{
-			internal static readonly SqlKind acb = new SqlKind("UNINITIALIZED", 0, Type.NONE);
+			internal static readonly SqlKind UNINITIALIZED = new SqlKind("UNINITIALIZED", 0, Type.NONE);
 
 			internal static readonly SqlKind SELECT = new SqlKind("SELECT", 1, Type.QUERY);
 
-			internal static readonly SqlKind aby = new SqlKind("SELECT_FOR_UPDATE", 2, Type.QUERY);
+			internal static readonly SqlKind SELECT_FOR_UPDATE = new SqlKind("SELECT_FOR_UPDATE", 2, Type.QUERY);
 
 			internal static readonly SqlKind INSERT = new SqlKind("INSERT", 3, Type.DML);
 
@@ -41,11 +41,11 @@ namespace oracle.jdbc.@internal
 
 			internal static readonly SqlKind CALL_BLOCK = new SqlKind("CALL_BLOCK", 8, Type.PLSQL);
 
-			internal static readonly SqlKind abz = new SqlKind("ALTER_SESSION", 9, Type.OTHER);
+			internal static readonly SqlKind ALTER_SESSION = new SqlKind("ALTER_SESSION", 9, Type.OTHER);
 
 			internal static readonly SqlKind OTHER = new SqlKind("OTHER", 10, Type.OTHER);
 
-			private static readonly SqlKind[] allValues = { acb, SELECT, aby, INSERT, UPDATE, DELETE, MERGE, PLSQL_BLOCK, CALL_BLOCK, abz, OTHER };
+			private static readonly SqlKind[] allValues = { UNINITIALIZED, SELECT, SELECT_FOR_UPDATE, INSERT, UPDATE, DELETE, MERGE, PLSQL_BLOCK, CALL_BLOCK, ALTER_SESSION, OTHER };
 
 			private enum Type
 			{
@@ -90,19 +90,19 @@ namespace oracle.jdbc.@internal
 
 			/// <summary>
 			/// The kind of the SQL text: its first keyword, after blanks, comments (-- to the end of the line, /* */)
-			/// and opening parentheses; a query with FOR UPDATE is aby; "{call" or "{? = call" is a call. Null or empty
-			/// SQL is acb.
+			/// and opening parentheses; a query with FOR UPDATE is SELECT_FOR_UPDATE; "{call" or "{? = call" is a call.
+			/// Null or empty SQL is UNINITIALIZED.
 			/// </summary>
 			internal static SqlKind of(string sql)
 			{
 				if (sql == null)
 				{
-					return acb;
+					return UNINITIALIZED;
 				}
 				string text = stripComments(sql).Trim().TrimStart('(', ' ', '\t', '\r', '\n').ToUpperInvariant();
 				if (text.Length == 0)
 				{
-					return acb;
+					return UNINITIALIZED;
 				}
 				if (text[0] == '{')
 				{
@@ -114,7 +114,7 @@ namespace oracle.jdbc.@internal
 				{
 				case "SELECT":
 				case "WITH":
-					return global::System.Text.RegularExpressions.Regex.IsMatch(text, "\\bFOR\\s+UPDATE\\b") ? aby : SELECT;
+					return global::System.Text.RegularExpressions.Regex.IsMatch(text, "\\bFOR\\s+UPDATE\\b") ? SELECT_FOR_UPDATE : SELECT;
 				case "INSERT":
 					return INSERT;
 				case "UPDATE":
@@ -129,7 +129,7 @@ namespace oracle.jdbc.@internal
 				case "CALL":
 					return CALL_BLOCK;
 				case "ALTER":
-					return words.Length > 1 && words[1] == "SESSION" ? abz : OTHER;
+					return words.Length > 1 && words[1] == "SESSION" ? ALTER_SESSION : OTHER;
 				default:
 					return OTHER;
 				}

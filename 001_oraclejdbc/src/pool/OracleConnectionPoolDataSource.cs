@@ -75,7 +75,7 @@ namespace oracle.jdbc.pool
 
 		static OracleConnectionPoolDataSource()
 		{
-			OracleDataSource.ada();
+			OracleDataSource.InitializeClass();
 		}
 
 		[HideFromJava]

@@ -55,7 +55,7 @@ namespace oracle.jdbc.pool
 		}
 
 		/// <summary>Runs the class's initialisation (its static constructor) if it has not run; nothing else.</summary>
-		internal static void ada()
+		internal static void InitializeClass()
 		{
 		}
 

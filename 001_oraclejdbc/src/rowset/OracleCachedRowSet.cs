@@ -378,8 +378,8 @@ namespace oracle.jdbc.rowset
         public virtual void close()
         {
             this.release();
-            // apu is set only after release() returns, so if release throws it stays unchanged.
-            base.apu = true;
+            // closed is set only after release() returns, so if release throws it stays unchanged.
+            base.closed = true;
         }
         [Throws(new string[] {"java.sql.SQLException"})]
         public virtual SQLWarning getWarnings()

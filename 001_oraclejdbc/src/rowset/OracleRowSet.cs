@@ -62,7 +62,7 @@ namespace oracle.jdbc.rowset
 		protected internal int rowsetType;
 
 		// Set once the row set is closed.
-		protected internal bool apu;
+		protected internal bool closed;
 
 		protected internal bool previousColumnWasNull;
 

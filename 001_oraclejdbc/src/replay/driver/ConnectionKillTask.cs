@@ -36,9 +36,9 @@ namespace oracle.jdbc.replay.driver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void run()
         {
-            // Hands both captured references to the static FailoverManagerImpl.ang; this task adds
-            // no null check, so either may be null only if ang allows it.
-            FailoverManagerImpl.ang(this.FailoverManager, this.Connection);
+            // Hands both captured references to the static FailoverManagerImpl.killConnection; this
+            // task adds no null check, so either may be null only if killConnection allows it.
+            FailoverManagerImpl.killConnection(this.FailoverManager, this.Connection);
         }
     }
 }

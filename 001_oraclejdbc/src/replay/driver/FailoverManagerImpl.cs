@@ -88,8 +88,8 @@ namespace oracle.jdbc.replay.driver
 
 		/// <summary>
 		/// Starts an entry for a call of the proxy (its pre hook): the method and its arguments, status "started", no
-		/// checksum, no SCN. The entry goes at the end of the history and of the proxy's own list (ann, through
-		/// nextEntrySameProxy). Only while replay is enabled and not replaying; otherwise nothing is recorded and null
+		/// checksum, no SCN. The entry goes at the end of the history and of the proxy's own list (firstEntrySameProxy,
+		/// through nextEntrySameProxy). Only while replay is enabled and not replaying; otherwise nothing is recorded and null
 		/// comes back. The call before it, if a statement's execute recorded it without a checksum (as executes are),
 		/// gets the statement's checksum now (fillInChecksum): it then covers the data the execute read, before later
 		/// fetches add to it. Other entries keep the checksum they were recorded with (a result set's next() its own,
@@ -201,7 +201,7 @@ namespace oracle.jdbc.replay.driver
 			lock (callHistory)
 			{
 				callHistory.RemoveAll(entry => entry.jdbcProxy == proxy);
-				proxy.ann = null;
+				proxy.firstEntrySameProxy = null;
 				if (replayedLastCall != null && replayedLastCall.jdbcProxy == proxy)
 				{
 					replayedLastCall = null;
@@ -219,7 +219,7 @@ namespace oracle.jdbc.replay.driver
 					NonTxnReplayableBase proxy = entry.jdbcProxy as NonTxnReplayableBase;
 					if (proxy != null)
 					{
-						proxy.ann = null;
+						proxy.firstEntrySameProxy = null;
 					}
 				}
 				callHistory.Clear();
@@ -306,7 +306,7 @@ namespace oracle.jdbc.replay.driver
 					setLifecycle(ReplayLifecycle.REPLAYING_LASTCALL);
 				}
 				NonTxnReplayableBase replayed = (NonTxnReplayableBase)entry.jdbcProxy;
-				replayed.anq = entry;
+				replayed.replayedEntry = entry;
 				replayed.originalError = outage;
 				try
 				{
@@ -326,7 +326,7 @@ namespace oracle.jdbc.replay.driver
 				}
 				finally
 				{
-					replayed.anq = null;
+					replayed.replayedEntry = null;
 				}
 				ReplayLifecycle now = getReplayLifecycle();
 				if (now != ReplayLifecycle.REPLAYING && now != ReplayLifecycle.REPLAYING_LASTCALL)
@@ -387,7 +387,7 @@ namespace oracle.jdbc.replay.driver
 		/// Kills the connection (abort: it is closed at once, without waiting for a call in flight); the task of
 		/// killConnectionBeforeReplayDisabledException. A failure is only logged: the connection is given up anyway.
 		/// </summary>
-		internal static void ang(FailoverManagerImpl manager, global::oracle.jdbc.@internal.OracleConnection connection)
+		internal static void killConnection(FailoverManagerImpl manager, global::oracle.jdbc.@internal.OracleConnection connection)
 		{
 			FAILOVER_REPLAY_LOGGER.log(global::java.util.logging.Level.FINER, "Manager {0} kills connection {1}", new object[] { manager, connection });
 			try
@@ -408,12 +408,12 @@ namespace oracle.jdbc.replay.driver
 			{
 				return;
 			}
-			if (proxy.ann == null)
+			if (proxy.firstEntrySameProxy == null)
 			{
-				proxy.ann = entry;
+				proxy.firstEntrySameProxy = entry;
 				return;
 			}
-			CallHistoryEntry tail = proxy.ann;
+			CallHistoryEntry tail = proxy.firstEntrySameProxy;
 			while (tail.nextEntrySameProxy != null)
 			{
 				tail = tail.nextEntrySameProxy;

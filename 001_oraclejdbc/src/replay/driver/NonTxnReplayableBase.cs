@@ -17,13 +17,13 @@ namespace oracle.jdbc.replay.driver
 		private static global::java.util.logging.Logger BASE_REPLAY_LOGGER;
 
 		/// <summary>The failover manager this proxy records into; null until the connection or the creator hands it one.</summary>
-		protected internal FailoverManagerImpl anm;
+		protected internal FailoverManagerImpl failoverManager;
 
 		/// <summary>The entry of this proxy that the manager is replaying; null outside a replay.</summary>
-		protected internal FailoverManagerImpl.CallHistoryEntry anq;
+		protected internal FailoverManagerImpl.CallHistoryEntry replayedEntry;
 
 		/// <summary>The first entry of this proxy's own history list (the rest through nextEntrySameProxy).</summary>
-		protected internal FailoverManagerImpl.CallHistoryEntry ann;
+		protected internal FailoverManagerImpl.CallHistoryEntry firstEntrySameProxy;
 
 		/// <summary>The outage error behind the replay running on this proxy.</summary>
 		protected internal global::java.sql.SQLException originalError;
@@ -37,7 +37,7 @@ namespace oracle.jdbc.replay.driver
 		}
 
 		/// <summary>The class initialisation of the base, run first by the subclasses' static constructors.</summary>
-		protected internal static void ans()
+		protected internal static void InitializeClass()
 		{
 		}
 
@@ -56,35 +56,35 @@ namespace oracle.jdbc.replay.driver
 
 		public virtual FailoverManagerImpl getFailoverManager()
 		{
-			return anm;
+			return failoverManager;
 		}
 
 		public virtual void setFailoverManager(FailoverManagerImpl manager)
 		{
-			anm = manager;
+			failoverManager = manager;
 		}
 
 		/// <summary>Drops this proxy's entries from the failover manager's history (a closed statement or result set).</summary>
 		protected internal virtual void purgeSameProxyList()
 		{
-			if (anm != null)
+			if (failoverManager != null)
 			{
-				anm.purgeSameProxyList(this);
+				failoverManager.purgeSameProxyList(this);
 			}
 			else
 			{
-				ann = null;
+				firstEntrySameProxy = null;
 			}
 		}
 
 		/// <summary>Before each call: while replay is enabled and not replaying, starts the call's history entry.</summary>
 		protected internal virtual void preForAll(global::java.lang.reflect.Method m, object proxy, params object[] args)
 		{
-			if (anm == null)
+			if (failoverManager == null)
 			{
 				return;
 			}
-			anm.append(this, m, args);
+			failoverManager.append(this, m, args);
 		}
 
 		/// <summary>
@@ -94,14 +94,14 @@ namespace oracle.jdbc.replay.driver
 		/// </summary>
 		protected internal virtual object postForAll(global::java.lang.reflect.Method m, object result)
 		{
-			if (anm == null)
+			if (failoverManager == null)
 			{
 				return result;
 			}
-			FailoverManagerImpl.ReplayLifecycle lifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle lifecycle = failoverManager.getReplayLifecycle();
 			if (lifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING || lifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING_LASTCALL)
 			{
-				anm.update(this, null, result, FailoverManagerImpl.CALL_COMPLETED, 0L, -1L, null);
+				failoverManager.update(this, null, result, FailoverManagerImpl.CALL_COMPLETED, 0L, -1L, null);
 			}
 			else if (lifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING)
 			{
@@ -126,20 +126,20 @@ namespace oracle.jdbc.replay.driver
 		[global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
 		protected internal virtual object onErrorForAll(global::java.lang.reflect.Method m, global::java.sql.SQLException e)
 		{
-			if (anm == null || isClosedAndNoReplay)
+			if (failoverManager == null || isClosedAndNoReplay)
 			{
 				throw e;
 			}
-			if (anm.getReplayLifecycle() == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
+			if (failoverManager.getReplayLifecycle() == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				global::java.sql.SQLRecoverableException outage = e as global::java.sql.SQLRecoverableException;
 				if (outage != null)
 				{
 					BASE_REPLAY_LOGGER.log(global::java.util.logging.Level.FINER, "On proxy {0}, outage in method {1}", new object[] { this, m != null ? m.getName() : "NULL METHOD" });
 					originalError = e;
-					return anm.replayAfterOutage(this, m, outage);
+					return failoverManager.replayAfterOutage(this, m, outage);
 				}
-				anm.recordFailure(this, e);
+				failoverManager.recordFailure(this, e);
 			}
 			throw e;
 		}
@@ -152,7 +152,8 @@ namespace oracle.jdbc.replay.driver
 		}
 
 		/// <summary>
-		/// Checks a replayed call against its entry (anq); the statement and result-set proxies compare checksums.
+		/// Checks a replayed call against its entry (replayedEntry); the statement and result-set proxies compare
+		/// checksums.
 		/// Nothing to check here.
 		/// </summary>
 		protected internal virtual void doPostWhenReplaying(global::java.lang.reflect.Method m, object result, global::java.sql.SQLException e)

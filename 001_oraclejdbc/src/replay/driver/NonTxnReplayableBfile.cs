@@ -75,7 +75,7 @@ namespace oracle.jdbc.replay.driver
 		static NonTxnReplayableBfile()
 		{
 			// The base class is set up before this class's logger is created.
-			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.ans();
+			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.InitializeClass();
 			// The field is cleared before the check, so the check always passes and the logger is
 			// fetched from the factory each time this type is set up.
 			BFILE_REPLAY_LOGGER = null;

@@ -122,7 +122,7 @@ namespace oracle.jdbc.replay.driver
 		static NonTxnReplayableBlob()
 		{
 			// Base class setup must come first; the logger below depends on nothing else here.
-			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.ans();
+			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.InitializeClass();
 			// Clearing the field first forces the factory call on every type setup.
 			BLOB_REPLAY_LOGGER = null;
 			if (BLOB_REPLAY_LOGGER == null)

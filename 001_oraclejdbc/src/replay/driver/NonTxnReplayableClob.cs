@@ -123,7 +123,7 @@ namespace oracle.jdbc.replay.driver
 		static NonTxnReplayableClob()
 		{
 			// Base class setup comes before this class's logger.
-			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.ans();
+			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.InitializeClass();
 			// The null assignment makes the following check always true.
 			CLOB_REPLAY_LOGGER = null;
 			if (CLOB_REPLAY_LOGGER == null)

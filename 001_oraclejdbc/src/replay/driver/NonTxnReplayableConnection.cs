@@ -51,7 +51,7 @@ namespace oracle.jdbc.replay.driver
 
 		static NonTxnReplayableConnection()
 		{
-			NonTxnReplayableBase.ans();
+			NonTxnReplayableBase.InitializeClass();
 			CONN_REPLAY_LOGGER = ReplayLoggerFactory.getLogger(CONN_FEATURE_LOGGER_NAME);
 		}
 
@@ -63,7 +63,7 @@ namespace oracle.jdbc.replay.driver
 		/// <summary>A connection proxy with a failover manager of its own, replay enabled.</summary>
 		public NonTxnReplayableConnection()
 		{
-			anm = new FailoverManagerImpl(this);
+			failoverManager = new FailoverManagerImpl(this);
 		}
 
 		[GetDelegate]
@@ -138,12 +138,12 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual void preForTxnControl(Method m, object proxy, params object[] args)
 		{
-			if (anm == null || anm.getReplayLifecycle() != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
+			if (failoverManager == null || failoverManager.getReplayLifecycle() != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				return;
 			}
 			CONN_REPLAY_LOGGER.log(global::java.util.logging.Level.FINER, "On connection {0}, transaction control {1}", new object[] { this, m != null ? m.getName() : "NULL METHOD" });
-			anm.disableReplayInternal(m, 371, "Replay disabled because of active transaction", null);
+			failoverManager.disableReplayInternal(m, 371, "Replay disabled because of active transaction", null);
 		}
 
 		/// <summary>
@@ -182,9 +182,9 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual void postForClosure(Method m)
 		{
-			if (anm != null)
+			if (failoverManager != null)
 			{
-				anm.purgeCallHistory();
+				failoverManager.purgeCallHistory();
 			}
 		}
 

@@ -203,7 +203,7 @@ namespace oracle.jdbc.replay.driver
 		{
 			// The lifecycle is read through the inherited failover manager field. That field must
 			// be set before any listed write reaches this hook.
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			// Writes made during a replay, or while replay is disabled, must not be recorded
 			// again. So the base write handling runs only in the ENABLED_NOT_REPLAYING state.
 			if (replayLifecycle != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)

@@ -196,7 +196,7 @@ namespace oracle.jdbc.replay.driver
 		static NonTxnReplayableOpaque()
 		{
 			// The base type's static setup runs before this class's logger is assigned.
-			NonTxnReplayableBase.ans();
+			NonTxnReplayableBase.InitializeClass();
 			if (OPAQUE_REPLAY_LOGGER == null)
 			{
 				OPAQUE_REPLAY_LOGGER = ReplayLoggerFactory.getLogger(OPAQUE_FEATURE_LOGGER_NAME);

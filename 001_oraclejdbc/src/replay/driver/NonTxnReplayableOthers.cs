@@ -109,11 +109,11 @@ namespace oracle.jdbc.replay.driver
 			});
 			// Without a failover manager there is nothing to switch off. The call still goes
 			// ahead, and only a SEVERE log records that replay could not be disabled.
-			if (anm != null)
+			if (failoverManager != null)
 			{
 				// The method is passed along so the disable reason names the call that caused it.
 				// 372 is the error code handed to the failover manager.
-				anm.disableReplayInternal(m, 372, "Replay disabled because of nonreplayable call", null);
+				failoverManager.disableReplayInternal(m, 372, "Replay disabled because of nonreplayable call", null);
 			}
 			else
 			{
@@ -190,7 +190,7 @@ namespace oracle.jdbc.replay.driver
 		static NonTxnReplayableOthers()
 		{
 			// The base type's static setup runs before this class's logger is assigned.
-			NonTxnReplayableBase.ans();
+			NonTxnReplayableBase.InitializeClass();
 			if (OTHERS_REPLAY_LOGGER == null)
 			{
 				OTHERS_REPLAY_LOGGER = ReplayLoggerFactory.getLogger(OTHERS_FEATURE_LOGGER_NAME);

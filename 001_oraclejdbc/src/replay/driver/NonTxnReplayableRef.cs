@@ -179,7 +179,7 @@ namespace oracle.jdbc.replay.driver
 		static NonTxnReplayableRef()
 		{
 			// The base type's static setup runs before this class's logger is assigned.
-			NonTxnReplayableBase.ans();
+			NonTxnReplayableBase.InitializeClass();
 			// The null check keeps a logger that is already set.
 			if (REF_REPLAY_LOGGER == null)
 			{

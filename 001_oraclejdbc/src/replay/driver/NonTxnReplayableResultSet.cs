@@ -163,7 +163,7 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual void preForRowUpdates(Method m, object obj, params object[] objarr)
 		{
-			FailoverManagerImpl.ReplayLifecycle lifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle lifecycle = failoverManager.getReplayLifecycle();
 			// Row changes only disable replay while replay is enabled and idle. In any replaying
 			// or disabled state the call passes through unchanged.
 			if (lifecycle != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
@@ -171,12 +171,12 @@ namespace oracle.jdbc.replay.driver
 				return;
 			}
 			RSET_REPLAY_LOGGER.log(Level.FINER, "On result set {0}, entering preForRowUpdates({1})", new object[] { this, m.getName() });
-			if (anm != null)
+			if (failoverManager != null)
 			{
 				// deleteRow, insertRow and updateRow start a transaction, and reads inside a
 				// transaction cannot be replayed safely, so replay is turned off for this
 				// connection.
-				anm.disableReplayInternal(m, 371, "Replay disabled because of active transaction", null);
+				failoverManager.disableReplayInternal(m, 371, "Replay disabled because of active transaction", null);
 			}
 			else
 			{
@@ -407,7 +407,7 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual void preForUpdateStreams(Method m, object obj, params object[] objarr)
 		{
-			FailoverManagerImpl.ReplayLifecycle lifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle lifecycle = failoverManager.getReplayLifecycle();
 			// Streamed column updates follow the same rule as row changes. Only the enabled, idle
 			// state triggers disabling.
 			if (lifecycle != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
@@ -415,11 +415,11 @@ namespace oracle.jdbc.replay.driver
 				return;
 			}
 			RSET_REPLAY_LOGGER.log(Level.FINER, "On result set {0}, entering preForRowUpdates({1})", new object[] { this, m.getName() });
-			if (anm != null)
+			if (failoverManager != null)
 			{
 				// Stream updates also modify data, so replay is disabled with the same code and
 				// reason as the row updates.
-				anm.disableReplayInternal(m, 371, "Replay disabled because of active transaction", null);
+				failoverManager.disableReplayInternal(m, 371, "Replay disabled because of active transaction", null);
 			}
 			else
 			{
@@ -439,7 +439,7 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual bool postForNext(Method m, bool b)
 		{
-			FailoverManagerImpl.ReplayLifecycle lifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle lifecycle = failoverManager.getReplayLifecycle();
 			// LifecycleOrdinals translates the enum ordinal into a fixed case number, so these
 			// cases stay correct even if the ReplayLifecycle constants are reordered. A lifecycle
 			// whose entry is still 0 matches no case, and the result of next() passes through
@@ -479,7 +479,7 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual void postForClose(Method m)
 		{
-			FailoverManagerImpl.ReplayLifecycle lifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle lifecycle = failoverManager.getReplayLifecycle();
 			switch (ReplayLifecycleOrdinalMap.LifecycleOrdinals[lifecycle.ordinal()])
 			{
 			// Only in the enabled, non-replaying state does close() release recorded history.
@@ -501,7 +501,7 @@ namespace oracle.jdbc.replay.driver
 		{
 			try
 			{
-				FailoverManagerImpl.ReplayLifecycle lifecycle = anm.getReplayLifecycle();
+				FailoverManagerImpl.ReplayLifecycle lifecycle = failoverManager.getReplayLifecycle();
 				switch (ReplayLifecycleOrdinalMap.LifecycleOrdinals[lifecycle.ordinal()])
 				{
 				case 2:
@@ -510,7 +510,7 @@ namespace oracle.jdbc.replay.driver
 					// A zero checksum means none was recorded for this call. Recording stores 0
 					// when getChecksum() failed, and such entries are replayed without comparison
 					// rather than failing on a bogus mismatch.
-					if (anq.checksum != 0L)
+					if (replayedEntry.checksum != 0L)
 					{
 						// The checksum lives on the underlying statement of the creating proxy,
 						// not on this result set, so it is read through the creator's delegate.
@@ -518,15 +518,15 @@ namespace oracle.jdbc.replay.driver
 						long num = statement.getChecksum();
 						RSET_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, replaying method {1}, new checksum: {2}, original checksum: {3}", new object[]
 						{
-							anq.jdbcProxy, anq.method, Long.valueOf(num), Long.valueOf(anq.checksum)
+							replayedEntry.jdbcProxy, replayedEntry.method, Long.valueOf(num), Long.valueOf(replayedEntry.checksum)
 						});
 						// The checksum covers the rows fetched so far. Any difference means the
 						// database returned other data on replay, so replay must stop and the
 						// original error is raised instead of silently handing back different
 						// rows.
-						if (anq.checksum != num)
+						if (replayedEntry.checksum != num)
 						{
-							anm.disableReplayAndThrowException(anq.method, 386, "Replay failed because of checksum mismatch", originalError);
+							failoverManager.disableReplayAndThrowException(replayedEntry.method, 386, "Replay failed because of checksum mismatch", originalError);
 						}
 					}
 					break;
@@ -556,7 +556,7 @@ namespace oracle.jdbc.replay.driver
 			// Records the completed next() call with its boolean result and the current checksum,
 			// to be compared during replay. The -1 is passed in the slot that fillInChecksum fills
 			// from the entry's scn.
-			anm.update(this, null, obj, "completed", checksum, -1L, sqlException);
+			failoverManager.update(this, null, obj, "completed", checksum, -1L, sqlException);
 		}
 
 		protected internal virtual void doPostWhenRecordingClose(Method m, SQLException sqlException)
@@ -606,14 +606,14 @@ namespace oracle.jdbc.replay.driver
 			{
 				throw sqle;
 			}
-			FailoverManagerImpl.ReplayLifecycle lifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle lifecycle = failoverManager.getReplayLifecycle();
 			// last() cannot be replayed without refetching every row. A recoverable outage hit
 			// during last() in normal operation therefore turns replay off before the common error
 			// handling runs, so that handling will not attempt a replay.
 			if (sqle is SQLRecoverableException && lifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				RSET_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, failed call for initial outage is last()", this);
-				anm.disableReplayInternal(m, 372, "Replay disabled because of nonreplayable call", null);
+				failoverManager.disableReplayInternal(m, 372, "Replay disabled because of nonreplayable call", null);
 			}
 			// The common handler returns the call's result as an object. last() returns a boolean,
 			// so it is unboxed here.
@@ -631,7 +631,7 @@ namespace oracle.jdbc.replay.driver
 			{
 				fmiche.jdbcProxy, fmiche.method, Long.valueOf(checksum)
 			});
-			anm.update(this, fmiche, fmiche.result, fmiche.callStatus, checksum, fmiche.scn, fmiche.callException);
+			failoverManager.update(this, fmiche, fmiche.result, fmiche.callStatus, checksum, fmiche.scn, fmiche.callException);
 		}
 
 		[Throws(new string[] { "java.sql.SQLException" })]

@@ -205,17 +205,17 @@ namespace oracle.jdbc.replay.driver
 			{
 				oracle.jdbc.@internal.OracleStatement oracleStatement = (oracle.jdbc.@internal.OracleStatement)getDelegate();
 				oracle.jdbc.@internal.OracleStatement.SqlKind sqlKind = oracleStatement.getSqlKind();
-				// The acb kind can always be purged. Other SELECTs qualify only if they are not of
-				// kind aby and have a snapshot-backed execute in their history.
-				if (sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.acb)
+				// The UNINITIALIZED kind can always be purged. Other SELECTs qualify only if they are not of
+				// kind SELECT_FOR_UPDATE and have a snapshot-backed execute in their history.
+				if (sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.UNINITIALIZED)
 				{
 					num = 1;
 				}
-				else if (sqlKind.isSELECT() && sqlKind != oracle.jdbc.@internal.OracleStatement.SqlKind.aby)
+				else if (sqlKind.isSELECT() && sqlKind != oracle.jdbc.@internal.OracleStatement.SqlKind.SELECT_FOR_UPDATE)
 				{
 					// Walks this proxy's call history through nextEntrySameProxy. A single execute
 					// or executeQuery that recorded a positive SCN is enough to allow the purge.
-					for (FailoverManagerImpl.CallHistoryEntry callHistoryEntry = ann; callHistoryEntry != null; callHistoryEntry = callHistoryEntry.nextEntrySameProxy)
+					for (FailoverManagerImpl.CallHistoryEntry callHistoryEntry = firstEntrySameProxy; callHistoryEntry != null; callHistoryEntry = callHistoryEntry.nextEntrySameProxy)
 					{
 						string text = callHistoryEntry.method != null ? callHistoryEntry.method.getName() : "NULL METHOD";
 						if (String.instancehelper_equals("execute", text) || String.instancehelper_equals("executeQuery", text))
@@ -263,7 +263,7 @@ namespace oracle.jdbc.replay.driver
 				long checksum = 0L;
 				long scn = -1L;
 				string text = methodInfo != null ? methodInfo.getName() : "NULL METHOD";
-				if (sqlKind.isSELECT() || sqlKind.isPlsqlOrCall() || sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.abz)
+				if (sqlKind.isSELECT() || sqlKind.isPlsqlOrCall() || sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.ALTER_SESSION)
 				{
 					EnumSet transactionState = oracleConnection.getTransactionState();
 					STMT_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, method {1}, transaction state: {2}", new object[]
@@ -275,23 +275,23 @@ namespace oracle.jdbc.replay.driver
 					// Replay is turned off when the transaction state contains abf, or contains
 					// abc without abe. Otherwise the call is treated as outside a transaction and
 					// may record a snapshot point.
-					if (transactionState.contains(oracle.jdbc.@internal.OracleConnection.TransactionState.abf) || (transactionState.contains(oracle.jdbc.@internal.OracleConnection.TransactionState.abc) && !transactionState.contains(oracle.jdbc.@internal.OracleConnection.TransactionState.abe)))
+					if (transactionState.contains(oracle.jdbc.@internal.OracleConnection.TransactionState.TRANSACTION_INTRANSACTION) || (transactionState.contains(oracle.jdbc.@internal.OracleConnection.TransactionState.TRANSACTION_STARTED) && !transactionState.contains(oracle.jdbc.@internal.OracleConnection.TransactionState.TRANSACTION_ENDED)))
 					{
-						anm.disableReplayInternal(methodInfo, 371, "Replay disabled because of transaction", null);
+						failoverManager.disableReplayInternal(methodInfo, 371, "Replay disabled because of transaction", null);
 					}
 					else
 					{
 						// The first PL/SQL or CALL statement switches the manager into current
 						// mode. This call and the later calls in this branch then record -1
 						// instead of an SCN.
-						if (!anm.isReplayInCurrentMode() && sqlKind.isPlsqlOrCall())
+						if (!failoverManager.isReplayInCurrentMode() && sqlKind.isPlsqlOrCall())
 						{
-							anm.setReplayInCurrentMode();
+							failoverManager.setReplayInCurrentMode();
 						}
 						// A snapshot SCN is recorded only while the manager is not in current
 						// mode. Once current mode is on, -1 is stored, and replayOneCall then
 						// skips setSnapshotSCN for this entry.
-						scn = !anm.isReplayInCurrentMode() ? oracleConnection.getCurrentSCN() : -1L;
+						scn = !failoverManager.isReplayInCurrentMode() ? oracleConnection.getCurrentSCN() : -1L;
 						STMT_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, method {1}, SCN to record: {2}", new object[]
 						{
 							this,
@@ -302,9 +302,9 @@ namespace oracle.jdbc.replay.driver
 					// The entry is recorded only while the lifecycle is still
 					// ENABLED_NOT_REPLAYING. If disableReplayInternal above changed the lifecycle,
 					// nothing is recorded.
-					if (anm.getReplayLifecycle() == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
+					if (failoverManager.getReplayLifecycle() == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 					{
-						anm.update(this, null, obj, "completed", checksum, scn, sqle);
+						failoverManager.update(this, null, obj, "completed", checksum, scn, sqle);
 					}
 				}
 				else
@@ -312,8 +312,8 @@ namespace oracle.jdbc.replay.driver
 					// Non-replayable kinds are recorded before replay is disabled. Reversing these
 					// two calls could drop the entry, since recording depends on the lifecycle
 					// state.
-					anm.update(this, null, obj, "completed", checksum, scn, sqle);
-					anm.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
+					failoverManager.update(this, null, obj, "completed", checksum, scn, sqle);
+					failoverManager.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
 				}
 			}
 			catch (java.sql.SQLException e)
@@ -331,7 +331,7 @@ namespace oracle.jdbc.replay.driver
 		{
 			try
 			{
-				FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+				FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 				// During REPLAYING_LASTCALL, a PL/SQL or CALL statement cannot be replayed,
 				// because the outage hit while it was executing. Other statement kinds fall
 				// through without a check.
@@ -341,8 +341,8 @@ namespace oracle.jdbc.replay.driver
 					oracle.jdbc.@internal.OracleStatement.SqlKind sqlKind = oracleStatement.getSqlKind();
 					if (sqlKind.isPlsqlOrCall())
 					{
-						STMT_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, last call is PL/SQL", anq.jdbcProxy);
-						anm.disableReplayInternal(anq.method, 373, "Replay disabled because outage occurred during PL/SQL execution", originalError);
+						STMT_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, last call is PL/SQL", replayedEntry.jdbcProxy);
+						failoverManager.disableReplayInternal(replayedEntry.method, 373, "Replay disabled because outage occurred during PL/SQL execution", originalError);
 					}
 				}
 				else if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING)
@@ -374,28 +374,28 @@ namespace oracle.jdbc.replay.driver
 		{
 			try
 			{
-				FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+				FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 				// A recorded checksum of zero means no checksum was filled in, so the comparison
 				// is skipped. Without this guard, every replay of such an entry would count as a
 				// mismatch.
-				if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING && anq.checksum != 0L)
+				if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.REPLAYING && replayedEntry.checksum != 0L)
 				{
 					oracle.jdbc.@internal.OracleStatement oracleStatement = (oracle.jdbc.@internal.OracleStatement)getDelegate();
 					long checksum = oracleStatement.getChecksum();
-					string text = anq != null && anq.method != null ? anq.method.getName() : "NULL METHOD";
+					string text = replayedEntry != null && replayedEntry.method != null ? replayedEntry.method.getName() : "NULL METHOD";
 					STMT_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, replaying method {1}, new checksum: {2}, original checksum: {3}", new object[]
 					{
-						anq.jdbcProxy,
+						replayedEntry.jdbcProxy,
 						text,
 						Long.valueOf(checksum),
-						Long.valueOf(anq.checksum)
+						Long.valueOf(replayedEntry.checksum)
 					});
 					// Any difference between the new checksum and the recorded one means the
 					// replayed call produced different results. Replay is then disabled and an
 					// exception is thrown with the original outage error.
-					if (anq.checksum != checksum)
+					if (replayedEntry.checksum != checksum)
 					{
-						anm.disableReplayAndThrowException(anq.method, 386, "Replay failed because of checksum mismatch", originalError);
+						failoverManager.disableReplayAndThrowException(replayedEntry.method, 386, "Replay failed because of checksum mismatch", originalError);
 					}
 				}
 			}
@@ -462,15 +462,15 @@ namespace oracle.jdbc.replay.driver
 		{
 			// Binding a stream disables replay, since the stream's content cannot be read again on
 			// replay.
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			if (replayLifecycle != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				return;
 			}
 			STMT_REPLAY_LOGGER.log(Level.FINEST, "On statement {0}, preForSetStreams", this);
-			if (anm != null)
+			if (failoverManager != null)
 			{
-				anm.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
+				failoverManager.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
 				return;
 			}
 			STMT_REPLAY_LOGGER.log(Level.SEVERE, "On statement {0}, failover manager not set", this);
@@ -492,7 +492,7 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual void preForExecute(Method methodInfo, object obj, params object[] args)
 		{
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			if (replayLifecycle != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				return;
@@ -506,18 +506,18 @@ namespace oracle.jdbc.replay.driver
 					this,
 					sqlKind
 				});
-				// These kinds (SELECT, PL/SQL/CALL, abz and acb) keep replay enabled and go
+				// These kinds (SELECT, PL/SQL/CALL, ALTER_SESSION and UNINITIALIZED) keep replay enabled and go
 				// through the common pre-hook. DML disables replay with code 371, and OTHER kinds
 				// with code 372.
-				if (sqlKind.isSELECT() || sqlKind.isPlsqlOrCall() || sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.abz || sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.acb)
+				if (sqlKind.isSELECT() || sqlKind.isPlsqlOrCall() || sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.ALTER_SESSION || sqlKind == oracle.jdbc.@internal.OracleStatement.SqlKind.UNINITIALIZED)
 				{
 					preForAll(methodInfo, obj, args);
 				}
 				else if (sqlKind.isDML())
 				{
-					if (anm != null)
+					if (failoverManager != null)
 					{
-						anm.disableReplayInternal(methodInfo, 371, "Replay disabled because of active transaction", null);
+						failoverManager.disableReplayInternal(methodInfo, 371, "Replay disabled because of active transaction", null);
 					}
 					else
 					{
@@ -526,9 +526,9 @@ namespace oracle.jdbc.replay.driver
 				}
 				else if (sqlKind.isOTHER())
 				{
-					if (anm != null)
+					if (failoverManager != null)
 					{
-						anm.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
+						failoverManager.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
 					}
 					else
 					{
@@ -560,15 +560,15 @@ namespace oracle.jdbc.replay.driver
 		{
 			// Batches are never replayable. This and the other pre-hooks act only while recording,
 			// so that replay itself does not disable replay.
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			if (replayLifecycle != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				return;
 			}
 			STMT_REPLAY_LOGGER.log(Level.FINEST, "On statement {0}, preForExecuteBatch", this);
-			if (anm != null)
+			if (failoverManager != null)
 			{
-				anm.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
+				failoverManager.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
 				return;
 			}
 			STMT_REPLAY_LOGGER.log(Level.SEVERE, "On statement {0}, failover manager not set", this);
@@ -590,7 +590,7 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual void preForExecuteUpdate(Method methodInfo, object obj, params object[] args)
 		{
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			if (replayLifecycle != FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				return;
@@ -611,9 +611,9 @@ namespace oracle.jdbc.replay.driver
 				{
 					preForAll(methodInfo, obj, args);
 				}
-				else if (anm != null)
+				else if (failoverManager != null)
 				{
-					anm.disableReplayInternal(methodInfo, 371, "Replay disabled because of active transaction", null);
+					failoverManager.disableReplayInternal(methodInfo, 371, "Replay disabled because of active transaction", null);
 				}
 				else
 				{
@@ -653,7 +653,7 @@ namespace oracle.jdbc.replay.driver
 		})]
 		protected internal virtual bool postForExecute(Method methodInfo, bool b)
 		{
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			// REPLAYING_LASTCALL takes the replay path, so the final call of a replay is
 			// checked; its entry is completed once the call returns to its caller. Any other
 			// lifecycle state does nothing.
@@ -684,7 +684,7 @@ namespace oracle.jdbc.replay.driver
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual int postForExecuteUpdate(Method methodInfo, int num)
 		{
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				doPostWhenRecordingExecutes(methodInfo, Integer.valueOf(num), null);
@@ -716,7 +716,7 @@ namespace oracle.jdbc.replay.driver
 				NonTxnReplayableBase nonTxnReplayableBase = (NonTxnReplayableBase)(object)resultSet;
 				nonTxnReplayableBase.setFailoverManager(getFailoverManager());
 			}
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
 			{
 				doPostWhenRecordingExecutes(methodInfo, resultSet, null);
@@ -740,7 +740,7 @@ namespace oracle.jdbc.replay.driver
 		[PostAttribute]
 		protected internal virtual void postForClose(Method methodInfo)
 		{
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			// The history is purged only while recording. During replay, the entries may still be
 			// in use.
 			if (replayLifecycle == FailoverManagerImpl.ReplayLifecycle.ENABLED_NOT_REPLAYING)
@@ -825,7 +825,7 @@ namespace oracle.jdbc.replay.driver
 			{
 				throw ex;
 			}
-			FailoverManagerImpl.ReplayLifecycle replayLifecycle = anm.getReplayLifecycle();
+			FailoverManagerImpl.ReplayLifecycle replayLifecycle = failoverManager.getReplayLifecycle();
 			// Kind-specific disabling happens only for a recoverable error hit while recording.
 			// During replay, or for non-recoverable errors, the error goes straight to the base
 			// handler.
@@ -845,24 +845,24 @@ namespace oracle.jdbc.replay.driver
 					if (sqlKind.isPlsqlOrCall())
 					{
 						STMT_REPLAY_LOGGER.log(Level.FINER, "On proxy {0}, last call is PL/SQL", this);
-						anm.disableReplayInternal(methodInfo, 373, "Replay disabled because outage occurred during PL/SQL execution", null);
+						failoverManager.disableReplayInternal(methodInfo, 373, "Replay disabled because outage occurred during PL/SQL execution", null);
 					}
 					else if (sqlKind.isDML())
 					{
-						if (anm != null)
+						if (failoverManager != null)
 						{
-							anm.disableReplayInternal(methodInfo, 371, "Replay disabled because of active transaction", null);
+							failoverManager.disableReplayInternal(methodInfo, 371, "Replay disabled because of active transaction", null);
 						}
 						else
 						{
 							STMT_REPLAY_LOGGER.log(Level.SEVERE, "On statement {0}, failover manager not set", this);
 						}
 					}
-					else if (sqlKind.isOTHER() && sqlKind != oracle.jdbc.@internal.OracleStatement.SqlKind.abz)
+					else if (sqlKind.isOTHER() && sqlKind != oracle.jdbc.@internal.OracleStatement.SqlKind.ALTER_SESSION)
 					{
-						if (anm != null)
+						if (failoverManager != null)
 						{
-							anm.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
+							failoverManager.disableReplayInternal(methodInfo, 372, "Replay disabled because of nonreplayable call", null);
 						}
 						else
 						{
@@ -900,7 +900,7 @@ namespace oracle.jdbc.replay.driver
 				text,
 				Long.valueOf(num)
 			});
-			anm.update(this, fmiche, fmiche.result, fmiche.callStatus, num, fmiche.scn, fmiche.callException);
+			failoverManager.update(this, fmiche, fmiche.result, fmiche.callStatus, num, fmiche.scn, fmiche.callException);
 		}
 
 		[global::IKVM.Attributes.HideFromJava]
@@ -965,7 +965,7 @@ namespace oracle.jdbc.replay.driver
 		{
 			// The base class initialiser runs first. The logger is then set to null and
 			// immediately created from the factory under the statement logger name.
-			NonTxnReplayableBase.ans();
+			NonTxnReplayableBase.InitializeClass();
 			STMT_REPLAY_LOGGER = null;
 			if (STMT_REPLAY_LOGGER == null)
 			{

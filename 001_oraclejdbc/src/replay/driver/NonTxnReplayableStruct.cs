@@ -111,7 +111,7 @@ namespace oracle.jdbc.replay.driver
 		static NonTxnReplayableStruct()
 		{
 			// The base class statics are set up first so the struct logger is obtained after them.
-			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.ans();
+			global::oracle.jdbc.replay.driver.NonTxnReplayableBase.InitializeClass();
 			// The field is cleared and then tested, so the logger lookup below always runs once
 			// per type load.
 			global::oracle.jdbc.replay.driver.NonTxnReplayableStruct.STRUCT_REPLAY_LOGGER = null;
