@@ -701,20 +701,20 @@ namespace oracle.jdbc.driver
 			// This result set's own warnings come first, and the underlying result set's chain is
 			// linked onto the end. When there are none of its own, the underlying chain is
 			// returned unchanged.
-			java.sql.SQLWarning sQLWarning = resultSet.getWarnings();
+			java.sql.SQLWarning underlyingWarnings = resultSet.getWarnings();
 			if (sqlWarning == null)
 			{
-				return sQLWarning;
+				return underlyingWarnings;
 			}
-			java.sql.SQLWarning sQLWarning2;
-			for (sQLWarning2 = sqlWarning; sQLWarning2.getNextWarning() != null && sQLWarning2.getNextWarning() != sQLWarning; sQLWarning2 = sQLWarning2.getNextWarning())
+			java.sql.SQLWarning lastWarning;
+			for (lastWarning = sqlWarning; lastWarning.getNextWarning() != null && lastWarning.getNextWarning() != underlyingWarnings; lastWarning = lastWarning.getNextWarning())
 			{
 			}
 			// The link is made on the stored chain itself, so it persists after the call, and
 			// a later call finds it there and links nothing again.
-			if (sQLWarning2.getNextWarning() == null)
+			if (lastWarning.getNextWarning() == null)
 			{
-				sQLWarning2.setNextWarning(sQLWarning);
+				lastWarning.setNextWarning(underlyingWarnings);
 			}
 			return sqlWarning;
 		}
