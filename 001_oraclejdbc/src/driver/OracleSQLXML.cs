@@ -197,7 +197,7 @@ internal sealed class OracleSQLXML : oracle.sql.DatumWithConnection, java.sql.SQ
     [IKVM.Attributes.ThrowsAttribute(new string[] { "java.sql.SQLException" })]
     public override object toJdbc() {
         // The value itself is already the JDBC form, so it is returned unchanged.
-        return (object)this;
+        return this;
     }
 
     public override object makeJdbcArray(int length) {

@@ -116,7 +116,7 @@ namespace oracle.jdbc.driver
 				}
 				default:
 				{
-					global::java.sql.SQLException unsupported = DatabaseError.createSqlException(connection, 4, sqlTypeName == null ? (object)global::java.lang.Integer.valueOf(type) : sqlTypeName);
+					global::java.sql.SQLException unsupported = DatabaseError.createSqlException(connection, 4, sqlTypeName == null ? global::java.lang.Integer.valueOf(type) : sqlTypeName);
 					unsupported.fillInStackTrace();
 					throw unsupported;
 				}

@@ -20,12 +20,12 @@ namespace oracle.jdbc.proxy
                 // The argument list is empty because this method takes no parameters. Methods with
                 // parameters pass them boxed, in declaration order, so the replay layer can record
                 // the call.
-                this.preForAll(methodObject27297, (object)this, zeroLengthObjectArray);
+                this.preForAll(methodObject27297, this, zeroLengthObjectArray);
                 // The short is boxed because postForAll takes and returns an object. If postForAll
                 // returns null or an object that is not a Short, the cast or the shortValue call
                 // throws instead of returning.
                 return ((global::java.lang.Short)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this)
-                    .postForAll(methodObject27297, (object)global::java.lang.Short.valueOf(this.@delegate.getEndToEndECIDSequenceNumber()))).shortValue();
+                    .postForAll(methodObject27297, global::java.lang.Short.valueOf(this.@delegate.getEndToEndECIDSequenceNumber()))).shortValue();
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -42,12 +42,12 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                this.preForAll(methodObject27443, (object)this, zeroLengthObjectArray);
+                this.preForAll(methodObject27443, this, zeroLengthObjectArray);
                 // The delegate is cast to java.sql.Connection to pick the standard isClosed. The
                 // answer comes from the real connection, not from any state in this wrapper.
                 return ((global::java.lang.Boolean)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this)
                     .postForAll(methodObject27443,
-                        (object)global::java.lang.Boolean.valueOf(((global::java.sql.Connection)this.@delegate).isClosed()))).booleanValue();
+                        global::java.lang.Boolean.valueOf(((global::java.sql.Connection)this.@delegate).isClosed()))).booleanValue();
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -63,10 +63,10 @@ namespace oracle.jdbc.proxy
         {
             // There is no try block here, so an exception from the delegate goes straight to the
             // caller. Neither onErrorForAll nor postForAll runs for it.
-            this.preForAll(methodObject27303, (object)this, zeroLengthObjectArray);
+            this.preForAll(methodObject27303, this, zeroLengthObjectArray);
             return ((global::java.lang.Integer)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this)
                 .postForAll(methodObject27303,
-                    (object)global::java.lang.Integer.valueOf(this.@delegate.getStmtCacheSize()))).intValue();
+                    global::java.lang.Integer.valueOf(this.@delegate.getStmtCacheSize()))).intValue();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,9 +77,9 @@ namespace oracle.jdbc.proxy
             int num = (arg0 ? 1 : 0);
             this.preForAll(
                 methodObject27315,
-                (object)this,
+                this,
                 new object[1]{
-                    (object)global::java.lang.Boolean.valueOf(num != 0)});
+                    global::java.lang.Boolean.valueOf(num != 0)});
             // The wrapper and the method handle are copied to locals before the delegate call. The
             // closing postForAll then uses the same pair that preForAll used.
             global::oracle.jdbc.replay.driver.NonTxnReplayableConnection _tmpThis = this;
@@ -100,14 +100,14 @@ namespace oracle.jdbc.proxy
             {
                 this.preForAll(
                     methodObject27402,
-                    (object)this,
+                    this,
                     new object[1]{
-                        (object)arg0});
+                        arg0});
                 // The array comes back as postForAll returns it, cast to the array type. A null
                 // result goes through as null.
                 return (global::oracle.sql.TypeDescriptor[])((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this)
                     .postForAll(methodObject27402,
-                        (object)this.@delegate.getTypeDescriptorsFromListInCurrentSchema(arg0));
+                        this.@delegate.getTypeDescriptorsFromListInCurrentSchema(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -126,14 +126,14 @@ namespace oracle.jdbc.proxy
                 // The replay layer relies on the same order that the delegate call uses.
                 this.preForAll(
                     methodObject27397,
-                    (object)this,
+                    this,
                     new object[2]
                     {
-                        (object)arg0,
-                        (object)arg1
+                        arg0,
+                        arg1
                     });
                 return (global::oracle.sql.TIMESTAMPLTZ)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this)
-                    .postForAll(methodObject27397, (object)this.@delegate.createTIMESTAMPLTZ(arg0, arg1));
+                    .postForAll(methodObject27397, this.@delegate.createTIMESTAMPLTZ(arg0, arg1));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -152,17 +152,17 @@ namespace oracle.jdbc.proxy
                 // original int.
                 this.preForAll(
                     methodObject27289,
-                    (object) this,
+                    this,
                     new object[1]
                     {
-                        (object) global::java.lang.Integer.valueOf(arg0)
+                        global::java.lang.Integer.valueOf(arg0)
                     });
                 // A null or non-Integer value from postForAll makes the cast or the intValue call
                 // throw.
                 return ((global::java.lang.Integer)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                     .postForAll(
                         methodObject27289,
-                        (object) global::java.lang.Integer.valueOf(this.@delegate.pingDatabase(arg0)))).intValue();
+                        global::java.lang.Integer.valueOf(this.@delegate.pingDatabase(arg0)))).intValue();
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -180,7 +180,7 @@ namespace oracle.jdbc.proxy
                 // This method uses preForTxnControl instead of preForAll. It is the only shown
                 // method where the replay layer hears that a transaction boundary is being
                 // crossed, and postForAll still closes it as usual.
-                this.preForTxnControl(methodObject27415, (object)this, zeroLengthObjectArray);
+                this.preForTxnControl(methodObject27415, this, zeroLengthObjectArray);
                 global::oracle.jdbc.replay.driver.NonTxnReplayableConnection _tmpThis = this;
                 global::java.lang.reflect.Method _tmpE = methodObject27415;
                 ((global::java.sql.Connection) this.@delegate).commit();
@@ -205,11 +205,11 @@ namespace oracle.jdbc.proxy
             {
                 this.preForAll(
                     methodObject27313,
-                    (object) this,
+                    this,
                     new object[2]
                     {
-                        (object) arg0,
-                        (object) global::java.lang.Short.valueOf((short) num)
+                        arg0,
+                        global::java.lang.Short.valueOf((short) num)
                     });
                 global::oracle.jdbc.replay.driver.NonTxnReplayableConnection _tmpThis = this;
                 global::java.lang.reflect.Method _tmpE = methodObject27313;
@@ -230,7 +230,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                this.preForAll(methodObject27442, (object) this, zeroLengthObjectArray);
+                this.preForAll(methodObject27442, this, zeroLengthObjectArray);
                 // The warning chain comes from the real connection and is passed through
                 // postForAll. A null meaning "no warnings" reaches the caller unchanged.
                 return (global::java.sql.SQLWarning) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
@@ -253,15 +253,15 @@ namespace oracle.jdbc.proxy
             {
                 this.preForAll(
                     methodObject27374,
-                    (object) this,
+                    this,
                     new object[1]
                     {
-                        (object) global::java.lang.Short.valueOf((short) num)
+                        global::java.lang.Short.valueOf((short) num)
                     });
                 return (global::oracle.sql.NUMBER) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                     .postForAll(
                         methodObject27374,
-                        (object) this.@delegate.createNUMBER((short) num));
+                        this.@delegate.createNUMBER((short) num));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -278,7 +278,7 @@ namespace oracle.jdbc.proxy
             {
                 // The SQL string is recorded before the statement exists, so replay can prepare it
                 // again.
-                this.preForAll(methodObject27334, (object) this, new object[1]{ (object) arg0 });
+                this.preForAll(methodObject27334, this, new object[1]{ arg0 });
                 // The raw statement is never returned. proxyForCache wraps it, with this
                 // connection as its creator and proxyCache as its store, and that wrapper is what
                 // postForAll sees and the caller gets. Returning the raw statement would let calls
@@ -286,9 +286,9 @@ namespace oracle.jdbc.proxy
                 return (global::java.sql.CallableStatement) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                     .postForAll(
                         methodObject27334,
-                        (object) this.proxyFactory.proxyForCache(
-                            (object) this.@delegate.prepareCallWithKey(arg0),
-                            (object) this,
+                        this.proxyFactory.proxyForCache(
+                            this.@delegate.prepareCallWithKey(arg0),
+                            this,
                             this.proxyCache,
                             methodObject27334));
             }
@@ -314,16 +314,16 @@ namespace oracle.jdbc.proxy
                 // are recorded by reference in declaration order.
                 this.preForAll(
                     methodObject27351,
-                    (object) this,
+                    this,
                     new object[3]
                     {
-                        (object) arg0,
-                        (object) arg1,
-                        (object) arg2
+                        arg0,
+                        arg1,
+                        arg2
                     });
                 return (global::oracle.jdbc.aq.AQNotificationRegistration[]) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                     .postForAll(methodObject27351,
-                        (object) this.@delegate.registerAQNotification(arg0, arg1, arg2));
+                        this.@delegate.registerAQNotification(arg0, arg1, arg2));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -340,7 +340,7 @@ namespace oracle.jdbc.proxy
             {
                 // The map is recorded by reference. Later changes to it by the caller show up in
                 // the recorded argument.
-                this.preForAll(methodObject27458, (object) this, new object[1]{ (object) arg0 });
+                this.preForAll(methodObject27458, this, new object[1]{ arg0 });
                 global::oracle.jdbc.replay.driver.NonTxnReplayableConnection _tmpThis = this;
                 global::java.lang.reflect.Method _tmpE = methodObject27458;
                 ((global::java.sql.Connection) this.@delegate).setTypeMap(arg0);
@@ -358,9 +358,9 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                this.preForAll(methodObject27371, (object) this, new object[1]{ (object) arg0 });
+                this.preForAll(methodObject27371, this, new object[1]{ arg0 });
                 return (global::oracle.sql.INTERVALYM) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
-                    .postForAll(methodObject27371, (object) this.@delegate.createINTERVALYM(arg0));
+                    .postForAll(methodObject27371, this.@delegate.createINTERVALYM(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -377,10 +377,10 @@ namespace oracle.jdbc.proxy
             int num = arg0 ? 1 : 0;
             this.preForAll(
                 methodObject27316,
-                (object) this,
+                this,
                 new object[1]
                 {
-                    (object) global::java.lang.Boolean.valueOf(num != 0)
+                    global::java.lang.Boolean.valueOf(num != 0)
                 });
             global::oracle.jdbc.replay.driver.NonTxnReplayableConnection _tmpThis = this;
             global::java.lang.reflect.Method _tmpE = methodObject27316;
@@ -394,7 +394,7 @@ namespace oracle.jdbc.proxy
         {
             // This override also has no try block. The delegate is cast to OracleConnection to
             // reach its _getPC.
-            this.preForAll(methodObject27285, (object) this, zeroLengthObjectArray);
+            this.preForAll(methodObject27285, this, zeroLengthObjectArray);
             return (global::java.sql.Connection) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                 .postForAll(methodObject27285, (object) ((global::oracle.jdbc.OracleConnection) this.@delegate)._getPC());
         }
@@ -407,7 +407,7 @@ namespace oracle.jdbc.proxy
             {
                 // The string argument is recorded before the context is cleared on the real
                 // connection.
-                this.preForAll(methodObject27411, (object) this, new object[1]{ (object) arg0 });
+                this.preForAll(methodObject27411, this, new object[1]{ arg0 });
                 global::oracle.jdbc.replay.driver.NonTxnReplayableConnection _tmpThis = this;
                 global::java.lang.reflect.Method _tmpE = methodObject27411;
                 this.@delegate.clearAllApplicationContext(arg0);
@@ -427,7 +427,7 @@ namespace oracle.jdbc.proxy
             {
                 // The catalog name is recorded before the delegate applies it, so a failure still
                 // has a recorded start.
-                this.preForAll(methodObject27453, (object) this, new object[1]{ (object) arg0 });
+                this.preForAll(methodObject27453, this, new object[1]{ arg0 });
                 global::oracle.jdbc.replay.driver.NonTxnReplayableConnection _tmpThis = this;
                 global::java.lang.reflect.Method _tmpE = methodObject27453;
                 ((global::java.sql.Connection) this.@delegate).setCatalog(arg0);
@@ -448,15 +448,15 @@ namespace oracle.jdbc.proxy
                 // The argument order is the same as in createTIMESTAMPLTZ: time, then calendar.
                 this.preForAll(
                     methodObject27390,
-                    (object) this,
+                    this,
                     new object[2]
                     {
-                        (object) arg0,
-                        (object) arg1
+                        arg0,
+                        arg1
                     });
                 return (global::oracle.sql.TIMESTAMPTZ) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                     .postForAll(methodObject27390,
-                        (object) this.@delegate.createTIMESTAMPTZ(arg0, arg1));
+                        this.@delegate.createTIMESTAMPTZ(arg0, arg1));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -474,15 +474,15 @@ namespace oracle.jdbc.proxy
                 // The double is boxed only for the record. The delegate gets the unboxed original.
                 this.preForAll(
                     methodObject27361,
-                    (object) this,
+                    this,
                     new object[1]
                     {
-                        (object) global::java.lang.Double.valueOf(arg0)
+                        global::java.lang.Double.valueOf(arg0)
                     });
                 return (global::oracle.sql.BINARY_DOUBLE) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                     .postForAll(
                         methodObject27361,
-                        (object) this.@delegate.createBINARY_DOUBLE(arg0));
+                        this.@delegate.createBINARY_DOUBLE(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -498,9 +498,9 @@ namespace oracle.jdbc.proxy
             try
             {
                 // The BigInteger is recorded by reference.
-                this.preForAll(methodObject27380, (object) this, new object[1]{ (object) arg0 });
+                this.preForAll(methodObject27380, this, new object[1]{ arg0 });
                 return (global::oracle.sql.NUMBER) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
-                    .postForAll(methodObject27380, (object) this.@delegate.createNUMBER(arg0));
+                    .postForAll(methodObject27380, this.@delegate.createNUMBER(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -522,17 +522,17 @@ namespace oracle.jdbc.proxy
                 // options.
                 this.preForAll(
                     methodObject27353,
-                    (object) this,
+                    this,
                     new object[3]
                     {
-                        (object) arg0,
-                        (object) arg1,
-                        (object) arg2
+                        arg0,
+                        arg1,
+                        arg2
                     });
                 return (global::oracle.jdbc.aq.AQMessage) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
                     .postForAll(
                         methodObject27353,
-                        (object) this.@delegate.dequeue(arg0, arg1, arg2));
+                        this.@delegate.dequeue(arg0, arg1, arg2));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -549,7 +549,7 @@ namespace oracle.jdbc.proxy
             {
                 // close uses preForClosure and postForClosure instead of the general hooks, so the
                 // replay layer can treat the end of the connection separately.
-                this.preForClosure(methodObject27413, (object) this, zeroLengthObjectArray);
+                this.preForClosure(methodObject27413, this, zeroLengthObjectArray);
                 // The local here is typed as ConnectionProxy, not as the base type, because
                 // postForClosure is called through it.
                 ConnectionProxy _tmpThis = this;
@@ -572,9 +572,9 @@ namespace oracle.jdbc.proxy
             try
             {
                 // The time argument is recorded before the delegate converts it.
-                this.preForAll(methodObject27364, (object) this, new object[1]{ (object) arg0 });
+                this.preForAll(methodObject27364, this, new object[1]{ arg0 });
                 return (global::oracle.sql.DATE) ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection) this)
-                    .postForAll(methodObject27364, (object) this.@delegate.createDATE(arg0));
+                    .postForAll(methodObject27364, this.@delegate.createDATE(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {

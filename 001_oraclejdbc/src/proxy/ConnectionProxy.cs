@@ -235,7 +235,7 @@ namespace oracle.jdbc.proxy
             {
                 // Hook arguments are an object array, so primitive arguments are boxed. The order
                 // must match the method's parameter order.
-                base.preForAll(methodObject27323, (object)this, new object[] { global::java.lang.Boolean.valueOf(flag != 0) });
+                base.preForAll(methodObject27323, this, new object[] { global::java.lang.Boolean.valueOf(flag != 0) });
                 // The connection and the method are captured before the delegate call. This lets
                 // the single-argument postForAll overload, used for void results, run with the
                 // same Method that preForAll received.
@@ -262,7 +262,7 @@ namespace oracle.jdbc.proxy
             {
                 // The arguments reach the hooks as they were given, in parameter order, before the
                 // delegate is called.
-                base.preForAll(methodObject27354, (object)this, new object[]
+                base.preForAll(methodObject27354, this, new object[]
                 {
                     arg0,
                     arg1,
@@ -271,7 +271,7 @@ namespace oracle.jdbc.proxy
                 // The delegate call is evaluated as an argument, so postForAll runs only after the
                 // delegate has returned. A SQLException from the delegate skips postForAll here
                 // and goes to the catch instead.
-                return (global::oracle.jdbc.aq.AQMessage)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27354, (object)this.@delegate.dequeue(arg0, arg1, arg2));
+                return (global::oracle.jdbc.aq.AQMessage)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27354, this.@delegate.dequeue(arg0, arg1, arg2));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -289,8 +289,8 @@ namespace oracle.jdbc.proxy
             {
                 // The int argument is boxed for the hook array. The delegate itself receives the
                 // primitive value.
-                base.preForAll(methodObject27356, (object)this, new object[] { global::java.lang.Integer.valueOf(arg0) });
-                return (global::oracle.jdbc.dcn.DatabaseChangeRegistration)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27356, (object)this.@delegate.getDatabaseChangeRegistration(arg0));
+                base.preForAll(methodObject27356, this, new object[] { global::java.lang.Integer.valueOf(arg0) });
+                return (global::oracle.jdbc.dcn.DatabaseChangeRegistration)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27356, this.@delegate.getDatabaseChangeRegistration(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -306,10 +306,10 @@ namespace oracle.jdbc.proxy
             {
                 // The shared empty array is passed for methods that take no arguments. Hooks must
                 // not write into it, since every such call uses the same instance.
-                base.preForAll(methodObject27409, (object)this, zeroLengthObjectArray);
+                base.preForAll(methodObject27409, this, zeroLengthObjectArray);
                 // The caller receives what postForAll returns, which is not necessarily the
                 // delegate's own TimeZone object.
-                return (global::java.util.TimeZone)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27409, (object)this.@delegate.getDefaultTimeZone());
+                return (global::java.util.TimeZone)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27409, this.@delegate.getDefaultTimeZone());
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -325,7 +325,7 @@ namespace oracle.jdbc.proxy
             {
                 // The int arguments are boxed with Integer.valueOf, in the same order as the
                 // delegate's parameters, so the hooks can record the call.
-                base.preForAll(methodObject27432, (object)this, new object[]
+                base.preForAll(methodObject27432, this, new object[]
                 {
                     arg0,
                     global::java.lang.Integer.valueOf(arg1),
@@ -337,7 +337,7 @@ namespace oracle.jdbc.proxy
                 // it. Callers therefore always get a wrapped statement on the success path. If the
                 // wrapping step throws a SQLException, it is handled in the catch below like a
                 // failure of the call itself.
-                return (global::java.sql.CallableStatement)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27432, (object)this.proxyFactory.proxyForCreateCache(((global::java.sql.Connection)this.@delegate).prepareCall(arg0, arg1, arg2, arg3), this, this.proxyCache, methodObject27432));
+                return (global::java.sql.CallableStatement)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27432, this.proxyFactory.proxyForCreateCache(((global::java.sql.Connection)this.@delegate).prepareCall(arg0, arg1, arg2, arg3), this, this.proxyCache, methodObject27432));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -354,7 +354,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27269, (object)this, new object[] { arg0 });
+                base.preForAll(methodObject27269, this, new object[] { arg0 });
                 global::oracle.jdbc.proxy.ConnectionProxy connection = this;
                 global::java.lang.reflect.Method method = methodObject27269;
                 // The shutdown mode is passed on unchanged. postForAll runs only if this call
@@ -375,7 +375,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27291, (object)this, new object[]
+                base.preForAll(methodObject27291, this, new object[]
                 {
                     global::java.lang.Integer.valueOf(arg0),
                     global::java.lang.Integer.valueOf(arg1),
@@ -401,11 +401,11 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27384, (object)this, new object[] { arg0 });
+                base.preForAll(methodObject27384, this, new object[] { arg0 });
                 // The result is boxed as an object for postForAll, and whatever postForAll returns
                 // is cast back to TIMESTAMP. A post hook that substitutes the result must
                 // therefore keep that type.
-                return (global::oracle.sql.TIMESTAMP)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27384, (object)this.@delegate.createTIMESTAMP(arg0));
+                return (global::oracle.sql.TIMESTAMP)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27384, this.@delegate.createTIMESTAMP(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -445,11 +445,11 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27302, (object)this, new object[] { arg0 });
+                base.preForAll(methodObject27302, this, new object[] { arg0 });
                 // A wrapped argument is replaced by its delegate before it reaches the underlying
                 // connection. The hooks, however, saw the wrapped form in preForAll. Any other
                 // object, including null, is passed through unchanged.
-                return (string)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27302, (object)this.@delegate.getSQLType(arg0 is global::oracle.jdbc.proxy._Proxy_ ? ((global::oracle.jdbc.proxy._Proxy_)arg0)._getDelegate_() : arg0));
+                return (string)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27302, this.@delegate.getSQLType(arg0 is global::oracle.jdbc.proxy._Proxy_ ? ((global::oracle.jdbc.proxy._Proxy_)arg0)._getDelegate_() : arg0));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -463,7 +463,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27436, (object)this, new object[]
+                base.preForAll(methodObject27436, this, new object[]
                 {
                     arg0,
                     global::java.lang.Integer.valueOf(arg1)
@@ -471,7 +471,7 @@ namespace oracle.jdbc.proxy
                 // As with prepareCall, the new statement is wrapped through proxyFactory and
                 // proxyCache before postForAll runs. The caller never receives the raw statement
                 // from the delegate.
-                return (global::java.sql.PreparedStatement)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27436, (object)this.proxyFactory.proxyForCreateCache(((global::java.sql.Connection)this.@delegate).prepareStatement(arg0, arg1), this, this.proxyCache, methodObject27436));
+                return (global::java.sql.PreparedStatement)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27436, this.proxyFactory.proxyForCreateCache(((global::java.sql.Connection)this.@delegate).prepareStatement(arg0, arg1), this, this.proxyCache, methodObject27436));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -507,14 +507,14 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27368, (object)this, new object[]
+                base.preForAll(methodObject27368, this, new object[]
                 {
                     arg0,
                     arg1
                 });
                 // Both arguments, including the Calendar, reach the hook and the delegate
                 // unchanged.
-                return (global::oracle.sql.DATE)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27368, (object)this.@delegate.createDATE(arg0, arg1));
+                return (global::oracle.sql.DATE)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27368, this.@delegate.createDATE(arg0, arg1));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -528,10 +528,10 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27370, (object)this, new object[] { arg0 });
+                base.preForAll(methodObject27370, this, new object[] { arg0 });
                 // A replacement value returned by postForAll must be null or an INTERVALDS, or the
                 // cast throws.
-                return (global::oracle.sql.INTERVALDS)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27370, (object)this.@delegate.createINTERVALDS(arg0));
+                return (global::oracle.sql.INTERVALDS)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27370, this.@delegate.createINTERVALDS(arg0));
             }
             catch (global::java.sql.SQLException ex)
             {

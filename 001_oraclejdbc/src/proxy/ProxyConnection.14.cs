@@ -45,7 +45,7 @@ namespace oracle.jdbc.proxy
 			// the hooks or the wrapped call reaches the caller without passing through the error
 			// hook.
 			preForAll(methodObject27498, this, zeroLengthObjectArray);
-			return (oracle.jdbc.@internal.OracleConnection.BufferCacheStatistics)postForAll(methodObject27498, (object)this.@delegate.getCharBufferCacheStatistics());
+			return (oracle.jdbc.@internal.OracleConnection.BufferCacheStatistics)postForAll(methodObject27498, this.@delegate.getCharBufferCacheStatistics());
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -131,7 +131,7 @@ namespace oracle.jdbc.proxy
 				});
 				// LOB values are returned without a proxy wrapper. Only statements, savepoints,
 				// descriptors and metadata get wrapped in this class.
-				return (global::oracle.sql.CLOB)postForAll(methodObject27537, (object)this.@delegate.createClobWithUnpickledBytes(arg0));
+				return (global::oracle.sql.CLOB)postForAll(methodObject27537, this.@delegate.createClobWithUnpickledBytes(arg0));
 			}
 			catch (global::java.sql.SQLException exception)
 			{
@@ -224,7 +224,7 @@ namespace oracle.jdbc.proxy
 			try
 			{
 				preForAll(methodObject27481, this, zeroLengthObjectArray);
-				return (global::oracle.sql.BlobDBAccess)postForAll(methodObject27481, (object)this.@delegate.createBlobDBAccess());
+				return (global::oracle.sql.BlobDBAccess)postForAll(methodObject27481, this.@delegate.createBlobDBAccess());
 			}
 			catch (global::java.sql.SQLException exception)
 			{
@@ -261,7 +261,7 @@ namespace oracle.jdbc.proxy
 			try
 			{
 				preForAll(methodObject27536, this, zeroLengthObjectArray);
-				return (global::java.util.Properties)postForAll(methodObject27536, (object)this.@delegate.getServerSessionInfo());
+				return (global::java.util.Properties)postForAll(methodObject27536, this.@delegate.getServerSessionInfo());
 			}
 			catch (global::java.sql.SQLException exception)
 			{
@@ -287,7 +287,7 @@ namespace oracle.jdbc.proxy
 				// The two array arguments are put into the argument array by reference and not
 				// copied. Any change the before hook makes to their elements is seen by the
 				// wrapped call.
-				return (byte[])postForAll(methodObject27545, (object)this.@delegate.createLightweightSession(arg0, arg1, arg2, arg3, arg4));
+				return (byte[])postForAll(methodObject27545, this.@delegate.createLightweightSession(arg0, arg1, arg2, arg3, arg4));
 			}
 			catch (global::java.sql.SQLException exception)
 			{

@@ -19,12 +19,12 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27524, ((object)(this)), new object[] {
+                base.preForAll(methodObject27524, this, new object[] {
                         ((object)(arg0)), global::java.lang.Boolean.valueOf(arg1)});
                 // The delegate call runs only after preForAll has recorded the method and its
                 // boxed arguments; postForAll then sees the proxied result, so whatever postForAll
                 // returns, not the raw driver object, is what reaches the caller.
-                return ((global::java.sql.Connection)(base.postForAll(methodObject27524, proxyFactory.proxyForCache(((object)(@delegate.getLogicalConnection(arg0, arg1))), ((object)(this)), proxyCache, methodObject27524))));
+                return ((global::java.sql.Connection)(base.postForAll(methodObject27524, proxyFactory.proxyForCache(((object)(@delegate.getLogicalConnection(arg0, arg1))), this, proxyCache, methodObject27524))));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -45,11 +45,11 @@ namespace oracle.jdbc.proxy
             // The byte array is boxed into the argument list as a reference, so changes the
             // delegate makes to its contents are visible to anything holding the recorded
             // arguments.
-            base.preForAll(methodObject27461, ((object)(this)), new object[] {
+            base.preForAll(methodObject27461, this, new object[] {
                     ((object)(arg0))});
             // The descriptor is wrapped through proxyForCache like other returned driver objects,
             // so the result may be a proxy instead of the delegate's own instance.
-            return ((object)(base.postForAll(methodObject27461, proxyFactory.proxyForCache(@delegate.getDescriptor(arg0), ((object)(this)), proxyCache, methodObject27461))));
+            return ((object)(base.postForAll(methodObject27461, proxyFactory.proxyForCache(@delegate.getDescriptor(arg0), this, proxyCache, methodObject27461))));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -59,7 +59,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27690, ((object)(this)), new object[] {
+                base.preForAll(methodObject27690, this, new object[] {
                         ((object)(arg0)), ((object)(arg1))});
                 // The Time and Calendar arguments are forwarded unchanged; the proxy itself does
                 // no conversion.
@@ -86,7 +86,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27582, ((object)(this)), new object[] {
+                base.preForAll(methodObject27582, this, new object[] {
                         global::java.lang.Integer.valueOf(arg0)});
                 return ((global::java.lang.Integer)(base.postForAll(methodObject27582, ((object)(global::java.lang.Integer.valueOf(((global::oracle.jdbc.OracleConnection)(@delegate)).pingDatabase(arg0))))))).intValue();
             }
@@ -109,7 +109,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27606, ((object)(this)), new object[] {
+                base.preForAll(methodObject27606, this, new object[] {
                         ((object)(arg0)), global::java.lang.Short.valueOf(arg1)});
                 ((global::oracle.jdbc.OracleConnection)(@delegate)).setEndToEndMetrics(arg0, arg1);
                 // postForAll runs only if the delegate call returned normally; a failed call skips
@@ -133,7 +133,7 @@ namespace oracle.jdbc.proxy
             {
                 // zeroLengthObjectArray is passed for methods with no arguments, so no new empty
                 // array is allocated on each call.
-                base.preForAll(methodObject27462, ((object)(this)), zeroLengthObjectArray);
+                base.preForAll(methodObject27462, this, zeroLengthObjectArray);
                 // The URL string is returned without proxying, since only driver objects such as
                 // connections and statements go through proxyForCache.
                 return ((string)(base.postForAll(methodObject27462, ((object)(@delegate.getURL())))));
@@ -154,7 +154,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27667, ((object)(this)), new object[] {
+                base.preForAll(methodObject27667, this, new object[] {
                         global::java.lang.Short.valueOf(arg0)});
                 return ((global::oracle.sql.NUMBER)(base.postForAll(methodObject27667, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).createNUMBER(arg0))))));
             }
@@ -171,7 +171,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27555, ((object)(this)), zeroLengthObjectArray);
+                base.preForAll(methodObject27555, this, zeroLengthObjectArray);
                 return ((global::oracle.sql.TIMEZONETAB)(base.postForAll(methodObject27555, ((object)(@delegate.getTIMEZONETAB())))));
             }
             catch (global::java.sql.SQLException ex)
@@ -191,9 +191,9 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27627, ((object)(this)), new object[] {
+                base.preForAll(methodObject27627, this, new object[] {
                         ((object)(arg0))});
-                return ((global::java.sql.CallableStatement)(base.postForAll(methodObject27627, proxyFactory.proxyForCache(((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).prepareCallWithKey(arg0))), ((object)(this)), proxyCache, methodObject27627))));
+                return ((global::java.sql.CallableStatement)(base.postForAll(methodObject27627, proxyFactory.proxyForCache(((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).prepareCallWithKey(arg0))), this, proxyCache, methodObject27627))));
             }
             catch (global::java.sql.SQLException ex)
             {
@@ -208,7 +208,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27527, ((object)(this)), zeroLengthObjectArray);
+                base.preForAll(methodObject27527, this, zeroLengthObjectArray);
                 // The heap size is boxed and unboxed around postForAll, so postForAll could
                 // substitute a different Integer for the delegate's value.
                 return ((global::java.lang.Integer)(base.postForAll(methodObject27527, ((object)(global::java.lang.Integer.valueOf(@delegate.getHeapAllocSize())))))).intValue();
@@ -230,7 +230,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27644, ((object)(this)), new object[] {
+                base.preForAll(methodObject27644, this, new object[] {
                         ((object)(arg0)), ((object)(arg1)), ((object)(arg2))});
                 return ((global::oracle.jdbc.aq.AQNotificationRegistration[])(base.postForAll(methodObject27644, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).registerAQNotification(arg0, arg1, arg2))))));
             }
@@ -247,7 +247,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27664, ((object)(this)), new object[] {
+                base.preForAll(methodObject27664, this, new object[] {
                         ((object)(arg0))});
                 return ((global::oracle.sql.INTERVALYM)(base.postForAll(methodObject27664, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).createINTERVALYM(arg0))))));
             }
@@ -264,7 +264,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27518, ((object)(this)), new object[] {
+                base.preForAll(methodObject27518, this, new object[] {
                         ((object)(arg0)), global::java.lang.Integer.valueOf(arg1), ((object)(arg2))});
                 return ((global::java.lang.Integer)(base.postForAll(methodObject27518, ((object)(global::java.lang.Integer.valueOf(@delegate.javaCharsToNCHARBytes(arg0, arg1, arg2))))))).intValue();
             }
@@ -281,7 +281,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27654, ((object)(this)), new object[] {
+                base.preForAll(methodObject27654, this, new object[] {
                         global::java.lang.Double.valueOf(arg0)});
                 return ((global::oracle.sql.BINARY_DOUBLE)(base.postForAll(methodObject27654, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).createBINARY_DOUBLE(arg0))))));
             }
@@ -298,7 +298,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27673, ((object)(this)), new object[] {
+                base.preForAll(methodObject27673, this, new object[] {
                         ((object)(arg0))});
                 return ((global::oracle.sql.NUMBER)(base.postForAll(methodObject27673, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).createNUMBER(arg0))))));
             }
@@ -319,7 +319,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27646, ((object)(this)), new object[] {
+                base.preForAll(methodObject27646, this, new object[] {
                         ((object)(arg0)), ((object)(arg1)), ((object)(arg2))});
                 return ((global::oracle.jdbc.aq.AQMessage)(base.postForAll(methodObject27646, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).dequeue(arg0, arg1, arg2))))));
             }
@@ -336,7 +336,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27597, ((object)(this)), zeroLengthObjectArray);
+                base.preForAll(methodObject27597, this, zeroLengthObjectArray);
                 // Short results are unboxed with shortValue after postForAll; a non-Short result
                 // would fail the cast.
                 return ((global::java.lang.Short)(base.postForAll(methodObject27597, ((object)(global::java.lang.Short.valueOf(((global::oracle.jdbc.OracleConnection)(@delegate)).getStructAttrCsId())))))).shortValue();
@@ -354,7 +354,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27641, ((object)(this)), new object[] {
+                base.preForAll(methodObject27641, this, new object[] {
                         global::java.lang.Integer.valueOf(arg0)});
                 ((global::oracle.jdbc.OracleConnection)(@delegate)).setConnectionReleasePriority(arg0);
                 base.postForAll(methodObject27641);
@@ -372,7 +372,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27676, ((object)(this)), new object[] {
+                base.preForAll(methodObject27676, this, new object[] {
                         ((object)(arg0))});
                 return ((global::oracle.sql.TIMESTAMP)(base.postForAll(methodObject27676, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).createTIMESTAMP(arg0))))));
             }
@@ -388,7 +388,7 @@ namespace oracle.jdbc.proxy
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool getRestrictGetTables()
         {
-            base.preForAll(methodObject27592, ((object)(this)), zeroLengthObjectArray);
+            base.preForAll(methodObject27592, this, zeroLengthObjectArray);
             return ((global::java.lang.Boolean)(base.postForAll(methodObject27592, ((object)(global::java.lang.Boolean.valueOf(((global::oracle.jdbc.OracleConnection)(@delegate)).getRestrictGetTables())))))).booleanValue();
         }
         
@@ -399,7 +399,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27639, ((object)(this)), zeroLengthObjectArray);
+                base.preForAll(methodObject27639, this, zeroLengthObjectArray);
                 return ((global::java.util.Properties)(base.postForAll(methodObject27639, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).getUnMatchedConnectionAttributes())))));
             }
             catch (global::java.sql.SQLException ex)
@@ -415,7 +415,7 @@ namespace oracle.jdbc.proxy
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void setUsingXAFlag(bool arg0)
         {
-            base.preForAll(methodObject27622, ((object)(this)), new object[] {
+            base.preForAll(methodObject27622, this, new object[] {
                     global::java.lang.Boolean.valueOf(arg0)});
             ((global::oracle.jdbc.OracleConnection)(@delegate)).setUsingXAFlag(arg0);
             base.postForAll(methodObject27622);
@@ -432,7 +432,7 @@ namespace oracle.jdbc.proxy
         {
             try
             {
-                base.preForAll(methodObject27656, ((object)(this)), new object[] {
+                base.preForAll(methodObject27656, this, new object[] {
                         ((object)(arg0))});
                 return ((global::oracle.sql.DATE)(base.postForAll(methodObject27656, ((object)(((global::oracle.jdbc.OracleConnection)(@delegate)).createDATE(arg0))))));
             }

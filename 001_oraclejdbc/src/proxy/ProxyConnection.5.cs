@@ -16,11 +16,11 @@ namespace oracle.jdbc.proxy
 				// Each forwarded call starts with preForAll carrying the method and boxed
 				// arguments, so the replay layer can record the call before the real connection
 				// runs it.
-				base.preForAll(methodObject27728, (object)this, new object[]{arg0, (object)java.lang.Integer.valueOf(arg1), (object)java.lang.Integer.valueOf(arg2), (object)java.lang.Integer.valueOf(arg3)});
+				base.preForAll(methodObject27728, this, new object[]{arg0, java.lang.Integer.valueOf(arg1), java.lang.Integer.valueOf(arg2), java.lang.Integer.valueOf(arg3)});
 				// The new statement is wrapped and cached through proxyForCreateCache with this
 				// connection as creator, so calls made on it also pass through the replay layer;
 				// postForAll sees the wrapper, not the raw statement.
-				return (java.sql.PreparedStatement)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27728, proxyFactory.proxyForCreateCache((object)((java.sql.Connection)@delegate).prepareStatement(arg0, arg1, arg2, arg3), (object)this, proxyCache, methodObject27728));
+				return (java.sql.PreparedStatement)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27728, proxyFactory.proxyForCreateCache((object)((java.sql.Connection)@delegate).prepareStatement(arg0, arg1, arg2, arg3), this, proxyCache, methodObject27728));
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -45,10 +45,10 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27517, (object)this, new object[]{arg0, (object)java.lang.Integer.valueOf(arg1), arg2});
+				base.preForAll(methodObject27517, this, new object[]{arg0, java.lang.Integer.valueOf(arg1), arg2});
 				// The int result is boxed for postForAll and unboxed from what it returns, so the
 				// replay layer may hand back a different value than the delegate produced.
-				return ((java.lang.Integer)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27517, (object)java.lang.Integer.valueOf(@delegate.javaCharsToCHARBytes(arg0, arg1, arg2)))).intValue();
+				return ((java.lang.Integer)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27517, java.lang.Integer.valueOf(@delegate.javaCharsToCHARBytes(arg0, arg1, arg2)))).intValue();
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -63,7 +63,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27601, (object)this, new object[]{arg0, (object)arg1});
+				base.preForAll(methodObject27601, this, new object[]{arg0, arg1});
 				// The receiver and method are captured before the forwarded call so postForAll is
 				// reported for the same method object that preForAll saw.
 				ProxyConnection self = this;
@@ -86,7 +86,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27548, (object)this, new object[]{arg0, arg1, arg2, arg3});
+				base.preForAll(methodObject27548, this, new object[]{arg0, arg1, arg2, arg3});
 				ProxyConnection self = this;
 				java.lang.reflect.Method method = methodObject27548;
 				@delegate.doXSNamespaceOp(arg0, arg1, arg2, arg3);
@@ -107,7 +107,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27680, (object)this, new object[]{(object)arg0});
+				base.preForAll(methodObject27680, this, new object[]{arg0});
 				return (oracle.sql.TIMESTAMPTZ)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27680, (object)((OracleConnection)@delegate).createTIMESTAMPTZ(arg0));
 			}
 			catch (java.sql.SQLException e)
@@ -125,8 +125,8 @@ namespace oracle.jdbc.proxy
 			{
 				// The shared zero-length array is passed for methods without arguments, so no new
 				// array is allocated per call.
-				base.preForAll(methodObject27520, (object)this, zeroLengthObjectArray);
-				return ((java.lang.Long)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27520, (object)java.lang.Long.valueOf(@delegate.getStartTime()))).longValue();
+				base.preForAll(methodObject27520, this, zeroLengthObjectArray);
+				return ((java.lang.Long)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27520, java.lang.Long.valueOf(@delegate.getStartTime()))).longValue();
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -141,10 +141,10 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27479, (object)this, new object[]{arg0});
+				base.preForAll(methodObject27479, this, new object[]{arg0});
 				// The byte goes through a signed cast both ways to fit java.lang.Byte; a delegate
 				// value of 200 becomes -56 inside the box and comes back as 200.
-				return (byte)(sbyte)((java.lang.Byte)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27479, (object)java.lang.Byte.valueOf((byte)(sbyte)@delegate.getInstanceProperty(arg0)))).byteValue();
+				return (byte)(sbyte)((java.lang.Byte)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27479, java.lang.Byte.valueOf((byte)(sbyte)@delegate.getInstanceProperty(arg0)))).byteValue();
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -159,10 +159,10 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27560, (object)this, zeroLengthObjectArray);
+				base.preForAll(methodObject27560, this, zeroLengthObjectArray);
 				// The boolean is boxed for postForAll and the value it returns is unboxed, so the
 				// result here is whatever the replay layer passes back.
-				return ((java.lang.Boolean)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27560, (object)java.lang.Boolean.valueOf(@delegate.isLobStreamPosStandardCompliant()))).booleanValue();
+				return ((java.lang.Boolean)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27560, java.lang.Boolean.valueOf(@delegate.isLobStreamPosStandardCompliant()))).booleanValue();
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -179,7 +179,7 @@ namespace oracle.jdbc.proxy
 			{
 				// Array arguments go into the recorded arguments as they are, so changes the
 				// delegate makes to them after the call are visible through the same references.
-				base.preForAll(methodObject27546, (object)this, new object[]{(object)java.lang.Integer.valueOf(arg0), arg1, (object)arg2, (object)java.lang.Integer.valueOf(arg3), (object)arg4, (object)arg5});
+				base.preForAll(methodObject27546, this, new object[]{java.lang.Integer.valueOf(arg0), arg1, arg2, java.lang.Integer.valueOf(arg3), arg4, arg5});
 				ProxyConnection self = this;
 				java.lang.reflect.Method method = methodObject27546;
 				@delegate.executeLightweightSessionRoundtrip(arg0, arg1, arg2, arg3, arg4, arg5);
@@ -200,7 +200,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27542, (object)this, zeroLengthObjectArray);
+				base.preForAll(methodObject27542, this, zeroLengthObjectArray);
 				// The XA resource is returned as the delegate supplies it, not wrapped in a cached
 				// proxy like statements are.
 				return (javax.transaction.xa.XAResource)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27542, (object)@delegate.getXAResource());
@@ -221,7 +221,7 @@ namespace oracle.jdbc.proxy
 				// Rollback goes through preForTxnControl instead of preForAll, so the replay layer
 				// can treat it as a transaction boundary; the success path still ends with the
 				// generic postForAll.
-				base.preForTxnControl(methodObject27569, (object)this, new object[]{(object)arg0});
+				base.preForTxnControl(methodObject27569, this, new object[]{arg0});
 				ProxyConnection self = this;
 				java.lang.reflect.Method method = methodObject27569;
 				((OracleConnection)@delegate).oracleRollback((!(arg0 is _Proxy_)) ? arg0 : ((OracleSavepoint)((_Proxy_)arg0)._getDelegate_()));
@@ -242,7 +242,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27743, (object)this, new object[]{arg0});
+				base.preForAll(methodObject27743, this, new object[]{arg0});
 				// The SQL string is recorded before the call and the translated text passes
 				// through postForAll, which may replace it.
 				return (string)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27743, (object)((java.sql.Connection)@delegate).nativeSQL(arg0));
@@ -260,7 +260,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27585, (object)this, new object[]{(object)java.lang.Integer.valueOf(arg0), (object)arg1});
+				base.preForAll(methodObject27585, this, new object[]{java.lang.Integer.valueOf(arg0), arg1});
 				ProxyConnection self = this;
 				java.lang.reflect.Method method = methodObject27585;
 				((OracleConnection)@delegate).openProxySession(arg0, arg1);
@@ -281,7 +281,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27686, (object)this, new object[]{arg0});
+				base.preForAll(methodObject27686, this, new object[]{arg0});
 				return (oracle.sql.TIMESTAMPTZ)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27686, (object)((OracleConnection)@delegate).createTIMESTAMPTZ(arg0));
 			}
 			catch (java.sql.SQLException e)
@@ -297,7 +297,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27672, (object)this, new object[]{(object)arg0});
+				base.preForAll(methodObject27672, this, new object[]{arg0});
 				return (oracle.sql.NUMBER)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27672, (object)((OracleConnection)@delegate).createNUMBER(arg0));
 			}
 			catch (java.sql.SQLException e)
@@ -313,10 +313,10 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27730, (object)this, new object[]{arg0, (object)arg1});
+				base.preForAll(methodObject27730, this, new object[]{arg0, arg1});
 				// As with the other prepareStatement overloads, the raw statement is wrapped and
 				// cached before postForAll sees it.
-				return (java.sql.PreparedStatement)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27730, proxyFactory.proxyForCreateCache((object)((java.sql.Connection)@delegate).prepareStatement(arg0, arg1), (object)this, proxyCache, methodObject27730));
+				return (java.sql.PreparedStatement)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27730, proxyFactory.proxyForCreateCache((object)((java.sql.Connection)@delegate).prepareStatement(arg0, arg1), this, proxyCache, methodObject27730));
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -331,7 +331,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27687, (object)this, new object[]{arg0, (object)arg1});
+				base.preForAll(methodObject27687, this, new object[]{arg0, arg1});
 				return (oracle.sql.TIMESTAMPTZ)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27687, (object)((OracleConnection)@delegate).createTIMESTAMPTZ(arg0, arg1));
 			}
 			catch (java.sql.SQLException e)
@@ -347,10 +347,10 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27715, (object)this, new object[]{arg0, (object)arg1});
+				base.preForAll(methodObject27715, this, new object[]{arg0, arg1});
 				// The struct is built by the base class, not by the delegate, and the result is
 				// still wrapped and cached, so callers never see the raw struct.
-				return (java.sql.Struct)postForAll(methodObject27715, proxyFactory.proxyForCreateCache((object)base.createStruct(arg0, arg1), (object)this, proxyCache, methodObject27715));
+				return (java.sql.Struct)postForAll(methodObject27715, proxyFactory.proxyForCreateCache((object)base.createStruct(arg0, arg1), this, proxyCache, methodObject27715));
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -365,7 +365,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27625, (object)this, new object[]{(object)arg0});
+				base.preForAll(methodObject27625, this, new object[]{arg0});
 				ProxyConnection self = this;
 				java.lang.reflect.Method method = methodObject27625;
 				((OracleConnection)@delegate).startup(arg0);
@@ -386,7 +386,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27464, (object)this, new object[]{arg0});
+				base.preForAll(methodObject27464, this, new object[]{arg0});
 				// The CLOB comes straight from the delegate and is not wrapped or cached.
 				return (oracle.sql.CLOB)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27464, (object)@delegate.createClob(arg0));
 			}
@@ -403,11 +403,11 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27576, (object)this, new object[]{arg0, arg1});
+				base.preForAll(methodObject27576, this, new object[]{arg0, arg1});
 				// The element argument may be a proxy from this layer and is unwrapped first, so
 				// the real connection gets its own object; the array that comes back is wrapped
 				// and cached against this connection.
-				return (java.sql.Array)postForAll(methodObject27576, proxyFactory.proxyForCreateCache((object)base.createOracleArray(arg0, (!(arg1 is _Proxy_)) ? arg1 : ((object)((_Proxy_)arg1)._getDelegate_())), (object)this, proxyCache, methodObject27576));
+				return (java.sql.Array)postForAll(methodObject27576, proxyFactory.proxyForCreateCache((object)base.createOracleArray(arg0, (!(arg1 is _Proxy_)) ? arg1 : ((object)((_Proxy_)arg1)._getDelegate_())), this, proxyCache, methodObject27576));
 			}
 			catch (java.sql.SQLException e)
 			{
@@ -422,7 +422,7 @@ namespace oracle.jdbc.proxy
 		{
 			try
 			{
-				base.preForAll(methodObject27688, (object)this, new object[]{(object)arg0});
+				base.preForAll(methodObject27688, this, new object[]{arg0});
 				return (oracle.sql.TIMESTAMPTZ)((oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27688, (object)((OracleConnection)@delegate).createTIMESTAMPTZ(arg0));
 			}
 			catch (java.sql.SQLException e)

@@ -49,7 +49,7 @@ public virtual int getStatementCacheSize()
 				// The int result is boxed so that postForAll can inspect or replace it, then
 				// unboxed again. Whatever postForAll returns must be a java.lang.Integer, or the
 				// cast throws.
-				return ((global::java.lang.Integer)this.postForAll(methodObject27613, (object)global::java.lang.Integer.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).getStatementCacheSize()))).intValue();
+				return ((global::java.lang.Integer)this.postForAll(methodObject27613, global::java.lang.Integer.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).getStatementCacheSize()))).intValue();
 			}
 			catch(global::java.sql.SQLException x)
 			{
@@ -104,7 +104,7 @@ public virtual global::java.sql.ResultSet newArrayLocatorResultSet(global::oracl
 				// The result set from the delegate is wrapped by proxyForCache together with this
 				// connection, its proxyCache and the Method. That way calls on the result set are
 				// intercepted as well. The wrapping happens before postForAll sees the value.
-				return (global::java.sql.ResultSet)this.postForAll(methodObject27505, this.proxyFactory.proxyForCache((object)this.@delegate.newArrayLocatorResultSet(arg0, arg1, arg2, arg3, arg4), this, this.proxyCache, methodObject27505));
+				return (global::java.sql.ResultSet)this.postForAll(methodObject27505, this.proxyFactory.proxyForCache(this.@delegate.newArrayLocatorResultSet(arg0, arg1, arg2, arg3, arg4), this, this.proxyCache, methodObject27505));
 			}
 			catch(global::java.sql.SQLException x)
 			{
@@ -187,7 +187,7 @@ public virtual int getMaxCharSize()
 			try
 			{
 				this.preForAll(methodObject27513, this, zeroLengthObjectArray);
-				return ((global::java.lang.Integer)this.postForAll(methodObject27513, (object)global::java.lang.Integer.valueOf(@delegate.getMaxCharSize()))).intValue();
+				return ((global::java.lang.Integer)this.postForAll(methodObject27513, global::java.lang.Integer.valueOf(@delegate.getMaxCharSize()))).intValue();
 			}
 			catch(global::java.sql.SQLException x)
 			{
@@ -204,7 +204,7 @@ public virtual long getTdoCState(string arg0, string arg1)
 				this.preForAll(methodObject27496, this, new object[]{arg0, arg1});
 				// The long result goes through a java.lang.Long box for postForAll. A replacement
 				// value must also be a Long.
-				return ((global::java.lang.Long)this.postForAll(methodObject27496, (object)global::java.lang.Long.valueOf(@delegate.getTdoCState(arg0, arg1)))).longValue();
+				return ((global::java.lang.Long)this.postForAll(methodObject27496, global::java.lang.Long.valueOf(@delegate.getTdoCState(arg0, arg1)))).longValue();
 			}
 			catch(global::java.sql.SQLException x)
 			{
@@ -235,7 +235,7 @@ public virtual global::java.util.TimeZone getDefaultTimeZone()
 			// error handler.
 			this.preForAll(methodObject27511, this, zeroLengthObjectArray);
 			// A short result is boxed as java.lang.Short, so postForAll must hand back a Short.
-			return ((global::java.lang.Short)this.postForAll(methodObject27511, (object)global::java.lang.Short.valueOf(@delegate.getDriverCharSet()))).shortValue();
+			return ((global::java.lang.Short)this.postForAll(methodObject27511, global::java.lang.Short.valueOf(@delegate.getDriverCharSet()))).shortValue();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -243,7 +243,7 @@ public virtual global::java.util.TimeZone getDefaultTimeZone()
 		{
 			// Like getDriverCharSet, this has no error hook, because nothing checked is declared.
 			this.preForAll(methodObject27502, this, zeroLengthObjectArray);
-			return ((global::java.lang.Short)this.postForAll(methodObject27502, (object)global::java.lang.Short.valueOf(@delegate.getNCharSet()))).shortValue();
+			return ((global::java.lang.Short)this.postForAll(methodObject27502, global::java.lang.Short.valueOf(@delegate.getNCharSet()))).shortValue();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -269,7 +269,7 @@ public override global::java.sql.CallableStatement prepareCall(string arg0, int 
 		{
 			// No SQLException is declared, so a failure here bypasses onErrorForAll.
 			this.preForAll(methodObject27557, this, zeroLengthObjectArray);
-			return ((global::java.lang.Boolean)this.postForAll(methodObject27557, (object)global::java.lang.Boolean.valueOf(@delegate.getTimestamptzInGmt()))).booleanValue();
+			return ((global::java.lang.Boolean)this.postForAll(methodObject27557, global::java.lang.Boolean.valueOf(@delegate.getTimestamptzInGmt()))).booleanValue();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -355,7 +355,7 @@ public virtual bool isConnectionSocketKeepAlive()
 				// Only SQLException is caught. A SocketException, which this method also declares,
 				// reaches the caller without the error hook or the post-hook running.
 				this.preForAll(methodObject27561, this, zeroLengthObjectArray);
-				return ((global::java.lang.Boolean)this.postForAll(methodObject27561, (object)global::java.lang.Boolean.valueOf(@delegate.isConnectionSocketKeepAlive()))).booleanValue();
+				return ((global::java.lang.Boolean)this.postForAll(methodObject27561, global::java.lang.Boolean.valueOf(@delegate.isConnectionSocketKeepAlive()))).booleanValue();
 			}
 			catch(global::java.sql.SQLException x)
 			{
@@ -400,7 +400,7 @@ public override global::java.sql.Statement createStatement(int arg0, int arg1)
 		{
 			// Without a try, an exception here skips both postForAll and the error handler.
 			this.preForAll(methodObject27594, this, zeroLengthObjectArray);
-			return ((global::java.lang.Boolean)this.postForAll(methodObject27594, (object)global::java.lang.Boolean.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).getRemarksReporting()))).booleanValue();
+			return ((global::java.lang.Boolean)this.postForAll(methodObject27594, global::java.lang.Boolean.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).getRemarksReporting()))).booleanValue();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -412,7 +412,7 @@ public virtual int pingDatabase()
 				this.preForAll(methodObject27581, this, zeroLengthObjectArray);
 				// The ping result is passed through postForAll like any other value, so the
 				// post-hook can replace the returned code.
-				return ((global::java.lang.Integer)this.postForAll(methodObject27581, (object)global::java.lang.Integer.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).pingDatabase()))).intValue();
+				return ((global::java.lang.Integer)this.postForAll(methodObject27581, global::java.lang.Integer.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).pingDatabase()))).intValue();
 			}
 			catch(global::java.sql.SQLException x)
 			{

@@ -17,7 +17,7 @@ namespace oracle.jdbc.proxy
 			{
 // Calls with no arguments share zeroLengthObjectArray instead of allocating a new empty array on
 // each call.
-base.preForAll(methodObject27717, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27717, this, zeroLengthObjectArray);
 				// postForAll runs only after the delegate call has returned and been wrapped. Its
 				// return value, not the delegate's, is what the caller receives.
 				return (global::java.sql.Clob)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27717, proxyFactory.proxyForCreateCache((object)(global::java.sql.Clob)((global::java.sql.Connection)@delegate).createClob(), this, proxyCache, methodObject27717));
@@ -75,7 +75,7 @@ base.preForClosure(methodObject27573, this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27534, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27534, this, zeroLengthObjectArray);
 				return ((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27534, proxyFactory.proxyForCache(@delegate.getConnectionCacheCallbackPrivObj(), this, proxyCache, methodObject27534));
 			}
 			catch (global::java.sql.SQLException e)
@@ -90,7 +90,7 @@ base.preForAll(methodObject27534, (object)this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27699, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27699, this, zeroLengthObjectArray);
 				return (string)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27699, (object)((global::oracle.jdbc.OracleConnection)@delegate).getAuthenticationAdaptorName());
 			}
 			catch (global::java.sql.SQLException e)
@@ -105,10 +105,10 @@ base.preForAll(methodObject27699, (object)this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27489, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27489, this, zeroLengthObjectArray);
 				// The primitive result is boxed so it can pass through the object-typed
 				// postForAll, then unboxed from whatever postForAll returns.
-				return ((global::java.lang.Boolean)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27489, (object)global::java.lang.Boolean.valueOf(@delegate.getBigEndian()))).booleanValue();
+				return ((global::java.lang.Boolean)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27489, global::java.lang.Boolean.valueOf(@delegate.getBigEndian()))).booleanValue();
 			}
 			catch (global::java.sql.SQLException e)
 			{
@@ -126,7 +126,7 @@ base.preForAll(methodObject27489, (object)this, zeroLengthObjectArray);
 			{
 // Primitive arguments are boxed into the argument array so the recorded call holds everything
 // needed to repeat it with the same values.
-base.preForAll(methodObject27655, (object)this, new object[]{global::java.lang.Float.valueOf(arg0)});
+base.preForAll(methodObject27655, this, new object[]{global::java.lang.Float.valueOf(arg0)});
 				return (global::oracle.sql.BINARY_FLOAT)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27655, (object)((global::oracle.jdbc.OracleConnection)@delegate).createBINARY_FLOAT(arg0));
 			}
 			catch (global::java.sql.SQLException e)
@@ -142,7 +142,7 @@ base.preForAll(methodObject27655, (object)this, new object[]{global::java.lang.F
 			try
 			{
 // Both arguments are recorded in declaration order, as boxed Integer then Boolean.
-base.preForAll(methodObject27611, (object)this, new object[]{global::java.lang.Integer.valueOf(arg0), global::java.lang.Boolean.valueOf(arg1)});
+base.preForAll(methodObject27611, this, new object[]{global::java.lang.Integer.valueOf(arg0), global::java.lang.Boolean.valueOf(arg1)});
 				{
 					// self and method are local copies of this and the method object, used for the
 					// delegate call and the after-hook.
@@ -168,7 +168,7 @@ base.preForAll(methodObject27611, (object)this, new object[]{global::java.lang.I
 		{
 // The Properties instance is recorded by reference. Changes the caller makes to it after this call
 // are not isolated from the recorded arguments.
-base.preForAll(methodObject27747, (object)this, new object[]{arg0});
+base.preForAll(methodObject27747, this, new object[]{arg0});
 			{
 				ProxyConnection self = this;
 				global::java.lang.reflect.Method method = methodObject27747;
@@ -182,7 +182,7 @@ base.preForAll(methodObject27747, (object)this, new object[]{arg0});
 		{
 			try
 			{
-base.preForAll(methodObject27638, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27638, this, zeroLengthObjectArray);
 				return (global::java.util.Properties)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27638, (object)((global::oracle.jdbc.OracleConnection)@delegate).getConnectionAttributes());
 			}
 			catch (global::java.sql.SQLException e)
@@ -199,8 +199,8 @@ base.preForAll(methodObject27638, (object)this, zeroLengthObjectArray);
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual bool isCharSetMultibyte(short arg0) 
 		{
-			((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).preForAll(methodObject27516, (object)this, new object[]{global::java.lang.Short.valueOf(arg0)});
-			return ((global::java.lang.Boolean)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27516, (object)global::java.lang.Boolean.valueOf(@delegate.isCharSetMultibyte(arg0)))).booleanValue();
+			((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).preForAll(methodObject27516, this, new object[]{global::java.lang.Short.valueOf(arg0)});
+			return ((global::java.lang.Boolean)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27516, global::java.lang.Boolean.valueOf(@delegate.isCharSetMultibyte(arg0)))).booleanValue();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.Throws(new string[] { "java.sql.SQLException" })]
@@ -208,7 +208,7 @@ base.preForAll(methodObject27638, (object)this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27610, (object)this, new object[]{global::java.lang.Integer.valueOf(arg0)});
+base.preForAll(methodObject27610, this, new object[]{global::java.lang.Integer.valueOf(arg0)});
 				{
 					ProxyConnection self = this;
 					global::java.lang.reflect.Method method = methodObject27610;
@@ -231,7 +231,7 @@ base.preForAll(methodObject27610, (object)this, new object[]{global::java.lang.I
 			{
 // The recorded arguments keep arg1 as the caller passed it, possibly a wrapper. Only the delegate
 // receives the unwrapped object.
-base.preForAll(methodObject27490, (object)this, new object[]{arg0, arg1});
+base.preForAll(methodObject27490, this, new object[]{arg0, arg1});
 				{
 					ProxyConnection self = this;
 					global::java.lang.reflect.Method method = methodObject27490;
@@ -255,7 +255,7 @@ base.preForAll(methodObject27490, (object)this, new object[]{arg0, arg1});
 		{
 			try
 			{
-base.preForAll(methodObject27738, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27738, this, zeroLengthObjectArray);
 				return (string)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27738, (object)((global::java.sql.Connection)@delegate).getCatalog());
 			}
 			catch (global::java.sql.SQLException e)
@@ -270,7 +270,7 @@ base.preForAll(methodObject27738, (object)this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27466, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27466, this, zeroLengthObjectArray);
 				// The EnumSet is returned as the delegate produced it and is not wrapped.
 				return (global::java.util.EnumSet)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27466, (object)@delegate.getTransactionState());
 			}
@@ -286,7 +286,7 @@ base.preForAll(methodObject27466, (object)this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27468, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27468, this, zeroLengthObjectArray);
 				return (string)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27468, (object)@delegate.getDatabaseProductVersion());
 			}
 			catch (global::java.sql.SQLException e)
@@ -301,7 +301,7 @@ base.preForAll(methodObject27468, (object)this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27553, (object)this, new object[]{arg0});
+base.preForAll(methodObject27553, this, new object[]{arg0});
 				{
 					ProxyConnection self = this;
 					global::java.lang.reflect.Method method = methodObject27553;
@@ -322,7 +322,7 @@ base.preForAll(methodObject27553, (object)this, new object[]{arg0});
 		{
 			try
 			{
-base.preForAll(methodObject27637, (object)this, new object[]{arg0});
+base.preForAll(methodObject27637, this, new object[]{arg0});
 				{
 					ProxyConnection self = this;
 					global::java.lang.reflect.Method method = methodObject27637;
@@ -343,7 +343,7 @@ base.preForAll(methodObject27637, (object)this, new object[]{arg0});
 		{
 			try
 			{
-base.preForAll(methodObject27671, (object)this, new object[]{global::java.lang.Double.valueOf(arg0)});
+base.preForAll(methodObject27671, this, new object[]{global::java.lang.Double.valueOf(arg0)});
 				return (global::oracle.sql.NUMBER)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27671, (object)((global::oracle.jdbc.OracleConnection)@delegate).createNUMBER(arg0));
 			}
 			catch (global::java.sql.SQLException e)
@@ -358,7 +358,7 @@ base.preForAll(methodObject27671, (object)this, new object[]{global::java.lang.D
 		{
 			try
 			{
-base.preForAll(methodObject27605, (object)this, new object[]{global::java.lang.Integer.valueOf(arg0)});
+base.preForAll(methodObject27605, this, new object[]{global::java.lang.Integer.valueOf(arg0)});
 				{
 					ProxyConnection self = this;
 					global::java.lang.reflect.Method method = methodObject27605;
@@ -379,8 +379,8 @@ base.preForAll(methodObject27605, (object)this, new object[]{global::java.lang.I
 		{
 			try
 			{
-base.preForAll(methodObject27617, (object)this, zeroLengthObjectArray);
-				return ((global::java.lang.Boolean)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27617, (object)global::java.lang.Boolean.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).getExplicitCachingEnabled()))).booleanValue();
+base.preForAll(methodObject27617, this, zeroLengthObjectArray);
+				return ((global::java.lang.Boolean)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27617, global::java.lang.Boolean.valueOf(((global::oracle.jdbc.OracleConnection)@delegate).getExplicitCachingEnabled()))).booleanValue();
 			}
 			catch (global::java.sql.SQLException e)
 			{
@@ -422,7 +422,7 @@ base.preForTxnControl(methodObject27568, this, new object[]{arg0});
 		{
 			try
 			{
-base.preForAll(methodObject27598, (object)this, zeroLengthObjectArray);
+base.preForAll(methodObject27598, this, zeroLengthObjectArray);
 				return (string)((global::oracle.jdbc.replay.driver.NonTxnReplayableConnection)this).postForAll(methodObject27598, (object)((global::oracle.jdbc.OracleConnection)@delegate).getCurrentSchema());
 			}
 			catch (global::java.sql.SQLException e)
@@ -437,7 +437,7 @@ base.preForAll(methodObject27598, (object)this, zeroLengthObjectArray);
 		{
 			try
 			{
-base.preForAll(methodObject27522, (object)this, new object[]{arg0});
+base.preForAll(methodObject27522, this, new object[]{arg0});
 				{
 					ProxyConnection self = this;
 					global::java.lang.reflect.Method method = methodObject27522;

@@ -103,7 +103,7 @@ namespace oracle.jdbc.replay.driver
 			// Returns the failover manager's connection proxy rather than the struct's own
 			// connection, so callers keep a handle that survives reconnection. The MANUAL result
 			// policy leaves this value unwrapped.
-			return (global::java.sql.Connection) (object) this.getFailoverManager().getConnectionProxy();
+			return (global::java.sql.Connection) this.getFailoverManager().getConnectionProxy();
 		}
 		
 		[global::IKVM.Attributes.LineNumberTable(new byte[] {
