@@ -107,8 +107,7 @@ namespace oracle.jdbc.driver
 			if (first != null)
 			{
 				// Same array instance counts as equal without scanning.
-				bool identical = first == second;
-				if (identical)
+				if (first == second)
 				{
 					result = 1;
 				}
@@ -116,23 +115,20 @@ namespace oracle.jdbc.driver
 				{
 					// Arrays of different length never match, e.g. 16 bytes against 15 gives false
 					// before any byte is read.
-					bool sameLength = first.Length == second.Length;
-					if (sameLength)
+					if (first.Length == second.Length)
 					{
 						int allEqual = 1;
 						int i = 0;
 						while (i < first.Length)
 						{
-							bool differs = first[i] != second[i];
-							if (differs)
+							if (first[i] != second[i])
 							{
 								allEqual = 0;
 								break;
 							}
 							i++;
 						}
-						bool matched = allEqual != 0;
-						if (matched)
+						if (allEqual != 0)
 						{
 							result = 1;
 						}
@@ -169,8 +165,7 @@ namespace oracle.jdbc.driver
 		})]
 		public bool isSTRUCTPayload()
 		{
-			bool invalidToid = toid == null || toid.Length != 16;
-			if (invalidToid)
+			if (toid == null || toid.Length != 16)
 			{
 				var ex = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 252);
 				Throwable.instancehelper_fillInStackTrace(ex);
@@ -184,8 +179,7 @@ namespace oracle.jdbc.driver
 			// first 15 bytes are zero is treated as not an object type whatever its final byte.
 			while (i < 15)
 			{
-				bool nonZero = toid[i] != 0;
-				if (nonZero)
+				if (toid[i] != 0)
 				{
 					allZero = 0;
 					break;
@@ -194,8 +188,7 @@ namespace oracle.jdbc.driver
 			}
 			// Raw and self-describing payloads share the 16-byte toid form, so they are excluded
 			// explicitly.
-			bool notStruct = allZero != 0 || isRAWPayload () || isANYDATAPayload ();
-			if (notStruct)
+			if (allZero != 0 || isRAWPayload () || isANYDATAPayload ())
 			{
 				result = 0;
 			}
@@ -221,8 +214,7 @@ namespace oracle.jdbc.driver
 		})]
 		public bool isANYDATAPayload()
 		{
-			bool invalidToid = toid == null || toid.Length != 16;
-			if(invalidToid)
+			if (toid == null || toid.Length != 16)
             {
 				SQLException ex = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 252);
 				Throwable.instancehelper_fillInStackTrace(ex);
@@ -254,15 +246,13 @@ namespace oracle.jdbc.driver
 		})]
 		public bool isXMLTypePayload()
 		{
-			bool invalidToid = toid == null || toid.Length != 16;
-			if(invalidToid)
+			if (toid == null || toid.Length != 16)
             {
 				SQLException ex = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 252);
 				Throwable.instancehelper_fillInStackTrace(ex);
 				throw ex;
 			}
-			bool isXmlType = this.typeName != null && String.instancehelper_equals(this.typeName, "SYS.XMLTYPE") || AQMessageI.compareToid(toid, TypeDescriptor.XMLTYPE_TOID);
-			return isXmlType;
+			return this.typeName != null && String.instancehelper_equals(this.typeName, "SYS.XMLTYPE") || AQMessageI.compareToid(toid, TypeDescriptor.XMLTYPE_TOID);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -494,8 +484,7 @@ namespace oracle.jdbc.driver
 			}
 			else
 			{
-				bool isRaw = this.isRAWPayload();
-				if(isRaw)
+				if (this.isRAWPayload())
                 {
 					this.payLoadRAW = new RAW(this.payload);
 					raw = this.payLoadRAW;
@@ -542,8 +531,7 @@ namespace oracle.jdbc.driver
 		{
 			// Unlike the other getters, the type check runs before the cache is consulted, so a
 			// cached STRUCT is still refused if the toid no longer qualifies.
-			bool notStruct = !this.isSTRUCTPayload();
-			if(notStruct)
+			if (!this.isSTRUCTPayload())
             {
 				SQLException ex = DatabaseError.createSqlException(getConnectionDuringExceptionHandling(), 193);
 				Throwable.instancehelper_fillInStackTrace(ex);
@@ -559,16 +547,14 @@ namespace oracle.jdbc.driver
 			{
 				// The descriptor is resolved by looking up the type name from the toid over the
 				// connection, then cached along with the name for later calls.
-				bool noDescriptor = this.sd == null;
-				if (noDescriptor)
+				if (this.sd == null)
 				{
 					this.typeName = OracleTypeADT.toid2typename(this.conn, this.toid);
 					this.sd = TypeDescriptor.getTypeDescriptor(this.typeName, (oracle.jdbc.OracleConnection)this.conn);
 				}
 				// A descriptor for a non-object type, such as a collection, cannot build a STRUCT
 				// and is reported as a type mismatch.
-				bool isStructDescriptor = this.sd is StructDescriptor;
-				if(isStructDescriptor)
+				if (this.sd is StructDescriptor)
                 {
 					StructDescriptor sdsc = (StructDescriptor)this.sd;
 					struc = new STRUCT(sdsc, this.payload, this.conn);
@@ -616,8 +602,7 @@ namespace oracle.jdbc.driver
 			}
 			else
 			{
-				bool isAnyData = this.isANYDATAPayload();
-				if(isAnyData)
+				if (this.isANYDATAPayload())
                 {
 					// The descriptor is created on every first conversion; the resulting ANYDATA
 					// is cached, the descriptor is not.
@@ -667,8 +652,7 @@ namespace oracle.jdbc.driver
 			}
 			else
             {
-				bool isXmlType = this.isXMLTypePayload();
-				if(isXmlType)
+				if (this.isXMLTypePayload())
                 {
 					OpaqueDescriptor tmpOD = OpaqueDescriptor.createDescriptor("SYS.XMLTYPE", this.conn);
 					OPAQUE tmpOpq = new OPAQUE(tmpOD, this.payload, this.conn);

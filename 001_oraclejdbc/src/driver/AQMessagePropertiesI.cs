@@ -304,31 +304,27 @@ namespace oracle.jdbc.driver
 			// mode are printed only when set, so the line count varies.
 			stringBuffer.append(new StringBuilder().append("Correlation             : ").append(this.getCorrelation()).append("\n").toString());
 			Timestamp enqueueTime = this.getEnqueueTime();
-			bool hasEnqueueTime = enqueueTime != null;
-			if (hasEnqueueTime)
+			if (enqueueTime != null)
 			{
 				stringBuffer.append(new StringBuilder().append("Enqueue time            : ").append(enqueueTime).append("\n").toString());
 			}
 			stringBuffer.append(new StringBuilder().append("Exception Queue         : ").append(this.getExceptionQueue()).append("\n").toString());
 			stringBuffer.append(new StringBuilder().append("Sender                  : (").append(this.getSender()).append(")\n").toString());
 			int dequeueAttemptsCount = this.getDequeueAttemptsCount();
-			bool hasAttempts = dequeueAttemptsCount != -1;
-			if (hasAttempts)
+			if (dequeueAttemptsCount != -1)
 			{
 				stringBuffer.append(new StringBuilder().append("Attempts                : ").append(dequeueAttemptsCount).append("\n").toString());
 			}
 			stringBuffer.append(new StringBuilder().append("Delay                   : ").append(this.getDelay()).append("\n").toString());
 			stringBuffer.append(new StringBuilder().append("Expiration              : ").append(this.getExpiration()).append("\n").toString());
 			AQMessageProperties.MessageState state = this.getState();
-			bool hasState = state != null;
-			if (hasState)
+			if (state != null)
 			{
 				stringBuffer.append(new StringBuilder().append("State                   : ").append(state).append("\n").toString());
 			}
 			stringBuffer.append(new StringBuilder().append("Priority                : ").append(this.getPriority()).append("\n").toString());
 			AQMessageProperties.DeliveryMode deliveryMode = this.getDeliveryMode();
-			bool hasDeliveryMode = deliveryMode != null;
-			if (hasDeliveryMode)
+			if (deliveryMode != null)
 			{
 				stringBuffer.append(new StringBuilder().append("Delivery Mode           : ").append(deliveryMode).append("\n").toString());
 			}
@@ -336,14 +332,12 @@ namespace oracle.jdbc.driver
 			// the same as an empty one.
 			stringBuffer.append("Recipient List          : {");
 			AQAgent[] recipientList = this.getRecipientList();
-			bool hasRecipients = recipientList != null;
-			if(hasRecipients)
+			if (recipientList != null)
             {
 				for(int i = 0; i < recipientList.Length; i++)
                 {
 					stringBuffer.append(recipientList[i]);
-					bool notLast = i != recipientList.Length - 1;
-					if (notLast)
+					if (i != recipientList.Length - 1)
 					{
 						stringBuffer.append("; ");
 					}

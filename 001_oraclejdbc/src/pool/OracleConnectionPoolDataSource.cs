@@ -44,13 +44,11 @@ namespace oracle.jdbc.pool
 			// The password fallback happens after the physical connection is opened, so it affects
 			// only the name and password recorded on the pooled wrapper, not the credentials used
 			// to connect.
-			bool flag = str2 == null;
-			if (flag)
+			if (str2 == null)
 			{
 				str2 = this.password;
 			}
-			bool flag2 = java.lang.String.instancehelper_startsWith(str1, "\"");
-			if (flag2)
+			if (java.lang.String.instancehelper_startsWith(str1, "\""))
 			{
 				// A user name starting with a double quote is kept exactly as given; any other
 				// name is lower-cased first, e.g. "Scott" is stored as "scott".
@@ -164,23 +162,20 @@ namespace oracle.jdbc.pool
 			Connection physicalConnection = this.getPhysicalConnection(properties);
 			OraclePooledConnection oraclePooledConnection = new OraclePooledConnection(physicalConnection);
 			string text = properties.getProperty("user");
-			bool flag = text == null;
-			if (flag)
+			if (text == null)
 			{
 				// With no "user" property, the name is taken from the open connection, so the
 				// physical connection must be opened before this point.
 				text = ((OracleConnection)physicalConnection).getUserName();
 			}
 			string text2 = properties.getProperty("password");
-			bool flag2 = text2 == null;
-			if (flag2)
+			if (text2 == null)
 			{
 				text2 = this.password;
 			}
 			// The quoted-name rule matches the two-argument overload. A null name from both the
 			// properties and the connection is not handled before startsWith is called.
-			bool flag3 = java.lang.String.instancehelper_startsWith(text, "\"");
-			if (flag3)
+			if (java.lang.String.instancehelper_startsWith(text, "\""))
 			{
 				oraclePooledConnection.setUserName(text, text2);
 			}

@@ -24,8 +24,7 @@ namespace oracle.jdbc.proxy
 			}
 			// The walk ends at the first class without ProxyFor, so annotated ancestors above it
 			// are never visited.
-			bool flag = !cls.isAnnotationPresent(global::ikvm.@internal.ClassLiteral<global::oracle.jdbc.proxy.annotation.ProxyFor>.Value);
-			if (flag) {
+			if (!cls.isAnnotationPresent(global::ikvm.@internal.ClassLiteral<global::oracle.jdbc.proxy.annotation.ProxyFor>.Value)) {
 				return;
 			}
 			global::java.lang.reflect.Method[] array = cls.getDeclaredMethods(GetCallerId());
