@@ -8,6 +8,9 @@ namespace ZennoRen
 {
     public class IRenderNXT : IRenderEngine
     {
+        // The longest wait for a rendered image.
+        private static readonly TimeSpan RENDER_TIMEOUT = TimeSpan.FromHours(1);
+
         // Members
         private VirtualBuilderProject _project;
         public VirtualBuilderProject Project
@@ -69,9 +72,13 @@ namespace ZennoRen
 
             _project.Sketchup.Eval("$irnxt.start_rendering(\"all\")");            
 
-            // Wait for the file to be writte
+            // Wait for the file to be written. The renderer reports no failure or cancel, so a
+            // file that has not come within RENDER_TIMEOUT counts as a failed render.
+            DateTime waitEnd = DateTime.Now + RENDER_TIMEOUT;
             while (!File.Exists(path))
             {
+                if (DateTime.Now > waitEnd)
+                    return false;
                 System.Threading.Thread.Sleep(10);
                 _project.CurrentDispatcher.Invoke(DispatcherPriority.Background, new Action(delegate { }));
             }

@@ -16,6 +16,9 @@ namespace ZennoRen
         #region constants
         //ruby global variable where the isRendering state is stored
         private const String RUBY_GLOBAL_VARIABLE = "$evleriaVrayIsRendering";
+
+        //longest wait for a rendered image
+        private static readonly TimeSpan RENDER_TIMEOUT = TimeSpan.FromHours(1);
         #endregion
 
         #region attributes
@@ -100,12 +103,15 @@ namespace ZennoRen
                     this._project.Sketchup.ExecuteOnRubyObject(_rubyVRay, "render", new Object[] { true, new Object[] { width, height }, path, null });
 
                     //wait for VRAY process to really finish ("render" seems to return sometimes to early)
+                    DateTime waitEnd = DateTime.Now + RENDER_TIMEOUT;
                     while (!File.Exists(path) || IsBusy())
                     {
                         // The loop needs both checks: the file can appear before the plugin
                         // reports the render finished, and the plugin can stay idle before the
-                        // file is written. There is no timeout, so if the file never appears this
-                        // waits forever.
+                        // file is written. A render that has not ended within RENDER_TIMEOUT
+                        // counts as failed.
+                        if (DateTime.Now > waitEnd)
+                            return false;
                         Thread.Sleep(10);
                         // Pumping an empty Background-priority delegate lets the dispatcher handle
                         // pending work, so the UI keeps responding while this thread waits.
