@@ -241,6 +241,14 @@ namespace ZennoRen
         }
 
         /// <summary>
+        /// Aborts a model operation, undoing its model changes
+        /// </summary>
+        public void AbortOperation()
+        {
+            this.ExecuteOnRubyObject(this.GetRubyModel(), "abort_operation", null);
+        }
+
+        /// <summary>
         /// helper method for receiving the ruby-level representation
         /// of the active model
         /// </summary>

@@ -1096,12 +1096,15 @@ namespace ZennoRen
         /// <summary>
         /// Converts data kept by the older plugin into tasks, task types, linked files and entity
         /// attributes. It runs inside one undoable operation and returns true only when every step
-        /// got through. Each block that fails shows the exception and returns false at once, so
-        /// later blocks do not run.
+        /// got through. Each block that fails takes the upgrade back out, shows the exception and
+        /// returns false at once, so later blocks do not run.
         /// </summary>
         private Boolean UpgradeFromVersion2012()
         {
             _sketchup.StartOperation("4D Virtual Builder upgrade", true);
+            int taskTypeCount = this.TaskTypes.Count;
+            int taskCount = this.Tasks.Count;
+            int linkedFileCount = this.LinkedFiles.Count;
 
             try
             {
@@ -1174,6 +1177,7 @@ namespace ZennoRen
             }
             catch (Exception e)
             {
+                AbortUpgradeFromVersion2012(taskTypeCount, taskCount, linkedFileCount);
                 ExceptionsWindow ew = new ExceptionsWindow(e);
                 ew.Show();
                 return false;
@@ -1197,6 +1201,7 @@ namespace ZennoRen
             }
             catch (Exception e)
             {
+                AbortUpgradeFromVersion2012(taskTypeCount, taskCount, linkedFileCount);
                 ExceptionsWindow ew = new ExceptionsWindow(e);
                 ew.Show();
                 return false;
@@ -1243,6 +1248,7 @@ namespace ZennoRen
             }
             catch (Exception e)
             {
+                AbortUpgradeFromVersion2012(taskTypeCount, taskCount, linkedFileCount);
                 ExceptionsWindow ew = new ExceptionsWindow(e);
                 ew.Show();
                 return false;
@@ -1307,6 +1313,7 @@ namespace ZennoRen
             }
             catch (Exception e)
             {
+                AbortUpgradeFromVersion2012(taskTypeCount, taskCount, linkedFileCount);
                 ExceptionsWindow ew = new ExceptionsWindow(e);
                 ew.Show();
                 return false;
@@ -1348,6 +1355,7 @@ namespace ZennoRen
             }
             catch (Exception e)
             {
+                AbortUpgradeFromVersion2012(taskTypeCount, taskCount, linkedFileCount);
                 ExceptionsWindow ew = new ExceptionsWindow(e);
                 ew.Show();
                 return false;
@@ -1389,6 +1397,22 @@ namespace ZennoRen
         }
 
 
+
+        /// <summary>
+        /// Takes a failed upgrade back out: the tasks, task types and linked file it added are
+        /// removed and the model operation is aborted, so the upgrade offered on the next load
+        /// starts from the same data.
+        /// </summary>
+        private void AbortUpgradeFromVersion2012(int taskTypeCount, int taskCount, int linkedFileCount)
+        {
+            while (this.Tasks.Count > taskCount)
+                this.Tasks.RemoveAt(this.Tasks.Count - 1);
+            while (this.TaskTypes.Count > taskTypeCount)
+                this.TaskTypes.RemoveAt(this.TaskTypes.Count - 1);
+            while (this.LinkedFiles.Count > linkedFileCount)
+                this.LinkedFiles.RemoveAt(this.LinkedFiles.Count - 1);
+            _sketchup.AbortOperation();
+        }
 
         private void OnConsiderProjectUpgrade()
         {
