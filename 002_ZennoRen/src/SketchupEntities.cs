@@ -699,15 +699,17 @@ namespace ZennoRen
             else
             {
                 // With a single instance, a copy is made under the new name and assigned to this
-                // instance. The old definition is then deleted, so no unused definition is left
-                // behind in the model.
+                // instance. An old status definition is then deleted, so no unused definition is
+                // left behind in the model; the original definition is kept for the reset.
+                bool isOriginalDefinition = CurrentComponentDefinitionName == OriginalComponentDefinitionName;
                 object rubyResult = GetRubyDefinitionForName(CurrentComponentDefinitionName);
                 object[] resultArray = _sketchup.ExecuteOnRubyObject(rubyResult, "EvleRia_create_copy", null) as object[];
                 object newDefinition = resultArray[0];
                 _sketchup.ExecuteOnRubyObject(newDefinition, "name=", new object[] { nextDesiredDefinitionName });
                 _sketchup.ExecuteOnRubyObject(RubyEntity, "EvleRia_set_component_definition", new object[] { newDefinition });
                 object oldDefinition = resultArray[1];
-                _sketchup.ExecuteOnRubyObject(oldDefinition, "EvleRia_delete", null);
+                if (!isOriginalDefinition)
+                    _sketchup.ExecuteOnRubyObject(oldDefinition, "EvleRia_delete", null);
             }
 
             // Child entities are recoloured through the new definition. Each child is then dropped
@@ -896,7 +898,11 @@ namespace ZennoRen
         public string Name
         {
             get { return _name; }
-            set { _sketchup.ExecuteOnRubyObject(RubyLayer, "name=", new object[] { value }); }
+            set
+            {
+                _sketchup.ExecuteOnRubyObject(RubyLayer, "name=", new object[] { value });
+                _name = value;
+            }
         }
         public bool IsVisible
         {
