@@ -701,8 +701,9 @@ namespace ZennoRen
                 // With a single instance, a copy is made under the new name and assigned to this
                 // instance. An old status definition is then deleted, so no unused definition is
                 // left behind in the model; the original definition is kept for the reset.
-                bool isOriginalDefinition = CurrentComponentDefinitionName == OriginalComponentDefinitionName;
-                object rubyResult = GetRubyDefinitionForName(CurrentComponentDefinitionName);
+                string oldDefinitionName = CurrentComponentDefinitionName;
+                bool isOriginalDefinition = oldDefinitionName == OriginalComponentDefinitionName;
+                object rubyResult = GetRubyDefinitionForName(oldDefinitionName);
                 object[] resultArray = _sketchup.ExecuteOnRubyObject(rubyResult, "EvleRia_create_copy", null) as object[];
                 object newDefinition = resultArray[0];
                 _sketchup.ExecuteOnRubyObject(newDefinition, "name=", new object[] { nextDesiredDefinitionName });
